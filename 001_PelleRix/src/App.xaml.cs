@@ -1,0 +1,218 @@
+using System;
+using Microsoft.AppCenter;
+using Microsoft.AppCenter.Analytics;
+using Microsoft.AppCenter.Crashes;
+using Plugin.Iconize;
+using Plugin.Iconize.Fonts;
+using Prism;
+using Prism.Navigation;
+using Prism.Unity;
+using Sentry;
+using Xamarin.Essentials;
+using Xamarin.Forms;
+using Xamarin.Forms.Xaml;
+
+namespace PelleRix
+{
+    [XamlCompilation(XamlCompilationOptions.Compile)]
+    public partial class App : PrismApplication
+    {
+        StoppableTimer timer;
+        int currentTimerInterval;
+        public App() : base()
+        {
+            this.InitializeComponent();
+        }
+
+        public App(IPlatformInitializer initializer) : base(initializer)
+        {
+            Iconize
+            .With(new FontAwesomeProRegularModule())
+            .With(new FontAwesomeProBrandsModule())
+            .With(new FontAwesomeProSolidModule())
+            .With(new FontAwesomeProLightModule())
+            .With(new IoniconsModule());
+         }
+        protected async override void OnInitialized()
+        {
+            // Sentry is set up before App Center because the App Center report handler forwards to
+            // Sentry.
+            InitializeSentry();
+            InitializeAppCenter();
+            // The constructor that takes an initializer does not call this, so it runs here.
+            InitializeComponent();
+            // Connections to this host are recycled after 3600 * 1000 ms (one hour), and DNS
+            // results are cached for 5 * 60 * 1000 ms (five minutes), so address changes are
+            // picked up without restarting.
+            var servicePoint = System.Net.ServicePointManager.FindServicePoint(new Uri("https://api.example/"));
+            servicePoint.ConnectionLeaseTimeout = 3600 * 1000;
+            System.Net.ServicePointManager.DnsRefreshTimeout = 5 * 60 * 1000;
+            GlobalContext.Instance.StartStatusTimerAction = StartTimer;
+
+            await NavigationService.NavigateAsync($"MainPage");
+        }
+
+        private void InitializeSentry()
+        {
+            try
+            {
+                SentrySdk.Init(o =>
+                {
+                    // Sentry's own crash hooks are turned off; crashes reach Sentry through
+                    // Crashes_SendingErrorReport.
+                    o.DisableAppDomainProcessExitFlush();
+                    o.DisableAppDomainUnhandledExceptionCapture();
+                    o.Dsn = "YOUR_SENTRY_DSN";
+                    o.AttachStacktrace = true;
+                    o.SendDefaultPii = true;
+                    // For example, version 1.2.3 gives "BxMobile-1.2.3".
+                    o.Release = $"BxMobile-{AppInfo.VersionString}";
+                    o.ShutdownTimeout = TimeSpan.FromSeconds(5);
+                    o.MaxQueueItems = 100;
+                    // Session fields are read when each event is sent, so they reflect the login
+                    // at that moment.
+                    o.BeforeSend = eventArgs =>
+                    {
+
+                        var extra = new System.Collections.Generic.Dictionary<string, string> { { "CompanyCode", CurrentSession.Instance.LoginSettings.CompanyCode },
+                            { "ClientProfile", CurrentSession.Instance.LoginSettings.Profilename}, {"Employee", CurrentSession.Instance.LoginSettings.Employeename } };
+                        eventArgs.User = new User
+                        {
+                            Id = $"{CurrentSession.Instance.LoginSettings.CompanyCode}-{CurrentSession.Instance.LoginSettings.UserId}",
+                            Username = CurrentSession.Instance.LoginSettings.UserName,
+                            Other = extra
+                        };
+                        eventArgs.SetTag("CompanyCode", CurrentSession.Instance.LoginSettings.CompanyCode);
+                        eventArgs.SetTag("Routine", CurrentSession.Instance.CurrentRoutine);
+                        eventArgs.SetTag("DeviceModel", DeviceInfo.Model);
+                        eventArgs.SetTag("Serialno", CurrentSession.Instance.LoginSettings.Serialno);
+                        eventArgs.SetTag("OS", DeviceInfo.VersionString);
+                        eventArgs.SetExtra("NavigationStack", CurrentSession.Instance.NavigationStack ?? "");
+                        return eventArgs;
+                    };
+                    o.Environment = "Prod";
+                });
+            }
+            catch
+            {
+            }
+        }
+        private void InitializeAppCenter()
+        {
+
+                Crashes.SendingErrorReport += Crashes_SendingErrorReport;
+                
+                AppCenter.Start("ios=YOUR_IOS_APP_SECRET;" +
+                "android=YOUR_ANDROID_APP_SECRET",
+                    typeof(Analytics), typeof(Crashes));
+       
+        }
+
+        private void Crashes_SendingErrorReport(object sender, SendingErrorReportEventArgs e)
+        {
+            try
+            {
+                var eText = e?.Report?.StackTrace??"";
+                if(!string.IsNullOrWhiteSpace(e?.Report?.AndroidDetails?.StackTrace))
+                {
+                    eText += $" Java StackTrace: {e.Report.AndroidDetails.StackTrace}";
+                }
+                if (!string.IsNullOrWhiteSpace(e?.Report?.AppleDetails?.ExceptionReason ))
+                {
+                    eText += $" iOS ExceptionReason: {e.Report.AppleDetails.ExceptionReason}";
+                }
+
+                // If no trace or reason text was found, no message is sent.
+                if (!string.IsNullOrWhiteSpace(eText)) SentrySdk.CaptureMessage(eText, SentryLevel.Fatal);
+            }
+            catch { }
+        }
+
+        protected override void OnResume()
+        {
+            try
+            {
+                base.OnResume();
+                // This uses the interval recorded in StartTimer. Until StartStatusTimerAction has
+                // been invoked, it is 0 and nothing starts.
+                StartTimer(currentTimerInterval);
+                if(GlobalContext.Instance.SelectEmployeeAfterScreenLock ||
+                    GlobalContext.Instance.EmployeeTimedOut)
+                {
+                    NavigateToUserSettingsPage();
+                }
+            }
+            catch
+            {
+            }
+        }
+
+        private void NavigateToUserSettingsPage()
+        {
+            // Resume and every timer tick can reach here. This check keeps them from stacking
+            // another settings page over the settings or login page.
+            if (!CurrentSession.Instance.NavigationStack.ContainsIgnoreCase("UserSettingsPage") &&
+                !CurrentSession.Instance.NavigationStack.ContainsIgnoreCase("LoginPage"))
+            {
+                var parameters = new NavigationParameters();
+                parameters.Add("fromLock", "");
+                // Navigation is posted to the main thread because the timer callback also calls
+                // this method.
+                MainThread.BeginInvokeOnMainThread(async () =>
+                {
+                    await NavigationService.NavigateAsync($"UserSettingsPage", parameters);
+                });
+            }
+        }
+
+        protected override void OnSleep()
+        {
+            try
+            {
+                base.OnSleep();
+                // The timer stays stopped while the app sleeps and is restarted in OnResume.
+                timer?.Stop();
+            }
+            catch
+            {
+            }
+        }
+
+        void StartTimer(int interval)
+        {
+            try
+            {
+                // The interval is recorded even when it is zero or negative, so OnResume restarts
+                // with the last requested value.
+                if (interval != currentTimerInterval)
+                {
+                    currentTimerInterval = interval;
+                }
+                if (interval <= 0) return;
+
+                // The timer is built once, with the first positive interval. Later calls record a
+                // new interval but reuse the existing instance.
+                if (timer == null)
+                    timer = new StoppableTimer(TimeSpan.FromSeconds(interval), TimerCallback);
+                timer.Start();
+            }
+            catch
+            {
+            }
+        }
+        private void TimerCallback()
+        {
+            try
+            {
+                GlobalContext.Instance.SendStatus?.Invoke();
+                if (GlobalContext.Instance.EmployeeTimedOut)
+                {
+                    NavigateToUserSettingsPage();
+                }
+            }
+            catch
+            {
+            }
+        }
+    }
+}

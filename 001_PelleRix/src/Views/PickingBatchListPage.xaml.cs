@@ -1,0 +1,58 @@
+using PelleRix.ViewModels;
+using PelleRix.ViewModels.Base;
+using PelleRix.Views.Popups;
+using Newtonsoft.Json.Linq;
+using PelleRix.Controls;
+
+using Xamarin.Forms;
+using Xamarin.Forms.Xaml;
+using PelleRix.Xamarin.Controls;
+
+
+namespace PelleRix.Views
+{
+    [XamlCompilation(XamlCompilationOptions.Compile)]
+    public partial class PickingBatchListPage : BxContentPage
+    {
+        public PickingBatchListPage()
+        {
+            InitializeComponent();
+
+
+            // Handle selection to preserve scroll position
+            PickingBatchCollectionView.SelectionChanged += PickingBatchCollectionView_SelectionChanged;
+
+            // Runs after InitializeComponent, because GridMain is only set once the markup loads.
+            this.MainGrid = GridMain;
+
+        }
+
+
+        private void PickingBatchCollectionView_SelectionChanged(object sender, SelectionChangedEventArgs e)
+        {
+            try
+            {
+                var selected = PickingBatchCollectionView.SelectedItem;
+                // Clearing the selection leaves the scroll position unchanged.
+                if (selected == null) return;
+
+                // Defer the scroll so the binding/update completes first
+                Device.BeginInvokeOnMainThread(() =>
+                {
+                    // Exceptions here would not reach the outer try, since this runs later on the
+                    // main thread.
+                    try
+                    {
+                        // Uses the item captured when the event fired, so a later selection change
+                        // before this runs still scrolls to that earlier item; animate false jumps
+                        // directly to the centre.
+                        PickingBatchCollectionView.ScrollTo(selected, position: ScrollToPosition.Center, animate: false);
+                    }
+                    catch { }
+                });
+            }
+            catch { }
+        }
+
+    }
+}

@@ -1,0 +1,64 @@
+using System;
+using System.Linq;
+using Xamarin.Forms;
+using Xamarin.Forms.Xaml;
+
+namespace PelleRix.Views
+{
+    [XamlCompilation(XamlCompilationOptions.Compile)]
+    public partial class PickingMenuPage : BxContentPage
+    {
+        public PickingMenuPage()
+        {
+            InitializeComponent();
+
+            // Scroll de la card seleccionada en el CollectionView del menú de Picking
+            PickingMenuCollectionView.SelectionChanged += PickingMenuCollectionView_SelectionChanged;
+        }
+
+        private void PickingMenuCollectionView_SelectionChanged(object sender, SelectionChangedEventArgs e)
+        {
+            try
+            {
+                // Single: SelectedItem | Multiple: último de CurrentSelection
+                object selectedItem;
+
+                if (PickingMenuCollectionView.SelectionMode == SelectionMode.Multiple)
+                {
+                    // In Multiple mode SelectedItem is not used, so the last item in
+                    // CurrentSelection is taken as the chosen card.
+                    selectedItem = e.CurrentSelection?.LastOrDefault();
+                }
+                else
+                {
+                    selectedItem = PickingMenuCollectionView.SelectedItem;
+                }
+
+                // Clearing the selection also raises this event; with nothing selected there is no
+                // card to scroll to.
+                if (selectedItem == null) return;
+
+                // The scroll is queued on the main thread rather than run inside the handler, so
+                // it happens after the selection change has finished processing.
+                Device.BeginInvokeOnMainThread(() =>
+                {
+                    try
+                    {
+                        // animate false jumps straight to the card, centred on screen.
+                        PickingMenuCollectionView.ScrollTo(
+                            item: selectedItem,
+                            position: ScrollToPosition.Center,
+                            animate: false
+                        );
+                    }
+                    catch
+                    {
+                    }
+                });
+            }
+            catch
+            {
+            }
+        }
+    }
+}

@@ -1,0 +1,11 @@
+using Xamarin.Forms;
+using Xamarin.Forms.Xaml;
+
+namespace PelleRix.Views
+{
+    [XamlCompilation(XamlCompilationOptions.Compile)]
+    public partial class ProductListPage : BxContentPage
+    {
+        
+    }
+}
