@@ -1,0 +1,104 @@
+// Stands in for the Android platform (Mono.Android): Java.Lang.Object and the Java.Interop peer
+// types. There is no JVM here: a peer's handle stays zero and every JNI call answers the default.
+using System;
+using Android.Runtime;
+
+namespace Java.Lang {
+	public class Object : IJavaObject, IDisposable, Java.Interop.IJavaPeerable {
+		public Object () { }
+		public Object (IntPtr handle, JniHandleOwnership transfer) { Handle = handle; }
+
+		public IntPtr Handle { get; private set; }
+		public virtual Java.Interop.JniPeerMembers JniPeerMembers => null;
+		protected virtual IntPtr ThresholdClass => IntPtr.Zero;
+		protected virtual Type ThresholdType => GetType ();
+
+		protected void SetHandle (IntPtr value, JniHandleOwnership transfer) { Handle = value; }
+
+		public static T GetObject<T> (IntPtr handle, JniHandleOwnership transfer) where T : class, IJavaObject => null;
+		public static T GetObject<T> (IntPtr jnienv, IntPtr handle, JniHandleOwnership transfer) where T : class, IJavaObject => null;
+
+		public void Dispose ()
+		{
+			Dispose (true);
+			GC.SuppressFinalize (this);
+		}
+
+		protected virtual void Dispose (bool disposing) { Handle = IntPtr.Zero; }
+	}
+
+	[Register ("java/lang/Integer", DoNotGenerateAcw = true)]
+	public sealed class Integer : Object { }
+}
+
+namespace Java.Interop {
+	public interface IJavaPeerable : IDisposable { }
+
+	[AttributeUsage (AttributeTargets.Class | AttributeTargets.Interface | AttributeTargets.Method)]
+	public sealed class JavaTypeParametersAttribute : Attribute {
+		public JavaTypeParametersAttribute (string[] typeParameters) { TypeParameters = typeParameters; }
+		public string[] TypeParameters { get; }
+	}
+
+	public struct JniObjectReference {
+		public JniObjectReference (IntPtr handle) { Handle = handle; }
+		public IntPtr Handle { get; }
+	}
+
+	public struct JniArgumentValue {
+		readonly long value;
+		public JniArgumentValue (bool value) { this.value = value ? 1 : 0; }
+		public JniArgumentValue (sbyte value) { this.value = value; }
+		public JniArgumentValue (char value) { this.value = value; }
+		public JniArgumentValue (short value) { this.value = value; }
+		public JniArgumentValue (int value) { this.value = value; }
+		public JniArgumentValue (long value) { this.value = value; }
+		public JniArgumentValue (float value) { this.value = BitConverter.DoubleToInt64Bits (value); }
+		public JniArgumentValue (double value) { this.value = BitConverter.DoubleToInt64Bits (value); }
+		public JniArgumentValue (IntPtr value) { this.value = (long) value; }
+	}
+
+	public sealed class JniType {
+		public JniType (string name) { Name = name; }
+		public string Name { get; }
+		public JniObjectReference PeerReference => default;
+	}
+
+	public unsafe class JniPeerMembers {
+		public JniPeerMembers (string jniPeerTypeName, Type managedPeerType)
+		{
+			JniPeerType = new JniType (jniPeerTypeName);
+			ManagedPeerType = managedPeerType;
+		}
+
+		public JniType JniPeerType { get; }
+		public Type ManagedPeerType { get; }
+		public JniInstanceMethods InstanceMethods { get; } = new JniInstanceMethods ();
+		public JniStaticMethods StaticMethods { get; } = new JniStaticMethods ();
+		public JniInstanceFields InstanceFields { get; } = new JniInstanceFields ();
+
+		public sealed class JniInstanceMethods {
+			public JniObjectReference StartCreateInstance (string signature, Type declaringType, JniArgumentValue* args) => default;
+			public void FinishCreateInstance (string signature, IJavaPeerable self, JniArgumentValue* args) { }
+			public bool InvokeVirtualBooleanMethod (string id, IJavaPeerable self, JniArgumentValue* args) => false;
+			public int InvokeVirtualInt32Method (string id, IJavaPeerable self, JniArgumentValue* args) => 0;
+			public float InvokeVirtualSingleMethod (string id, IJavaPeerable self, JniArgumentValue* args) => 0;
+			public JniObjectReference InvokeVirtualObjectMethod (string id, IJavaPeerable self, JniArgumentValue* args) => default;
+			public void InvokeVirtualVoidMethod (string id, IJavaPeerable self, JniArgumentValue* args) { }
+		}
+
+		public sealed class JniStaticMethods {
+			public int InvokeInt32Method (string id, JniArgumentValue* args) => 0;
+			public JniObjectReference InvokeObjectMethod (string id, JniArgumentValue* args) => default;
+			public void InvokeVoidMethod (string id, JniArgumentValue* args) { }
+		}
+
+		public sealed class JniInstanceFields {
+			public JniObjectReference GetObjectValue (string id, IJavaPeerable self) => default;
+			public void SetValue (string id, IJavaPeerable self, JniObjectReference value) { }
+		}
+	}
+}
+
+namespace Java.Security { class Placeholder { } }
+namespace Java.Lang.Reflect { class Placeholder { } }
