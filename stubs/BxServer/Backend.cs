@@ -1,0 +1,444 @@
+// Stand-in for the app's REST backend (the real server can't be had here). Written from the
+// app's callers (UrlServiceFactory, ApiCallManager, DataService, StatusService, the view models):
+// {company}/1.0/{service}, 2.0 query/<name>, write/<name> and export/evis/<Action>, the envelope
+// {success,totalCount,message,error,warning,data}, tables in memory loaded from data/*.json (one
+// file a service, "custommodule.<r>.json" for "custommodule/<r>"), login sessions, locks, status
+// commands and the zipped SQLite downloads. "_admin/..." paths belong to the stand-in only.
+using System.Globalization;
+using System.Text.Json;
+using System.Text.Json.Nodes;
+using System.Text.RegularExpressions;
+
+namespace BxServer;
+
+public record Reply(int Status, JsonObject Json, byte[] File = null, string Location = null);
+
+public record Filter(string Property, string Operator, List<string> Values, bool Inject);
+
+public class Backend
+{
+    const StringComparison Ic = StringComparison.OrdinalIgnoreCase;
+    static readonly JsonNodeOptions Options = new() { PropertyNameCaseInsensitive = true };
+    static readonly string[] KeyFields = { "pickinglist", "receivelist", "orderno", "productno", "id" };
+    static readonly string[] IdFields = { "pickinglist", "receivelist", "orderno", "productno", "productid", "id", "transportno" };
+    static readonly string[] FreeText = { "query", "scannedquery", "typedquery" };
+    static readonly string[] Reserved = { "limit", "filter", "filterOperator" };
+    static readonly Dictionary<string, string> Aliases = new(StringComparer.OrdinalIgnoreCase)
+    {
+        ["productsearch"] = "products", ["stockcountproductsearch"] = "stockcountproducts"
+    };
+    static readonly Dictionary<string, string> HeadTables = new(StringComparer.OrdinalIgnoreCase)
+    {
+        ["pickinglist"] = "pickinglist", ["receivelist"] = "receivelist", ["salesorder"] = "orders",
+        ["neworder"] = "orders", ["purchaseorder"] = "purchaseorders", ["delivery"] = "delivery",
+        ["transport"] = "transport", ["stocktransfer"] = "stocktransfer"
+    };
+    // Tables of the data/sqlite download: local table name, service and the metadata count name.
+    static readonly (string Table, string Service, string Count)[] DataTables =
+    {
+        ("Product", "products", "products"), ("Batch", "batches", "batches"), ("Location", "locations", "locations"),
+        ("Warehouse", "warehouses", "warehouses"), ("Customer", "customers", "customers"),
+        ("Supplier", "suppliers", "suppliers"), ("Contact", "contacts", "contacts"), ("Employee", "employees", "employees"),
+        ("Project", "projects", "projects"), ("ProjectTask", "projecttasks", "projectTasks"),
+        ("Division", "divisions", "divisions"), ("DeliveryMethod", "deliverymethods", "deliverymethods"),
+        ("Label", "labels", "labels"), ("Printer", "printers", "printers"), ("Orderline", "orderlines", "orderlines"),
+        ("ProductDiscount", "productdiscounts", "productdiscounts"), ("PackageType", "packagetypes", "packagetypes"),
+        ("DeliveryService", "deliveryservices", "deliveryServices")
+    };
+
+    readonly Dictionary<string, List<JsonObject>> tables = new(StringComparer.OrdinalIgnoreCase);
+    readonly Dictionary<string, JsonObject> sessions = new();
+    readonly Dictionary<string, string> locks = new(StringComparer.OrdinalIgnoreCase);
+    readonly List<JsonObject> commands = new();
+    readonly Dictionary<string, JsonObject> jobs = new();
+    readonly Dictionary<string, byte[]> files = new(StringComparer.OrdinalIgnoreCase);
+    readonly object gate = new();
+    int counter = 90000;
+
+    public Backend(string dataFolder)
+    {
+        foreach (var file in Directory.GetFiles(dataFolder, "*.json"))
+        {
+            var rows = JsonNode.Parse(File.ReadAllText(file), Options)["rows"].AsArray();
+            tables[Path.GetFileNameWithoutExtension(file).Replace('.', '/')] = rows.Select(r => (JsonObject)r.DeepClone()).ToList();
+        }
+    }
+
+    public async Task Handle(HttpContext ctx)
+    {
+        var text = await new StreamReader(ctx.Request.Body).ReadToEndAsync();
+        JsonNode body = null;
+        try { body = string.IsNullOrWhiteSpace(text) ? null : JsonNode.Parse(text, Options); } catch (JsonException) { }
+        Reply reply;
+        lock (gate) reply = Answer(ctx.Request, body);
+        ctx.Response.StatusCode = reply.Status;
+        if (reply.Location != null) ctx.Response.Headers.Location = reply.Location;
+        if (reply.File != null)
+        {
+            ctx.Response.ContentType = "application/zip";
+            await ctx.Response.Body.WriteAsync(reply.File);
+            return;
+        }
+        ctx.Response.ContentType = "application/json; charset=utf-8";
+        await ctx.Response.WriteAsync(reply.Json.ToJsonString());
+    }
+
+    Reply Answer(HttpRequest req, JsonNode body)
+    {
+        var path = req.Path.Value.Trim('/');
+        if (path.StartsWith("_admin/", Ic)) return Admin(req.Method, path[7..].Trim('/'), body);
+        var match = Regex.Match(path, @"^(?:(.+?)/)?(1\.0|2\.0)/(.*)$");
+        if (!match.Success) return Fail("Unknown address", 404);
+        var service = match.Groups[3].Value.Trim('/');
+        if (match.Groups[2].Value == "2.0" && Regex.IsMatch(service, "^(query|write)/", RegexOptions.IgnoreCase)) service = service[6..];
+        var name = service.ToLowerInvariant();
+        var q = req.Query;
+        if (name == "login") return Login(match.Groups[1].Value, q["pairing"] == "true", body);
+
+        var sid = req.Cookies["BxSID"];
+        if (sid == null || !sessions.TryGetValue(sid, out var user)) return Fail("Unknown or expired session", 401);
+        var write = req.Method is "POST" or "PUT";
+
+        if (name == "status") return Ok(Take(commands));
+        if (name.StartsWith("locks/")) return Lock(user, service[6..], body, req.Method == "DELETE", q);
+        if (name == "lockpickinglists") return Quantum(user, "pickinglist", body, q);
+        if (name.StartsWith("lockcustommodule/")) return Quantum(user, "custommodule/" + name[17..], body, q);
+        if (name == "validatescan") return ValidateScan(body);
+        if (name == "print") return Print(body);
+        if (name == "myprofiles" && write) return SelectProfile(user, body);
+        if (name.StartsWith("export/evis/")) return Evis(service[12..], body);
+        if ((name == "data/sqlite" || name == "stockcounts/sqlite") && write) return CreateFile(name, q);
+        if (name.StartsWith("data/sqlite/jobs/"))
+            return jobs.TryGetValue(name[17..], out var meta) ? Ok(new JsonArray(meta.DeepClone())) : Fail("Not ready", 404);
+        if (name.StartsWith("data/sqlite/"))
+            return files.TryGetValue(name[12..], out var zip) ? new Reply(200, null, zip) : Fail("No such file", 404);
+        if (name == "pickinglistmulti" && !tables.ContainsKey(name)) return MultiPick(q);
+
+        var (table, id) = Resolve(Aliases.GetValueOrDefault(name, name), service);
+        if (write) return Write(Table(table), body);
+        if (!tables.ContainsKey(table)) Console.WriteLine($"BxServer: no table '{table}', answering no rows");
+        var rows = Table(table).Where(r => id == null || IdFields.Any(f => Eq(Str(r[f]), id)));
+        return Ok(Clone(Select(rows.ToList(), q)));
+    }
+
+    (string Table, string Id) Resolve(string name, string service)
+    {
+        var slash = name.LastIndexOf('/');
+        if (tables.ContainsKey(name) || slash < 0 || !tables.ContainsKey(name[..slash])) return (name, null);
+        return (name[..slash], service[(slash + 1)..]);
+    }
+
+    List<JsonObject> Table(string name)
+    {
+        if (!tables.TryGetValue(name, out var rows)) tables[name] = rows = new List<JsonObject>();
+        return rows;
+    }
+
+    // Filters: the JSON "filter" parameter (URL-decoded until it parses), then every other URL
+    // parameter as an equality filter. A filter on a column that no row has is ignored.
+    static List<JsonObject> Select(List<JsonObject> rows, IQueryCollection q, bool applyLimit = true)
+    {
+        var filters = ParseFilter(q["filter"]).Select(f => new Filter(
+            Str(f["property"]), Str(f["operator"])?.ToLowerInvariant() ?? "",
+            f["value"] is JsonArray a ? a.Select(Str).ToList() : new List<string> { Str(f["value"]) },
+            Eq(Str(f["ftype"] ?? f["type"]), "inject"))).ToList();
+        filters.AddRange(q.Where(p => !Reserved.Contains(p.Key, StringComparer.OrdinalIgnoreCase))
+            .Select(p => new Filter(p.Key, "=", new List<string> { p.Value.ToString() }, false)));
+        filters = filters.Where(f => f.Property != null && (FreeText.Contains(f.Property.ToLowerInvariant()) || rows.Any(r => r.ContainsKey(f.Property)))).ToList();
+        var or = Eq(q["filterOperator"], "or");
+        var result = rows.Where(r => filters.Count == 0 || (or ? filters.Any(f => Matches(r, f)) : filters.All(f => Matches(r, f))));
+        return int.TryParse(q["limit"], out var limit) && limit > 0 && applyLimit ? result.Take(limit).ToList() : result.ToList();
+    }
+
+    static IEnumerable<JsonObject> ParseFilter(string text)
+    {
+        for (var i = 0; i < 5 && !string.IsNullOrWhiteSpace(text); i++)
+        {
+            JsonNode node = null;
+            try { node = JsonNode.Parse(text, Options); } catch (JsonException) { }
+            if (node is JsonArray array) return array.OfType<JsonObject>();
+            if (node is JsonObject single) return new[] { single };
+            text = node is JsonValue v && v.TryGetValue(out string inner) ? inner : Uri.UnescapeDataString(text);
+        }
+        return Enumerable.Empty<JsonObject>();
+    }
+
+    static bool Matches(JsonObject row, Filter f)
+    {
+        var values = f.Values.Select(v => (v ?? "").Trim('%')).ToList();
+        if (FreeText.Contains(f.Property.ToLowerInvariant()))
+            return values.All(v => v == "") || Scalars(row).Any(s => values.Any(v => v != "" && s.Contains(v, Ic)));
+        var value = Str(row[f.Property]) ?? "";
+        if (f.Inject && value == "") return true;
+        return f.Operator switch
+        {
+            "=" or "in" or "==" => values.Any(v => Eq(value, v)),
+            "!=" or "<>" => values.All(v => !Eq(value, v)),
+            _ => values.Any(v => value.Contains(v, Ic))
+        };
+    }
+
+    static IEnumerable<string> Scalars(JsonNode node) => node switch
+    {
+        JsonObject o => o.SelectMany(p => Scalars(p.Value)),
+        JsonArray a => a.SelectMany(Scalars),
+        JsonValue v => new[] { Str(v) },
+        _ => Enumerable.Empty<string>()
+    };
+
+    // POST/PUT store each sent object: one whose first given key (pickinglist, receivelist,
+    // orderno, productno, id) names a stored row updates that row, any other is added with a new
+    // orderno and id. The answer holds the stored records.
+    Reply Write(List<JsonObject> rows, JsonNode body)
+    {
+        var items = body is JsonArray a ? a.OfType<JsonObject>() : body is JsonObject o ? new[] { o } : Enumerable.Empty<JsonObject>();
+        return Ok(Clone(items.Select(item => Upsert(rows, (JsonObject)item.DeepClone())).ToList()));
+    }
+
+    JsonObject Upsert(List<JsonObject> rows, JsonObject item)
+    {
+        var key = KeyFields.FirstOrDefault(k => !string.IsNullOrWhiteSpace(Str(item[k])));
+        var row = key == null ? null : rows.FirstOrDefault(r => Eq(Str(r[key]), Str(item[key])));
+        if (row != null)
+        {
+            foreach (var p in item.ToList()) row[p.Key] = p.Value?.DeepClone();
+            return row;
+        }
+        var number = (++counter).ToString();
+        if (string.IsNullOrWhiteSpace(Str(item["orderno"]))) item["orderno"] = number;
+        if (string.IsNullOrWhiteSpace(Str(item["id"]))) item["id"] = number;
+        rows.Add(item);
+        return item;
+    }
+
+    Reply Login(string company, bool pairing, JsonNode body)
+    {
+        var co = Str(body?["CompanyCode"]);
+        if (string.IsNullOrWhiteSpace(co)) co = company;
+        var users = Table("login").Where(u => Eq(Str(u["companyCode"]), co)).ToList();
+        if (users.Count == 0) return Fail($"Unknown company: {co}");
+        var serialno = Str(body?["Serialno"]) ?? "";
+        if (pairing)
+        {
+            if (serialno == "") return Fail("The device has no serial number");
+            var device = users.FirstOrDefault(u => Eq(Str(u["username"]), serialno));
+            if (device == null)
+            {
+                device = (JsonObject)users[0].DeepClone();
+                device["username"] = serialno;
+                device["password"] = Guid.NewGuid().ToString("N")[..10];
+                device["userId"] = Table("login").Max(u => (int?)u["userId"] ?? 0) + 1;
+                device["fullName"] = "Device " + serialno;
+                Table("login").Add(device);
+            }
+            return Ok(new JsonArray(new JsonObject { ["password"] = Str(device["password"]) }));
+        }
+        var user = users.FirstOrDefault(u => Eq(Str(u["username"]), Str(body?["Username"])) && Str(u["password"]) == Str(body?["Password"]));
+        if (user == null) return Fail("Wrong username or password");
+        var sid = Guid.NewGuid().ToString("N");
+        sessions[sid] = user;
+        var model = new JsonObject { ["bxSID"] = sid };
+        foreach (var field in new[] { "companyCode", "companyId", "companyName", "userId", "userName", "fullName", "profileId", "profilename", "employee", "employeename", "employeeProperties", "warehouse" })
+            model[field] = user[field == "userName" ? "username" : field]?.DeepClone();
+        model["employeeProperties"] ??= new JsonObject();
+        model["serialno"] = serialno;
+        return Ok(new JsonArray(model));
+    }
+
+    // locks/<routine>: POST {orderids} locks the orders for the session's user, refused when
+    // another user holds one; DELETE (body or URL parameter orderids) releases them. The head
+    // rows carry the lock as locked/lockedby, which the app reads.
+    Reply Lock(JsonObject user, string routine, JsonNode body, bool unlock, IQueryCollection q)
+    {
+        var ids = (body?["orderids"] as JsonArray)?.Select(Str).ToList()
+            ?? q["orderids"].ToString().Split(',', StringSplitOptions.RemoveEmptyEntries).ToList();
+        var me = Str(user["fullName"]);
+        var table = HeadTables.GetValueOrDefault(routine, "custommodule/" + routine.ToLowerInvariant());
+        foreach (var id in ids)
+        {
+            var holder = Holder(table, id);
+            if (holder != null && holder != me) return Fail($"Order {id} is locked by {holder}");
+        }
+        foreach (var id in ids) SetLock(table, id, unlock ? null : me);
+        return Ok(new JsonArray(ids.Select(id => (JsonNode)new JsonObject { ["orderid"] = id, ["locked"] = !unlock, ["lockedby"] = unlock ? "" : me }).ToArray()));
+    }
+
+    string Holder(string table, string id)
+    {
+        if (locks.TryGetValue(table + "|" + id, out var holder)) return holder;
+        var row = HeadRows(table, id).FirstOrDefault(r => Str(r["locked"]) is "1" or "true");
+        return row == null ? null : Str(row["lockedby"]);
+    }
+
+    void SetLock(string table, string id, string holder)
+    {
+        if (holder == null) locks.Remove(table + "|" + id); else locks[table + "|" + id] = holder;
+        foreach (var row in HeadRows(table, id))
+        {
+            row["locked"] = holder != null;
+            row["lockedby"] = holder ?? "";
+        }
+    }
+
+    IEnumerable<JsonObject> HeadRows(string table, string id) => Table(table).Where(r => IdFields.Any(f => Eq(Str(r[f]), id)));
+
+    // lockPickinglists / lockCustomModule/<R>: hands out up to "quantum" heads that match the URL
+    // filter and are free or already the user's, and locks them to the user.
+    Reply Quantum(JsonObject user, string table, JsonNode body, IQueryCollection q)
+    {
+        var me = Str(user["fullName"]);
+        var quantum = int.TryParse(Str(body?["quantum"]), out var n) && n > 0 ? n : 1;
+        if (int.TryParse(q["limit"], out var limit) && limit > 0) quantum = Math.Min(quantum, limit);
+        var taken = Select(Table(table), q, false).Where(r => Str(r["locked"]) is not ("1" or "true") || Str(r["lockedby"]) == me).Take(quantum).ToList();
+        foreach (var row in taken)
+        {
+            SetLock(table, Str(row["pickinglist"]) ?? Str(row["orderno"]), me);
+            if (!string.IsNullOrWhiteSpace(Str(body?["employee"])))
+            {
+                row["employee"] = body["employee"].DeepClone();
+                row["employeename"] = body["employeename"]?.DeepClone();
+            }
+        }
+        return Ok(Clone(taken));
+    }
+
+    // pickinglistMulti: the heads that share the given pick list's "multipickgroup".
+    Reply MultiPick(IQueryCollection q)
+    {
+        var heads = Table("pickinglist");
+        var chosen = Select(heads, q, false);
+        var groups = chosen.Select(r => Str(r["multipickgroup"])).Where(g => !string.IsNullOrWhiteSpace(g)).ToList();
+        return Ok(Clone(chosen.Concat(heads.Where(r => groups.Contains(Str(r["multipickgroup"])) && !chosen.Contains(r))).ToList()));
+    }
+
+    // validatescan: a serial number is taken once per product; an expired batch is refused.
+    Reply ValidateScan(JsonNode body)
+    {
+        var serialno = Str(body?["serialno"]);
+        var product = Str(body?["productno"]) ?? Str(body?["gtin"]);
+        if (!string.IsNullOrWhiteSpace(serialno) && Table("validatescan").Any(v => Eq(Str(v["serialno"]), serialno) && Eq(Str(v["productno"]) ?? Str(v["gtin"]), product)))
+            return Fail($"Serial number {serialno} is already registered");
+        if (DateTime.TryParse(Str(body?["expirydate"]), CultureInfo.InvariantCulture, DateTimeStyles.None, out var expiry) && expiry.Year > 1 && expiry.Date < DateTime.Today)
+            return Fail($"Batch expired on {expiry:yyyy-MM-dd}");
+        return Write(Table("validatescan"), body);
+    }
+
+    Reply Print(JsonNode body)
+    {
+        var printer = Str(body?["printer"]);
+        if (!string.IsNullOrWhiteSpace(printer) && !Table("printers").Any(p => Eq(Str(p["id"]), printer) || Eq(Str(p["name"]), printer)))
+            return Fail($"Unknown printer: {printer}");
+        return Write(Table("print"), body);
+    }
+
+    Reply SelectProfile(JsonObject user, JsonNode body)
+    {
+        if (body is not JsonObject profile || !Table("myprofiles").Any(p => Eq(Str(p["profileId"]), Str(profile["profileId"]))))
+            return Fail("Unknown profile");
+        user["profileId"] = profile["profileId"].DeepClone();
+        user["profilename"] = profile["profilename"]?.DeepClone();
+        return Ok(new JsonArray(profile.DeepClone()));
+    }
+
+    // export/evis/<Action>: Verify tells a known pack's state, other actions set it.
+    Reply Evis(string action, JsonNode body)
+    {
+        var serialno = Str(body?["serialno"]);
+        var pack = Table("evispacks").FirstOrDefault(p => Eq(Str(p["gtin"]), Str(body?["gtin"])) && Eq(Str(p["serialno"]), serialno));
+        if (pack == null) return Fail($"Unknown pack: {Str(body?["gtin"])} {serialno}");
+        var status = Str(pack["status"]);
+        if (!Eq(action, "Verify"))
+        {
+            if (Eq(status, action)) return Fail($"Pack {serialno} is already {status}");
+            pack["status"] = status = action.ToLowerInvariant();
+        }
+        return Ok(new JsonArray(new JsonObject { ["verificationResultMessage"] = $"Pack {serialno}: {status}", ["status"] = status }));
+    }
+
+    // data/sqlite and stockcounts/sqlite: build the file at once, answer 202 with a Location
+    // (relative to {company}/1.0/) where the metadata waits; the zip is at data/sqlite/<filename>.
+    Reply CreateFile(string name, IQueryCollection q)
+    {
+        var id = (++counter).ToString();
+        var data = name == "data/sqlite";
+        var filename = (data ? "bxdata" : "bxstockcount") + id;
+        var meta = new JsonObject { ["filename"] = filename };
+        var content = new List<(string, List<JsonObject>)>();
+        if (data)
+        {
+            foreach (var (table, service, count) in DataTables)
+            {
+                content.Add((table, Table(service)));
+                meta[count] = Table(service).Count;
+            }
+            var units = Units(Table("products"));
+            content.Add(("Unit", units));
+            meta["units"] = units.Count;
+        }
+        else
+        {
+            var products = Select(Table("stockcountproducts"), q, false);
+            var batches = Select(Table("stockcountbatches"), q, false);
+            var numbers = products.Select(p => Str(p["productno"])).ToHashSet();
+            var units = Units(Table("products").Where(p => numbers.Contains(Str(p["productno"]))));
+            content.AddRange(new[] { ("StockCountProduct", products), ("StockCountUnit", units), ("StockCountBatch", batches) });
+            meta["stockcountproducts"] = products.Count;
+            meta["stockcountunits"] = units.Count;
+            meta["stockcountbatches"] = batches.Count;
+        }
+        files[filename] = SqliteExport.Zip(filename, content);
+        jobs[id] = meta;
+        return new Reply(202, Ok(new JsonArray()).Json, null, "data/sqlite/jobs/" + id);
+    }
+
+    // The Unit table: each product's "units" with the product number added.
+    static List<JsonObject> Units(IEnumerable<JsonObject> products) => products
+        .SelectMany(p => (p["units"] as JsonArray ?? new JsonArray()).OfType<JsonObject>().Select(u =>
+        {
+            var unit = new JsonObject(Options) { ["productno"] = p["productno"]?.DeepClone() };
+            foreach (var f in u) unit[f.Key] = f.Value?.DeepClone();
+            return unit;
+        })).ToList();
+
+    // _admin/status (POST {name, data} or an array of them) queues status commands;
+    // _admin/tables/<service> (GET) shows a table without a session.
+    Reply Admin(string method, string path, JsonNode body)
+    {
+        if (path.Equals("status", Ic) && method == "POST")
+        {
+            var items = body is JsonArray a ? a.OfType<JsonObject>() : body is JsonObject o ? new[] { o } : Enumerable.Empty<JsonObject>();
+            commands.AddRange(items.Select(i => (JsonObject)i.DeepClone()));
+            return Ok(Clone(commands));
+        }
+        if (path.StartsWith("tables/", Ic)) return Ok(Clone(Table(path[7..])));
+        return Fail("Unknown admin address", 404);
+    }
+
+    static JsonArray Take(List<JsonObject> queue)
+    {
+        var taken = Clone(queue);
+        queue.Clear();
+        return taken;
+    }
+
+    static JsonArray Clone(IEnumerable<JsonObject> rows) => new(rows.Select(r => r.DeepClone()).ToArray());
+
+    static Reply Ok(JsonArray data) => new(200, Envelope(true, "", data));
+
+    static Reply Fail(string error, int status = 200) => new(status, Envelope(false, error, new JsonArray()));
+
+    static JsonObject Envelope(bool success, string error, JsonArray data) => new()
+    {
+        ["success"] = success, ["totalCount"] = data.Count, ["message"] = "", ["error"] = error, ["warning"] = "", ["data"] = data
+    };
+
+    static bool Eq(string a, string b) => string.Equals(a ?? "", b ?? "", Ic);
+
+    public static string Str(JsonNode node) => node switch
+    {
+        null => null,
+        JsonValue v when v.GetValueKind() == JsonValueKind.String => v.GetValue<string>(),
+        JsonValue v when v.GetValueKind() == JsonValueKind.Null => null,
+        _ => node.ToJsonString()
+    };
+}
