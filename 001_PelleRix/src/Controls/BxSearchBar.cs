@@ -1,0 +1,42 @@
+using Xamarin.Forms;
+
+namespace PelleRix.Controls
+{
+    /// <summary>
+    /// Search bar with a one-shot focus request. BxSearchBarRenderer_Android focuses the native
+    /// field and resets SetFocus; without a renderer there is no field to focus, and the request
+    /// is only reset so that the next one fires again. SearchCommand runs on Enter (the renderer)
+    /// or on OnSearchButtonPressed.
+    /// </summary>
+    public class BxSearchBar : SearchBar
+    {
+        public static readonly BindableProperty SetFocusProperty =
+            BindableProperty.Create("SetFocus", typeof(bool), typeof(BxSearchBar), false, BindingMode.TwoWay);
+        public bool SetFocus
+        {
+            get { return (bool)GetValue(SetFocusProperty); }
+            set { SetValue(SetFocusProperty, value); }
+        }
+
+        public static readonly BindableProperty DefaultFocusProperty =
+            BindableProperty.Create("DefaultFocus", typeof(bool), typeof(BxSearchBar), false);
+        /// <summary>
+        /// Set in XAML by two pages; neither the renderer nor the pages read it.
+        /// </summary>
+        public bool DefaultFocus
+        {
+            get { return (bool)GetValue(DefaultFocusProperty); }
+            set { SetValue(DefaultFocusProperty, value); }
+        }
+
+        protected override void OnPropertyChanged(string propertyName = null)
+        {
+            base.OnPropertyChanged(propertyName);
+
+            if (propertyName == SetFocusProperty.PropertyName && SetFocus)
+            {
+                SetFocus = false;
+            }
+        }
+    }
+}
