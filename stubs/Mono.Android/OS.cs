@@ -25,6 +25,8 @@ namespace Android.OS {
 		protected Binder (IntPtr javaReference, JniHandleOwnership transfer) : base (javaReference, transfer) { }
 	}
 
+	public class Bundle : Java.Lang.Object { }
+
 	public sealed class Parcel : Java.Lang.Object { }
 
 	public class ParcelFileDescriptor : Java.Lang.Object { }

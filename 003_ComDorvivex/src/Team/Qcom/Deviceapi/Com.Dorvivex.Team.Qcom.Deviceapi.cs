@@ -41,7 +41,7 @@ namespace Com.Dorvivex.Team.Qcom.Deviceapi {
 		protected UhfRfidReader (IntPtr javaReference, global::Android.Runtime.JniHandleOwnership transfer) : base (javaReference, transfer) {}
 	
 		[global::Android.Runtime.Register (".ctor", "()V", "")]
-		protected UhfRfidReader () : base (IntPtr.Zero, global::Android.Runtime.JniHandleOwnership.DoNotTransfer)
+		protected unsafe UhfRfidReader () : base (IntPtr.Zero, global::Android.Runtime.JniHandleOwnership.DoNotTransfer)
 		{
 			const string __id = "()V";
 	

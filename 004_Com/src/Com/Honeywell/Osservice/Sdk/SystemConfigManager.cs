@@ -50,7 +50,7 @@ namespace Com.Honeywell.Osservice.Sdk {
 
 		static Delegate cb_isReady;
 		// Metadata.xml XPath method reference: path="/api/package[@name='com.honeywell.osservice.sdk']/class[@name='SystemConfigManager']/method[@name='isReady' and count(parameter)=0]"
-		public virtual bool IsReady {
+		public virtual unsafe bool IsReady {
 			[Register ("isReady", "()Z", "GetIsReadyHandler")]
 			get {
 				const string __id = "isReady.()Z";
