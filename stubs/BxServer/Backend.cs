@@ -93,7 +93,7 @@ public class Backend
         if (match.Groups[2].Value == "2.0" && Regex.IsMatch(service, "^(query|write)/", RegexOptions.IgnoreCase)) service = service[6..];
         var name = service.ToLowerInvariant();
         var q = req.Query;
-        if (name == "login") return Login(match.Groups[1].Value, q["pairing"] == "true", body);
+        if (name == "login") return Login(match.Groups[1].Value, Eq(q["pairing"], "true"), body);
 
         var sid = req.Cookies["BxSID"];
         if (sid == null || !sessions.TryGetValue(sid, out var user)) return Fail("Unknown or expired session", 401);
