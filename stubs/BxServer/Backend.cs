@@ -118,7 +118,7 @@ public class Backend
         if (write) return Write(Table(table), body);
         if (!tables.ContainsKey(table)) Console.WriteLine($"BxServer: no table '{table}', answering no rows");
         var rows = Table(table).Where(r => id == null || IdFields.Any(f => Eq(Str(r[f]), id)));
-        return Ok(Clone(Select(rows.ToList(), q)));
+        return Ok(Clone(Select(rows.ToList(), q, true, LinesOf(table))));
     }
 
     (string Table, string Id) Resolve(string name, string service)
@@ -134,9 +134,22 @@ public class Backend
         return rows;
     }
 
+    // The lines of a head (pickinglist -> pickinglistlines, custommodule/<R> -> custommodulelines/<R>),
+    // joined on its pick list, receive list or order number; free text finds heads by their lines.
+    Func<JsonObject, IEnumerable<JsonObject>> LinesOf(string table)
+    {
+        var lines = table.StartsWith("custommodule/") ? "custommodulelines/" + table[13..] : table.TrimEnd('s') + "lines";
+        if (!tables.TryGetValue(lines, out var rows)) return null;
+        return head =>
+        {
+            var key = new[] { "pickinglist", "receivelist", "orderno" }.FirstOrDefault(k => !string.IsNullOrWhiteSpace(Str(head[k])));
+            return key == null ? Enumerable.Empty<JsonObject>() : rows.Where(l => Eq(Str(l[key]), Str(head[key])));
+        };
+    }
+
     // Filters: the JSON "filter" parameter (URL-decoded until it parses), then every other URL
     // parameter as an equality filter. A filter on a column that no row has is ignored.
-    static List<JsonObject> Select(List<JsonObject> rows, IQueryCollection q, bool applyLimit = true)
+    static List<JsonObject> Select(List<JsonObject> rows, IQueryCollection q, bool applyLimit = true, Func<JsonObject, IEnumerable<JsonObject>> linesOf = null)
     {
         var filters = ParseFilter(q["filter"]).Select(f => new Filter(
             Str(f["property"]), Str(f["operator"])?.ToLowerInvariant() ?? "",
@@ -146,7 +159,7 @@ public class Backend
             .Select(p => new Filter(p.Key, "=", new List<string> { p.Value.ToString() }, false)));
         filters = filters.Where(f => f.Property != null && (FreeText.Contains(f.Property.ToLowerInvariant()) || rows.Any(r => r.ContainsKey(f.Property)))).ToList();
         var or = Eq(q["filterOperator"], "or");
-        var result = rows.Where(r => filters.Count == 0 || (or ? filters.Any(f => Matches(r, f)) : filters.All(f => Matches(r, f))));
+        var result = rows.Where(r => filters.Count == 0 || (or ? filters.Any(f => Matches(r, f, linesOf)) : filters.All(f => Matches(r, f, linesOf))));
         return int.TryParse(q["limit"], out var limit) && limit > 0 && applyLimit ? result.Take(limit).ToList() : result.ToList();
     }
 
@@ -163,11 +176,12 @@ public class Backend
         return Enumerable.Empty<JsonObject>();
     }
 
-    static bool Matches(JsonObject row, Filter f)
+    static bool Matches(JsonObject row, Filter f, Func<JsonObject, IEnumerable<JsonObject>> linesOf)
     {
         var values = f.Values.Select(v => (v ?? "").Trim('%')).ToList();
         if (FreeText.Contains(f.Property.ToLowerInvariant()))
-            return values.All(v => v == "") || Scalars(row).Any(s => values.Any(v => v != "" && s.Contains(v, Ic)));
+            return values.All(v => v == "") || Scalars(row).Concat((linesOf?.Invoke(row) ?? Enumerable.Empty<JsonObject>()).SelectMany(Scalars))
+                .Any(s => s != null && values.Any(v => v != "" && s.Contains(v, Ic)));
         var value = Str(row[f.Property]) ?? "";
         if (f.Inject && value == "") return true;
         return f.Operator switch
