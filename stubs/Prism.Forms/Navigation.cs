@@ -108,14 +108,32 @@ namespace Prism.Navigation
             this.createPage = createPage;
         }
 
-        public Task NavigateAsync(string name, NavigationParameters parameters = null)
+        /// <summary>As Prism's, a failure (an unknown name, a view model that can't be resolved)
+        /// faults the returned task.</summary>
+        public Task NavigateAsync(string name, NavigationParameters parameters = null) => Run(() => Navigate(name, parameters));
+
+        public Task<bool> GoBackAsync(NavigationParameters parameters = null) => Run(() => GoBack(parameters));
+
+        static Task<T> Run<T>(Func<T> navigation)
+        {
+            try
+            {
+                return Task.FromResult(navigation());
+            }
+            catch (Exception e)
+            {
+                return Task.FromException<T>(e);
+            }
+        }
+
+        bool Navigate(string name, NavigationParameters parameters)
         {
             parameters = parameters ?? new NavigationParameters();
             parameters.NavigationMode = NavigationMode.New;
             var scheme = name.IndexOf("://", StringComparison.Ordinal);
             var path = scheme < 0 ? name : name.Substring(scheme + 3);
             var current = stack.LastOrDefault().Value;
-            if (current != null && !CanNavigate(current, parameters)) return Task.CompletedTask;
+            if (current != null && !CanNavigate(current, parameters)) return false;
             var pages = path.Split(new[] { '/' }, StringSplitOptions.RemoveEmptyEntries)
                 .Select(segment => new KeyValuePair<string, Page>(segment, createPage(segment))).ToList();
             foreach (var page in pages) Notify<INavigatingAware>(page.Value, aware => aware.OnNavigatingTo(parameters));
@@ -124,23 +142,23 @@ namespace Prism.Navigation
             application.MainPage = stack.Last().Value;
             if (current != null) Notify<INavigatedAware>(current, aware => aware.OnNavigatedFrom(parameters));
             foreach (var page in pages) Notify<INavigatedAware>(page.Value, aware => aware.OnNavigatedTo(parameters));
-            return Task.CompletedTask;
+            return true;
         }
 
-        public Task<bool> GoBackAsync(NavigationParameters parameters = null)
+        bool GoBack(NavigationParameters parameters)
         {
             parameters = parameters ?? new NavigationParameters();
             parameters.NavigationMode = NavigationMode.Back;
-            if (stack.Count < 2) return Task.FromResult(false);
+            if (stack.Count < 2) return false;
             var current = stack.Last().Value;
             var previous = stack[stack.Count - 2].Value;
-            if (!CanNavigate(current, parameters)) return Task.FromResult(false);
+            if (!CanNavigate(current, parameters)) return false;
             Notify<INavigatingAware>(previous, aware => aware.OnNavigatingTo(parameters));
             stack.RemoveAt(stack.Count - 1);
             application.MainPage = previous;
             Notify<INavigatedAware>(current, aware => aware.OnNavigatedFrom(parameters));
             Notify<INavigatedAware>(previous, aware => aware.OnNavigatedTo(parameters));
-            return Task.FromResult(true);
+            return true;
         }
 
         public string GetNavigationUriPath() => string.Concat(stack.Select(page => "/" + page.Key));
