@@ -85,7 +85,6 @@ namespace Device {
 					JNIEnv.CallNonvirtualVoidMethod (((global::Java.Lang.Object) this).Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "setGpsAlwaysOn", "(Z)V"), __args);
 			}
 
-			static Delegate cb_setGpsPower_Z;
 #pragma warning disable 0169
 			/// <summary>
 			/// Obsolete is repeated on the handler and the callback so that their own references to
@@ -122,7 +121,6 @@ namespace Device {
 					JNIEnv.CallNonvirtualVoidMethod (((global::Java.Lang.Object) this).Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "setGpsPower", "(Z)V"), __args);
 			}
 
-			static Delegate cb_setHostname_Ljava_lang_String_;
 			#pragma warning disable 0169
 			static Delegate GetSetHostname_Ljava_lang_String_Handler ()
 			{
@@ -177,7 +175,6 @@ namespace Device {
 				}
 			}
 
-			static Delegate cb_setJeitaTestMode_I;
 			#pragma warning disable 0169
 			static Delegate GetSetJeitaTestMode_IHandler ()
 			{
@@ -214,7 +211,6 @@ namespace Device {
 				return __rm;
 			}
 
-			static Delegate cb_setMockLocationApp_Ljava_lang_String_;
 			#pragma warning disable 0169
 			static Delegate GetSetMockLocationApp_Ljava_lang_String_Handler ()
 			{
@@ -256,7 +252,6 @@ namespace Device {
 				}
 			}
 
-			static Delegate cb_setNfcEnabled_Z;
 			#pragma warning disable 0169
 			static Delegate GetSetNfcEnabled_ZHandler ()
 			{
@@ -295,7 +290,6 @@ namespace Device {
 				return __ret;
 			}
 
-			static Delegate cb_setNonMarketAppsAllowed_Z;
 			#pragma warning disable 0169
 			static Delegate GetSetNonMarketAppsAllowed_ZHandler ()
 			{
@@ -328,7 +322,6 @@ namespace Device {
 				return __rm;
 			}
 
-			static Delegate cb_setReconnectionInterval_I;
 			#pragma warning disable 0169
 			static Delegate GetSetReconnectionInterval_IHandler ()
 			{
@@ -361,7 +354,6 @@ namespace Device {
 				return __rm;
 			}
 
-			static Delegate cb_setRestrictedMtp_Z;
 			#pragma warning disable 0169
 			static Delegate GetSetRestrictedMtp_ZHandler ()
 			{
@@ -428,7 +420,6 @@ namespace Device {
 					JNIEnv.CallNonvirtualVoidMethod (((global::Java.Lang.Object) this).Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "setRotationLock", "(Z)V"), __args);
 			}
 
-			static Delegate cb_setScreenBrightness_ZI;
 			#pragma warning disable 0169
 			static Delegate GetSetScreenBrightness_ZIHandler ()
 			{
@@ -466,7 +457,6 @@ namespace Device {
 					JNIEnv.CallNonvirtualVoidMethod (((global::Java.Lang.Object) this).Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "setScreenBrightness", "(ZI)V"), __args);
 			}
 
-			static Delegate cb_setScreenOffTimeout_I;
 			#pragma warning disable 0169
 			static Delegate GetSetScreenOffTimeout_IHandler ()
 			{
@@ -499,7 +489,6 @@ namespace Device {
 				return __rm;
 			}
 
-			static Delegate cb_setStreamVolume_III;
 			#pragma warning disable 0169
 			static Delegate GetSetStreamVolume_IIIHandler ()
 			{
@@ -534,7 +523,6 @@ namespace Device {
 					JNIEnv.CallNonvirtualVoidMethod (((global::Java.Lang.Object) this).Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "setStreamVolume", "(III)V"), __args);
 			}
 
-			static Delegate cb_setStyluspenMode_Z;
 #pragma warning disable 0169
 			[global::System.Obsolete ("deprecated")]
 			static Delegate GetSetStyluspenMode_ZHandler ()
@@ -567,7 +555,6 @@ namespace Device {
 					JNIEnv.CallNonvirtualVoidMethod (((global::Java.Lang.Object) this).Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "setStyluspenMode", "(Z)V"), __args);
 			}
 
-			static Delegate cb_setUninstallBlocked_Ljava_lang_String_Z;
 			#pragma warning disable 0169
 			static Delegate GetSetUninstallBlocked_Ljava_lang_String_ZHandler ()
 			{
@@ -610,7 +597,6 @@ namespace Device {
 				}
 			}
 
-			static Delegate cb_setUsbPriority_I;
 			#pragma warning disable 0169
 			static Delegate GetSetUsbPriority_IHandler ()
 			{

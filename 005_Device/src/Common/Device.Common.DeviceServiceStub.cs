@@ -48,8 +48,6 @@ namespace Device.Common
 #pragma warning restore CA1422
 
 #pragma warning disable CA1416, CA1418
-            static IntPtr id_getTouchType;
-            static Delegate cb_getTouchType;
 
             /// <summary>
             /// The callback delegate is created once and kept in a static field so the garbage
@@ -92,8 +90,6 @@ namespace Device.Common
 #pragma warning restore CA1416, CA1418
 
 #pragma warning disable CA1416, CA1418
-            static IntPtr id_getUsbPriority;
-            static Delegate cb_getUsbPriority;
 
             private static Delegate GetGetUsbPriorityHandler()
             {
@@ -127,8 +123,6 @@ namespace Device.Common
 #pragma warning restore CA1416, CA1418
 
 #pragma warning disable CA1416, CA1418
-            static IntPtr id_getVibrateIntensity;
-            static Delegate cb_getVibrateIntensity;
 
             private static Delegate GetGetVibrateIntensityHandler()
             {
@@ -142,8 +136,6 @@ namespace Device.Common
                 var __this = global::Java.Lang.Object.GetObject<global::Device.Common.DeviceServiceStub.Proxy>(jnienv, native__this, JniHandleOwnership.DoNotTransfer);
                 return __this.VibrateIntensity;
             }
-
-            static Delegate cb_setVibrateIntensity_I;
 
             private static Delegate GetSetVibrateIntensity_IHandler()
             {
@@ -161,8 +153,6 @@ namespace Device.Common
                 var __this = global::Java.Lang.Object.GetObject<global::Device.Common.DeviceServiceStub.Proxy>(jnienv, native__this, JniHandleOwnership.DoNotTransfer);
                 __this.VibrateIntensity = p0;
             }
-
-            static IntPtr id_setVibrateIntensity_I;
 
             /// <summary>
             /// Vibration intensity as an int. The setter forwards any value unchanged, so range
@@ -195,8 +185,6 @@ namespace Device.Common
 #pragma warning restore CA1416, CA1418
 
 #pragma warning disable CA1416, CA1418
-            static IntPtr id_getVibrateOnTouchEnabled;
-            static Delegate cb_getVibrateOnTouchEnabled;
 
             private static Delegate GetGetVibrateOnTouchEnabledHandler()
             {
@@ -215,8 +203,6 @@ namespace Device.Common
                 return __this.VibrateOnTouchEnabled;
             }
 
-            static Delegate cb_setVibrateOnTouchEnabled_Z;
-
             private static Delegate GetSetVibrateOnTouchEnabled_ZHandler()
             {
                 if (cb_setVibrateOnTouchEnabled_Z == null)
@@ -229,8 +215,6 @@ namespace Device.Common
                 var __this = global::Java.Lang.Object.GetObject<global::Device.Common.DeviceServiceStub.Proxy>(jnienv, native__this, JniHandleOwnership.DoNotTransfer);
                 __this.VibrateOnTouchEnabled = p0;
             }
-
-            static IntPtr id_setVibrateOnTouchEnabled_Z;
 
             /// <summary>
             /// Turns vibration feedback on touch on or off; each read goes to the service, so the
@@ -263,8 +247,6 @@ namespace Device.Common
 #pragma warning restore CA1416, CA1418
 
 #pragma warning disable CA1416, CA1418
-            static IntPtr id_getWLANPowerSaveMode;
-            static Delegate cb_getWLANPowerSaveMode;
 
             private static Delegate GetGetWLANPowerSaveModeHandler()
             {
@@ -279,8 +261,6 @@ namespace Device.Common
                 return __this.WLANPowerSaveMode;
             }
 
-            static Delegate cb_setWLANPowerSaveMode_Z;
-
             private static Delegate GetSetWLANPowerSaveMode_ZHandler()
             {
                 if (cb_setWLANPowerSaveMode_Z == null)
@@ -293,8 +273,6 @@ namespace Device.Common
                 var __this = global::Java.Lang.Object.GetObject<global::Device.Common.DeviceServiceStub.Proxy>(jnienv, native__this, JniHandleOwnership.DoNotTransfer);
                 __this.WLANPowerSaveMode = p0;
             }
-
-            static IntPtr id_setWLANPowerSaveMode_Z;
 
             /// <summary>
             /// Wi-Fi power saving flag; like the other properties it queries the service on every
@@ -327,8 +305,6 @@ namespace Device.Common
 #pragma warning restore CA1416, CA1418
 
 #pragma warning disable CA1416, CA1418
-            static IntPtr id_getWiFiRadioPolicy;
-            static Delegate cb_getWiFiRadioPolicy;
 
             private static Delegate GetGetWiFiRadioPolicyHandler()
             {
@@ -361,8 +337,6 @@ namespace Device.Common
 #pragma warning restore CA1416, CA1418
 
 #pragma warning disable CA1416, CA1418
-            static IntPtr id_getWifiApState;
-            static Delegate cb_getWifiApState;
 
             private static Delegate GetGetWifiApStateHandler()
             {
@@ -395,8 +369,6 @@ namespace Device.Common
 #pragma warning restore CA1416, CA1418
 
 #pragma warning disable CA1416, CA1418
-            static IntPtr id_getWifiConfigurationDataVersion;
-            static Delegate cb_getWifiConfigurationDataVersion;
 
             private static Delegate GetGetWifiConfigurationDataVersionHandler()
             {
@@ -437,8 +409,6 @@ namespace Device.Common
 #pragma warning restore CA1416, CA1418
 
 #pragma warning disable CA1416, CA1418
-            static IntPtr id_getWifiDriverVersion;
-            static Delegate cb_getWifiDriverVersion;
 
             private static Delegate GetGetWifiDriverVersionHandler()
             {
@@ -471,8 +441,6 @@ namespace Device.Common
 #pragma warning restore CA1416, CA1418
 
 #pragma warning disable CA1416, CA1418
-            static IntPtr id_getWifiFirmwareVersion;
-            static Delegate cb_getWifiFirmwareVersion;
 
             private static Delegate GetGetWifiFirmwareVersionHandler()
             {
@@ -505,8 +473,6 @@ namespace Device.Common
 #pragma warning restore CA1416, CA1418
 
 #pragma warning disable CA1416, CA1418
-            static IntPtr id_getWifiIpAddress;
-            static Delegate cb_getWifiIpAddress;
 
             private static Delegate GetGetWifiIpAddressHandler()
             {
@@ -539,8 +505,6 @@ namespace Device.Common
 #pragma warning restore CA1416, CA1418
 
 #pragma warning disable CA1416, CA1418
-            static IntPtr id_getWifiMacAddress;
-            static Delegate cb_getWifiMacAddress;
 
             private static Delegate GetGetWifiMacAddressHandler()
             {
@@ -573,8 +537,6 @@ namespace Device.Common
 #pragma warning restore CA1416, CA1418
 
 #pragma warning disable CA1416, CA1418
-            static IntPtr id_getWifiSleepPolicy;
-            static Delegate cb_getWifiSleepPolicy;
 
             private static Delegate GetGetWifiSleepPolicyHandler()
             {
@@ -589,8 +551,6 @@ namespace Device.Common
                 return __this.WifiSleepPolicy;
             }
 
-            static Delegate cb_setWifiSleepPolicy_I;
-
             private static Delegate GetSetWifiSleepPolicy_IHandler()
             {
                 if (cb_setWifiSleepPolicy_I == null)
@@ -603,8 +563,6 @@ namespace Device.Common
                 var __this = global::Java.Lang.Object.GetObject<global::Device.Common.DeviceServiceStub.Proxy>(jnienv, native__this, JniHandleOwnership.DoNotTransfer);
                 __this.WifiSleepPolicy = p0;
             }
-
-            static IntPtr id_setWifiSleepPolicy_I;
 
             /// <summary>
             /// Wi-Fi sleep policy as an int. The setter forwards the value as is, so the service
@@ -637,8 +595,6 @@ namespace Device.Common
 #pragma warning restore CA1416, CA1418
 
 #pragma warning disable CA1416, CA1418
-            static IntPtr id_getWifiSsidsFromWhiteLists;
-            static Delegate cb_getWifiSsidsFromWhiteLists;
 
             private static Delegate GetGetWifiSsidsFromWhiteListsHandler()
             {

@@ -159,7 +159,6 @@ namespace Device.Common {
 				return JNIEnv.NewString (__this.SDKVersion);
 			}
 
-			static Delegate cb_getScannerType;
 			public virtual int ScannerType {
 				// Metadata.xml XPath method reference: path="/api/package[@name='device.common']/class[@name='IDeviceService.Stub.Proxy']/method[@name='getScannerType' and count(parameter)=0]"
 				[global::Android.Runtime.Register ("getScannerType", "()I", "GetGetScannerTypeHandler")]
@@ -191,7 +190,6 @@ namespace Device.Common {
 				return __this.ScannerType;
 			}
 
-			static Delegate cb_getScreenBrightness;
 			/// <summary>
 			/// The brightness is returned as the raw int from Java. Use ScreenBrightnessMax as the
 			/// upper bound when scaling it. For example, a reading of 128 with a maximum of 255 is
@@ -227,7 +225,6 @@ namespace Device.Common {
 				return __this.ScreenBrightness;
 			}
 
-			static Delegate cb_getScreenBrightnessMax;
 			/// <summary>
 			/// This is read separately from ScreenBrightness, so the two values can come from
 			/// different moments if the setting changes between calls.
@@ -259,7 +256,6 @@ namespace Device.Common {
 				return __this.ScreenBrightnessMax;
 			}
 
-			static Delegate cb_getScreenOffTimeout;
 			/// <summary>
 			/// The timeout is returned as the raw int from the service, with no unit conversion
 			/// applied here.
@@ -293,9 +289,6 @@ namespace Device.Common {
 				global::Device.Common.DeviceServiceStub.Proxy __this = global::Java.Lang.Object.GetObject<global::Device.Common.DeviceServiceStub.Proxy> (jnienv, native__this, JniHandleOwnership.DoNotTransfer)!;
 				return __this.ScreenOffTimeout;
 			}
-
-			static Delegate cb_getSendDeauthBeforeConnect;
-			static Delegate cb_setSendDeauthBeforeConnect_Z;
 
 			/// <summary>
 			/// Reading and writing are separate cross-process calls, so a value read back may
@@ -366,7 +359,6 @@ namespace Device.Common {
 				__this.SendDeauthBeforeConnect = p0;
 			}
 
-			static Delegate cb_getSensorAccelerometerType;
 			/// <summary>
 			/// This and the other Sensor*Type getters return raw type codes that are passed through
 			/// unchanged.
@@ -398,7 +390,6 @@ namespace Device.Common {
 				return __this.SensorAccelerometerType;
 			}
 
-			static Delegate cb_getSensorCpuTemperatureType;
 			public virtual int SensorCpuTemperatureType {
 				// Metadata.xml XPath method reference: path="/api/package[@name='device.common']/class[@name='IDeviceService.Stub.Proxy']/method[@name='getSensorCpuTemperatureType' and count(parameter)=0]"
 				[global::Android.Runtime.Register ("getSensorCpuTemperatureType", "()I", "GetGetSensorCpuTemperatureTypeHandler")]
@@ -426,7 +417,6 @@ namespace Device.Common {
 				return __this.SensorCpuTemperatureType;
 			}
 
-			static Delegate cb_getSensorGyroscopeType;
 			public virtual int SensorGyroscopeType {
 				// Metadata.xml XPath method reference: path="/api/package[@name='device.common']/class[@name='IDeviceService.Stub.Proxy']/method[@name='getSensorGyroscopeType' and count(parameter)=0]"
 				[global::Android.Runtime.Register ("getSensorGyroscopeType", "()I", "GetGetSensorGyroscopeTypeHandler")]
@@ -454,7 +444,6 @@ namespace Device.Common {
 				return __this.SensorGyroscopeType;
 			}
 
-			static Delegate cb_getSensorLightType;
 			public virtual int SensorLightType {
 				// Metadata.xml XPath method reference: path="/api/package[@name='device.common']/class[@name='IDeviceService.Stub.Proxy']/method[@name='getSensorLightType' and count(parameter)=0]"
 				[global::Android.Runtime.Register ("getSensorLightType", "()I", "GetGetSensorLightTypeHandler")]
@@ -482,7 +471,6 @@ namespace Device.Common {
 				return __this.SensorLightType;
 			}
 
-			static Delegate cb_getSensorMagneticFieldType;
 			public virtual int SensorMagneticFieldType {
 				// Metadata.xml XPath method reference: path="/api/package[@name='device.common']/class[@name='IDeviceService.Stub.Proxy']/method[@name='getSensorMagneticFieldType' and count(parameter)=0]"
 				[global::Android.Runtime.Register ("getSensorMagneticFieldType", "()I", "GetGetSensorMagneticFieldTypeHandler")]
@@ -510,7 +498,6 @@ namespace Device.Common {
 				return __this.SensorMagneticFieldType;
 			}
 
-			static Delegate cb_getSensorPressureType;
 			public virtual int SensorPressureType {
 				// Metadata.xml XPath method reference: path="/api/package[@name='device.common']/class[@name='IDeviceService.Stub.Proxy']/method[@name='getSensorPressureType' and count(parameter)=0]"
 				[global::Android.Runtime.Register ("getSensorPressureType", "()I", "GetGetSensorPressureTypeHandler")]
@@ -538,7 +525,6 @@ namespace Device.Common {
 				return __this.SensorPressureType;
 			}
 
-			static Delegate cb_getSensorProximityType;
 			public virtual int SensorProximityType {
 				// Metadata.xml XPath method reference: path="/api/package[@name='device.common']/class[@name='IDeviceService.Stub.Proxy']/method[@name='getSensorProximityType' and count(parameter)=0]"
 				[global::Android.Runtime.Register ("getSensorProximityType", "()I", "GetGetSensorProximityTypeHandler")]
@@ -566,7 +552,6 @@ namespace Device.Common {
 				return __this.SensorProximityType;
 			}
 
-			static Delegate cb_getSerialNumber;
 			/// <summary>
 			/// The serial number comes back as a string and may be null if the Java side returns
 			/// null.
@@ -601,7 +586,6 @@ namespace Device.Common {
 				return JNIEnv.NewString (__this.SerialNumber);
 			}
 
-			static Delegate cb_getStyluspenMode;
 			/// <summary>
 			/// The mode is a string value, and no mapping to an enum is done.
 			/// </summary>
@@ -635,7 +619,6 @@ namespace Device.Common {
 				return JNIEnv.NewString (__this.StyluspenMode);
 			}
 
-			static Delegate cb_getTouchFirmwareVersion;
 			/// <summary>
 			/// The firmware version string is passed through verbatim.
 			/// </summary>
@@ -669,7 +652,6 @@ namespace Device.Common {
 				return JNIEnv.NewString (__this.TouchFirmwareVersion);
 			}
 
-			static Delegate cb_getTouchSensitivityValue;
 			/// <summary>
 			/// This is the setter callback paired with the getter callback above. Each one is
 			/// created independently when it is first requested.

@@ -71,7 +71,6 @@ namespace Device.Common
 				}
 			}
 
-			static Delegate? cb_getWifiStatus;
 			static global::System.Delegate GetGetWifiStatusHandler ()
 			{
 				if (cb_getWifiStatus == null)
@@ -101,7 +100,6 @@ namespace Device.Common
 				}
 			}
 
-			static Delegate? cb_getWifiType;
 			static global::System.Delegate GetGetWifiTypeHandler ()
 			{
 				if (cb_getWifiType == null)
@@ -131,7 +129,6 @@ namespace Device.Common
 				}
 			}
 
-			static Delegate? cb_getXloaderImageVersion;
 			static global::System.Delegate GetGetXloaderImageVersionHandler ()
 			{
 				if (cb_getXloaderImageVersion == null)
@@ -165,7 +162,6 @@ namespace Device.Common
 				}
 			}
 
-			static Delegate? cb_addWifiSsidsToWhiteList_Ljava_util_List_;
 			static global::System.Delegate GetAddWifiSsidsToWhiteList_Ljava_util_List_Handler ()
 			{
 				if (cb_addWifiSsidsToWhiteList_Ljava_util_List_ == null)
@@ -216,7 +212,6 @@ namespace Device.Common
 				}
 			}
 
-			static Delegate? cb_adjustStreamVolume_III;
 			static global::System.Delegate GetAdjustStreamVolume_IIIHandler ()
 			{
 				if (cb_adjustStreamVolume_III == null)
@@ -252,7 +247,6 @@ namespace Device.Common
 				}
 			}
 
-			static Delegate? cb_areAllRotationsAllowed;
 			static global::System.Delegate GetAreAllRotationsAllowedHandler ()
 			{
 				if (cb_areAllRotationsAllowed == null)
@@ -281,7 +275,6 @@ namespace Device.Common
 				}
 			}
 
-			static Delegate? cb_asBinder;
 			static global::System.Delegate GetAsBinderHandler ()
 			{
 				if (cb_asBinder == null)
@@ -313,7 +306,6 @@ namespace Device.Common
 				}
 			}
 
-			static Delegate? cb_clearWifiSsidsFromWhiteList;
 			static global::System.Delegate GetClearWifiSsidsFromWhiteListHandler ()
 			{
 				if (cb_clearWifiSsidsFromWhiteList == null)
@@ -344,7 +336,6 @@ namespace Device.Common
 				}
 			}
 
-			static Delegate? cb_deletePackage_Ljava_lang_String_I;
 			static global::System.Delegate GetDeletePackage_Ljava_lang_String_IHandler ()
 			{
 				if (cb_deletePackage_Ljava_lang_String_I == null)
@@ -388,7 +379,6 @@ namespace Device.Common
 				}
 			}
 
-			static Delegate? cb_get24GHzChannelList;
 			static global::System.Delegate GetGet24GHzChannelListHandler ()
 			{
 				if (cb_get24GHzChannelList == null)
@@ -422,7 +412,6 @@ namespace Device.Common
 				}
 			}
 
-			static Delegate? cb_get5GHzChannelList;
 			static global::System.Delegate GetGet5GHzChannelListHandler ()
 			{
 				if (cb_get5GHzChannelList == null)
@@ -451,7 +440,6 @@ namespace Device.Common
 				}
 			}
 
-			static Delegate? cb_getCameraFirmwareVersion_Ljava_lang_String_;
 			static global::System.Delegate GetGetCameraFirmwareVersion_Ljava_lang_String_Handler ()
 			{
 				if (cb_getCameraFirmwareVersion_Ljava_lang_String_ == null)
@@ -496,7 +484,6 @@ namespace Device.Common
 				}
 			}
 
-			static Delegate? cb_getCustomerMfgData;
 			static global::System.Delegate GetGetCustomerMfgDataHandler ()
 			{
 				if (cb_getCustomerMfgData == null)
@@ -527,7 +514,6 @@ namespace Device.Common
 				}
 			}
 
-			static Delegate? cb_getEnabledOtherSounds_I;
 			static global::System.Delegate GetGetEnabledOtherSounds_IHandler ()
 			{
 				if (cb_getEnabledOtherSounds_I == null)
@@ -561,7 +547,6 @@ namespace Device.Common
 				}
 			}
 
-			static Delegate? cb_getLastAudibleStreamVolume_I;
 			static global::System.Delegate GetGetLastAudibleStreamVolume_IHandler ()
 			{
 				if (cb_getLastAudibleStreamVolume_I == null)
@@ -592,7 +577,6 @@ namespace Device.Common
 				}
 			}
 
-			static Delegate? cb_getModuleName_I;
 			static global::System.Delegate GetGetModuleName_IHandler ()
 			{
 				if (cb_getModuleName_I == null)
@@ -627,7 +611,6 @@ namespace Device.Common
 				}
 			}
 
-			static Delegate? cb_getRfidSamInfo_I;
 			static global::System.Delegate GetGetRfidSamInfo_IHandler ()
 			{
 				if (cb_getRfidSamInfo_I == null)

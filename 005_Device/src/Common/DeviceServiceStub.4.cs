@@ -50,7 +50,6 @@ namespace Device.Common {
 		}
 #pragma warning restore 0169
 
-		static Delegate cb_isWifiApEnabled;
 #pragma warning disable 0169
 		static Delegate GetIsWifiApEnabledHandler ()
 		{
@@ -65,7 +64,6 @@ namespace Device.Common {
 		}
 #pragma warning restore 0169
 
-		static Delegate cb_getJeitaTestMode;
 #pragma warning disable 0169
 		static Delegate GetGetJeitaTestModeHandler ()
 		{
@@ -82,7 +80,6 @@ namespace Device.Common {
 		}
 #pragma warning restore 0169
 
-		static Delegate cb_getKernelImageVersion;
 #pragma warning disable 0169
 		static Delegate GetGetKernelImageVersionHandler ()
 		{
@@ -100,7 +97,6 @@ namespace Device.Common {
 		}
 #pragma warning restore 0169
 
-		static Delegate cb_getKernelVersion;
 #pragma warning disable 0169
 		static Delegate GetGetKernelVersionHandler ()
 		{
@@ -115,7 +111,6 @@ namespace Device.Common {
 		}
 #pragma warning restore 0169
 
-		static Delegate cb_getKeyboardBacklightEnabled;
 #pragma warning disable 0169
 		static Delegate GetGetKeyboardBacklightEnabledHandler ()
 		{
@@ -130,7 +125,6 @@ namespace Device.Common {
 		}
 #pragma warning restore 0169
 
-		static Delegate cb_setKeyboardBacklightEnabled_Z;
 #pragma warning disable 0169
 		static Delegate GetSetKeyboardBacklightEnabled_ZHandler ()
 		{
@@ -150,7 +144,6 @@ namespace Device.Common {
 		}
 #pragma warning restore 0169
 
-		static Delegate cb_getKeyboardType;
 #pragma warning disable 0169
 		static Delegate GetGetKeyboardTypeHandler ()
 		{
@@ -165,7 +158,6 @@ namespace Device.Common {
 		}
 #pragma warning restore 0169
 
-		static Delegate cb_getLowBatteryWarningLevel;
 #pragma warning disable 0169
 		static Delegate GetGetLowBatteryWarningLevelHandler ()
 		{
@@ -180,7 +172,6 @@ namespace Device.Common {
 		}
 #pragma warning restore 0169
 
-		static Delegate cb_getMainBatteryStatus;
 #pragma warning disable 0169
 		static Delegate GetGetMainBatteryStatusHandler ()
 		{
@@ -195,7 +186,6 @@ namespace Device.Common {
 		}
 #pragma warning restore 0169
 
-		static Delegate cb_getMajorNumber;
 #pragma warning disable 0169
 		static Delegate GetGetMajorNumberHandler ()
 		{
@@ -210,7 +200,6 @@ namespace Device.Common {
 		}
 #pragma warning restore 0169
 
-		static Delegate cb_getManufactureDate;
 #pragma warning disable 0169
 		static Delegate GetGetManufactureDateHandler ()
 		{
@@ -225,7 +214,6 @@ namespace Device.Common {
 		}
 #pragma warning restore 0169
 
-		static Delegate cb_getManufacturer;
 #pragma warning disable 0169
 		static Delegate GetGetManufacturerHandler ()
 		{
@@ -240,7 +228,6 @@ namespace Device.Common {
 		}
 #pragma warning restore 0169
 
-		static Delegate cb_getMockLocationApp;
 #pragma warning disable 0169
 		static Delegate GetGetMockLocationAppHandler ()
 		{
@@ -255,7 +242,6 @@ namespace Device.Common {
 		}
 #pragma warning restore 0169
 
-		static Delegate cb_getModelName;
 #pragma warning disable 0169
 		static Delegate GetGetModelNameHandler ()
 		{
@@ -270,7 +256,6 @@ namespace Device.Common {
 		}
 #pragma warning restore 0169
 
-		static Delegate cb_getModelNumber;
 #pragma warning disable 0169
 		static Delegate GetGetModelNumberHandler ()
 		{
@@ -285,7 +270,6 @@ namespace Device.Common {
 		}
 #pragma warning restore 0169
 
-		static Delegate cb_getMsrType;
 #pragma warning disable 0169
 		static Delegate GetGetMsrTypeHandler ()
 		{
@@ -300,7 +284,6 @@ namespace Device.Common {
 		}
 #pragma warning restore 0169
 
-		static Delegate cb_getNandType;
 #pragma warning disable 0169
 		static Delegate GetGetNandTypeHandler ()
 		{
@@ -315,7 +298,6 @@ namespace Device.Common {
 		}
 #pragma warning restore 0169
 
-		static Delegate cb_getNavigationBarHide;
 #pragma warning disable 0169
 		static Delegate GetGetNavigationBarHideHandler ()
 		{
@@ -330,7 +312,6 @@ namespace Device.Common {
 		}
 #pragma warning restore 0169
 
-		static Delegate cb_setNavigationBarHide_Z;
 #pragma warning disable 0169
 		static Delegate GetSetNavigationBarHide_ZHandler ()
 		{
@@ -345,7 +326,6 @@ namespace Device.Common {
 		}
 #pragma warning restore 0169
 
-		static Delegate cb_getNfcEnabled;
 #pragma warning disable 0169
 		static Delegate GetGetNfcEnabledHandler ()
 		{
@@ -365,7 +345,6 @@ namespace Device.Common {
 		}
 #pragma warning restore 0169
 
-		static Delegate cb_isNfcEnabledOption;
 #pragma warning disable 0169
 		static Delegate GetIsNfcEnabledOptionHandler ()
 		{
@@ -380,7 +359,6 @@ namespace Device.Common {
 		}
 #pragma warning restore 0169
 
-		static Delegate cb_setNfcEnabledOption_Z;
 #pragma warning disable 0169
 		static Delegate GetSetNfcEnabledOption_ZHandler ()
 		{
@@ -395,7 +373,6 @@ namespace Device.Common {
 		}
 #pragma warning restore 0169
 
-		static Delegate cb_isNonMarketAppsAllowedOption;
 #pragma warning disable 0169
 		static Delegate GetIsNonMarketAppsAllowedOptionHandler ()
 		{
@@ -410,7 +387,6 @@ namespace Device.Common {
 		}
 #pragma warning restore 0169
 
-		static Delegate cb_setNonMarketAppsAllowedOption_Z;
 #pragma warning disable 0169
 		static Delegate GetSetNonMarketAppsAllowedOption_ZHandler ()
 		{
@@ -425,7 +401,6 @@ namespace Device.Common {
 		}
 #pragma warning restore 0169
 
-		static Delegate cb_getNtpServer;
 #pragma warning disable 0169
 		static Delegate GetGetNtpServerHandler ()
 		{
@@ -467,7 +442,6 @@ namespace Device.Common {
 		}
 #pragma warning restore 0169
 
-		static Delegate cb_getOnlyHardKeyboardEnabled;
 #pragma warning disable 0169
 		static Delegate GetGetOnlyHardKeyboardEnabledHandler ()
 		{
@@ -482,7 +456,6 @@ namespace Device.Common {
 		}
 #pragma warning restore 0169
 
-		static Delegate cb_setOnlyHardKeyboardEnabled_Z;
 #pragma warning disable 0169
 		static Delegate GetSetOnlyHardKeyboardEnabled_ZHandler ()
 		{
@@ -497,7 +470,6 @@ namespace Device.Common {
 		}
 #pragma warning restore 0169
 
-		static Delegate cb_getPartNumber;
 #pragma warning disable 0169
 		static Delegate GetGetPartNumberHandler ()
 		{
@@ -512,7 +484,6 @@ namespace Device.Common {
 		}
 #pragma warning restore 0169
 
-		static Delegate cb_getPhoneStatus;
 #pragma warning disable 0169
 		static Delegate GetGetPhoneStatusHandler ()
 		{
@@ -527,7 +498,6 @@ namespace Device.Common {
 		}
 #pragma warning restore 0169
 
-		static Delegate cb_getPhoneType;
 #pragma warning disable 0169
 		static Delegate GetGetPhoneTypeHandler ()
 		{
@@ -542,7 +512,6 @@ namespace Device.Common {
 		}
 #pragma warning restore 0169
 
-		static Delegate cb_getPowerSaveModeJEITA;
 #pragma warning disable 0169
 		static Delegate GetGetPowerSaveModeJEITAHandler ()
 		{
@@ -557,7 +526,6 @@ namespace Device.Common {
 		}
 #pragma warning restore 0169
 
-		static Delegate cb_getProcessorInfo;
 #pragma warning disable 0169
 		static Delegate GetGetProcessorInfoHandler ()
 		{
@@ -572,7 +540,6 @@ namespace Device.Common {
 		}
 #pragma warning restore 0169
 
-		static Delegate cb_getReconnectionInterval;
 #pragma warning disable 0169
 		static Delegate GetGetReconnectionIntervalHandler ()
 		{
@@ -587,7 +554,6 @@ namespace Device.Common {
 		}
 #pragma warning restore 0169
 
-		static Delegate cb_getRecoveryImageVersion;
 #pragma warning disable 0169
 		static Delegate GetGetRecoveryImageVersionHandler ()
 		{
@@ -602,7 +568,6 @@ namespace Device.Common {
 		}
 #pragma warning restore 0169
 
-		static Delegate cb_getRfidFirmwareVersion;
 #pragma warning disable 0169
 		static Delegate GetGetRfidFirmwareVersionHandler ()
 		{
@@ -617,7 +582,6 @@ namespace Device.Common {
 		}
 #pragma warning restore 0169
 
-		static Delegate cb_getRfidSerialNumber;
 #pragma warning disable 0169
 		static Delegate GetGetRfidSerialNumberHandler ()
 		{
@@ -632,7 +596,6 @@ namespace Device.Common {
 		}
 #pragma warning restore 0169
 
-		static Delegate cb_getRfidType;
 #pragma warning disable 0169
 		static Delegate GetGetRfidTypeHandler ()
 		{
@@ -647,7 +610,6 @@ namespace Device.Common {
 		}
 #pragma warning restore 0169
 
-		static Delegate cb_getRingerModeInternal;
 #pragma warning disable 0169
 		static Delegate GetGetRingerModeInternalHandler ()
 		{
@@ -662,7 +624,6 @@ namespace Device.Common {
 		}
 #pragma warning restore 0169
 
-		static Delegate cb_getRoamingTrigger;
 #pragma warning disable 0169
 		static Delegate GetGetRoamingTriggerHandler ()
 		{
@@ -677,7 +638,6 @@ namespace Device.Common {
 		}
 #pragma warning restore 0169
 
-		static Delegate cb_setRoamingTrigger_I;
 #pragma warning disable 0169
 		static Delegate GetSetRoamingTrigger_IHandler ()
 		{
@@ -696,7 +656,6 @@ namespace Device.Common {
 		}
 #pragma warning restore 0169
 
-		static Delegate cb_getRotationLockOrientation;
 #pragma warning disable 0169
 		static Delegate GetGetRotationLockOrientationHandler ()
 		{
@@ -711,7 +670,6 @@ namespace Device.Common {
 		}
 #pragma warning restore 0169
 
-		static Delegate cb_getSDKVersion;
 #pragma warning disable 0169
 		static Delegate GetGetSDKVersionHandler ()
 		{
@@ -726,7 +684,6 @@ namespace Device.Common {
 		}
 #pragma warning restore 0169
 
-		static Delegate cb_getScannerType;
 #pragma warning disable 0169
 		static Delegate GetGetScannerTypeHandler ()
 		{
@@ -741,7 +698,6 @@ namespace Device.Common {
 		}
 #pragma warning restore 0169
 
-		static Delegate cb_getScreenBrightness;
 #pragma warning disable 0169
 		static Delegate GetGetScreenBrightnessHandler ()
 		{
@@ -756,7 +712,6 @@ namespace Device.Common {
 		}
 #pragma warning restore 0169
 
-		static Delegate cb_getScreenBrightnessMax;
 #pragma warning disable 0169
 		static Delegate GetGetScreenBrightnessMaxHandler ()
 		{
@@ -775,7 +730,6 @@ namespace Device.Common {
 		}
 #pragma warning restore 0169
 
-		static Delegate cb_getScreenOffTimeout;
 #pragma warning disable 0169
 		static Delegate GetGetScreenOffTimeoutHandler ()
 		{
@@ -790,7 +744,6 @@ namespace Device.Common {
 		}
 #pragma warning restore 0169
 
-		static Delegate cb_getSendDeauthBeforeConnect;
 #pragma warning disable 0169
 		static Delegate GetGetSendDeauthBeforeConnectHandler ()
 		{
@@ -805,7 +758,6 @@ namespace Device.Common {
 		}
 #pragma warning restore 0169
 
-		static Delegate cb_setSendDeauthBeforeConnect_Z;
 #pragma warning disable 0169
 		static Delegate GetSetSendDeauthBeforeConnect_ZHandler ()
 		{

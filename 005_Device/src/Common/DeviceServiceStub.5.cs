@@ -13,39 +13,6 @@ namespace Device.Common
 		/// it. The fields are static, so all instances of every subclass share them.
 		/// </summary>
 		private static Delegate cb_getSensorAccelerometerType;
-		private static Delegate cb_getSensorCpuTemperatureType;
-		private static Delegate cb_getSensorGyroscopeType;
-		private static Delegate cb_getSensorLightType;
-		private static Delegate cb_getSensorMagneticFieldType;
-		private static Delegate cb_getSensorPressureType;
-		private static Delegate cb_getSensorProximityType;
-		private static Delegate cb_getSerialNumber;
-		private static Delegate cb_getStyluspenMode;
-		private static Delegate cb_getTouchFirmwareVersion;
-		private static Delegate cb_getTouchSensitivityValue;
-		private static Delegate cb_setTouchSensitivityValue_I;
-		private static Delegate cb_getTouchType;
-		private static Delegate cb_getUsbPriority;
-		private static Delegate cb_getVibrateIntensity;
-		private static Delegate cb_setVibrateIntensity_I;
-		private static Delegate cb_getVibrateOnTouchEnabled;
-		private static Delegate cb_setVibrateOnTouchEnabled_Z;
-		private static Delegate cb_getWLANPowerSaveMode;
-		private static Delegate cb_setWLANPowerSaveMode_Z;
-		private static Delegate cb_getWiFiRadioPolicy;
-		private static Delegate cb_getWifiApState;
-		private static Delegate cb_getWifiConfigurationDataVersion;
-		private static Delegate cb_getWifiDriverVersion;
-		private static Delegate cb_getWifiFirmwareVersion;
-		private static Delegate cb_getWifiIpAddress;
-		private static Delegate cb_getWifiMacAddress;
-		private static Delegate cb_getWifiSleepPolicy;
-		private static Delegate cb_setWifiSleepPolicy_I;
-		private static Delegate cb_getWifiSsidsFromWhiteLists;
-		private static Delegate cb_getWifiState;
-		private static Delegate cb_getWifiStatus;
-		private static Delegate cb_getWifiType;
-		private static Delegate cb_getXloaderImageVersion;
 
 		public abstract int SensorAccelerometerType
 		{
@@ -161,12 +128,6 @@ namespace Device.Common
 			set;
 		}
 
-		public abstract int WiFiRadioPolicy
-		{
-			[Register("getWiFiRadioPolicy", "()I", "GetGetWiFiRadioPolicyHandler")]
-			get;
-		}
-
 		public abstract int WifiApState
 		{
 			[Register("getWifiApState", "()I", "GetGetWifiApStateHandler")]
@@ -209,14 +170,6 @@ namespace Device.Common
 			get;
 			[Register("setWifiSleepPolicy", "(I)V", "GetSetWifiSleepPolicy_IHandler")]
 			set;
-		}
-
-		public abstract IList<string> WifiSsidsFromWhiteLists
-		{
-			// Java sees this value as a java.util.List. The callback converts the managed IList
-			// only at the point of return.
-			[Register("getWifiSsidsFromWhiteLists", "()Ljava/util/List;", "GetGetWifiSsidsFromWhiteListsHandler")]
-			get;
 		}
 
 		public abstract int WifiState

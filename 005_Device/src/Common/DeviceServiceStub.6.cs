@@ -114,7 +114,6 @@ namespace Device.Common {
 			private static global::System.IntPtr id_getGpsStatus;
 			private static Delegate? cb_getGpsType;
 			private static global::System.IntPtr id_getGpsType;
-			private static Delegate? cb_getHardwareRevision;
 			private static global::System.IntPtr id_getHardwareRevision;
 			private static Delegate? cb_getHostname;
 			private static global::System.IntPtr id_getHostname;
@@ -124,9 +123,7 @@ namespace Device.Common {
 			private static Delegate? cb_setInternetAccessCheck_Z;
 			private static global::System.IntPtr id_getInternetAccessCheck;
 			private static global::System.IntPtr id_setInternetAccessCheck_Z;
-			private static Delegate? cb_isNonMarketAppsAllowed;
 			private static global::System.IntPtr id_isNonMarketAppsAllowed;
-			private static Delegate? cb_isRestricted;
 			private static global::System.IntPtr id_isRestricted;
 			private static Delegate? cb_isRestrictedMtp;
 			private static global::System.IntPtr id_isRestrictedMtp;
@@ -134,7 +131,6 @@ namespace Device.Common {
 			private static global::System.IntPtr id_isRotationLockToggleVisible;
 			private static Delegate? cb_isRotationLocked;
 			private static global::System.IntPtr id_isRotationLocked;
-			private static Delegate? cb_isVolumeFixed;
 			private static global::System.IntPtr id_isVolumeFixed;
 			private static Delegate? cb_isWifiApEnabled;
 			private static global::System.IntPtr id_isWifiApEnabled;
@@ -176,7 +172,6 @@ namespace Device.Common {
 			private static global::System.IntPtr id_setNavigationBarHide_Z;
 			private static Delegate? cb_getNfcEnabled;
 			private static global::System.IntPtr id_getNfcEnabled;
-			private static Delegate? cb_isNfcEnabledOption;
 			private static Delegate? cb_setNfcEnabledOption_Z;
 			private static global::System.IntPtr id_isNfcEnabledOption;
 			private static global::System.IntPtr id_setNfcEnabledOption_Z;
@@ -215,12 +210,9 @@ namespace Device.Common {
 			private static Delegate? cb_getRingerModeInternal;
 			private static global::System.IntPtr id_getRingerModeInternal;
 			private static Delegate? cb_getRoamingTrigger;
-			private static Delegate? cb_setRoamingTrigger_I;
 			private static global::System.IntPtr id_getRoamingTrigger;
 			private static global::System.IntPtr id_setRoamingTrigger_I;
-			private static Delegate? cb_getRotationLockOrientation;
 			private static global::System.IntPtr id_getRotationLockOrientation;
-			private static Delegate? cb_getSDKVersion;
 			private static global::System.IntPtr id_getSDKVersion;
 			private static Delegate? cb_getScannerType;
 			private static global::System.IntPtr id_getScannerType;
@@ -255,7 +247,6 @@ namespace Device.Common {
 			private static Delegate? cb_getTouchFirmwareVersion;
 			private static global::System.IntPtr id_getTouchFirmwareVersion;
 			private static Delegate? cb_getTouchSensitivityValue;
-			private static Delegate? cb_setTouchSensitivityValue_I;
 			private static global::System.IntPtr id_getTouchSensitivityValue;
 			private static global::System.IntPtr id_setTouchSensitivityValue_I;
 			private static Delegate? cb_getTouchType;
@@ -294,7 +285,6 @@ namespace Device.Common {
 			private static global::System.IntPtr id_setWifiSleepPolicy_I;
 			private static Delegate? cb_getWifiSsidsFromWhiteLists;
 			private static global::System.IntPtr id_getWifiSsidsFromWhiteLists;
-			private static Delegate? cb_getWifiState;
 			private static global::System.IntPtr id_getWifiState;
 			private static Delegate? cb_getWifiStatus;
 			private static global::System.IntPtr id_getWifiStatus;

@@ -59,7 +59,6 @@ namespace Device.Common {
 				}
 			}
 
-			static Delegate cb_getExpansion3p3vPower;
 			static IntPtr n_GetExpansion3p3vPower (IntPtr jnienv, IntPtr native__this)
 			{
 				// DoNotTransfer is used because native__this is a reference borrowed from the Java
@@ -95,7 +94,6 @@ namespace Device.Common {
 				}
 			}
 
-			static Delegate cb_getExpansion5vPower;
 			static IntPtr n_GetExpansion5vPower (IntPtr jnienv, IntPtr native__this)
 			{
 				return JNIEnv.NewString (global::Java.Lang.Object.GetObject<global::Device.Common.DeviceServiceStub.Proxy> (jnienv, native__this, JniHandleOwnership.DoNotTransfer).Expansion5vPower);
@@ -125,7 +123,6 @@ namespace Device.Common {
 				}
 			}
 
-			static Delegate cb_getExpansionGpio;
 			static IntPtr n_GetExpansionGpio (IntPtr jnienv, IntPtr native__this)
 			{
 				return JNIEnv.NewString (global::Java.Lang.Object.GetObject<global::Device.Common.DeviceServiceStub.Proxy> (jnienv, native__this, JniHandleOwnership.DoNotTransfer).ExpansionGpio);
@@ -155,7 +152,6 @@ namespace Device.Common {
 				}
 			}
 
-			static Delegate cb_getExtensionBrightness;
 			/// <summary>
 			/// The Java boolean crosses JNI as a plain bool here, so no conversion or reference
 			/// handling is needed, unlike the string handlers.
@@ -171,7 +167,6 @@ namespace Device.Common {
 				return cb_getExtensionBrightness;
 			}
 
-			static Delegate cb_setExtensionBrightness_Z;
 			static void n_SetExtensionBrightness_Z (IntPtr jnienv, IntPtr native__this, bool p0)
 			{
 				// The setter callback forwards the boolean from Java into the managed property. If
@@ -219,7 +214,6 @@ namespace Device.Common {
 				}
 			}
 
-			static Delegate cb_getGpsPower;
 			static IntPtr n_GetGpsPower (IntPtr jnienv, IntPtr native__this)
 			{
 				return JNIEnv.NewString (global::Java.Lang.Object.GetObject<global::Device.Common.DeviceServiceStub.Proxy> (jnienv, native__this, JniHandleOwnership.DoNotTransfer).GpsPower);
@@ -249,7 +243,6 @@ namespace Device.Common {
 				}
 			}
 
-			static Delegate cb_getGpsStatus;
 			/// <summary>
 			/// The int result passes straight through to Java without boxing or reference handling.
 			/// </summary>
@@ -282,7 +275,6 @@ namespace Device.Common {
 				}
 			}
 
-			static Delegate cb_getGpsType;
 			static int n_GetGpsType (IntPtr jnienv, IntPtr native__this)
 			{
 				return global::Java.Lang.Object.GetObject<global::Device.Common.DeviceServiceStub.Proxy> (jnienv, native__this, JniHandleOwnership.DoNotTransfer).GpsType;
@@ -347,7 +339,6 @@ namespace Device.Common {
 				}
 			}
 
-			static Delegate cb_getHostname;
 			static IntPtr n_GetHostname (IntPtr jnienv, IntPtr native__this)
 			{
 				return JNIEnv.NewString (global::Java.Lang.Object.GetObject<global::Device.Common.DeviceServiceStub.Proxy> (jnienv, native__this, JniHandleOwnership.DoNotTransfer).Hostname);
@@ -377,7 +368,6 @@ namespace Device.Common {
 				}
 			}
 
-			static Delegate cb_getInterfaceDescriptor;
 			/// <summary>
 			/// The callback returns the Binder interface descriptor string through a new JNI local
 			/// reference.
@@ -413,7 +403,6 @@ namespace Device.Common {
 				}
 			}
 
-			static Delegate cb_getInternetAccessCheck;
 			static bool n_GetInternetAccessCheck (IntPtr jnienv, IntPtr native__this)
 			{
 				return global::Java.Lang.Object.GetObject<global::Device.Common.DeviceServiceStub.Proxy> (jnienv, native__this, JniHandleOwnership.DoNotTransfer).InternetAccessCheck;
@@ -425,7 +414,6 @@ namespace Device.Common {
 				return cb_getInternetAccessCheck;
 			}
 
-			static Delegate cb_setInternetAccessCheck_Z;
 			static void n_SetInternetAccessCheck_Z (IntPtr jnienv, IntPtr native__this, bool p0)
 			{
 				global::Java.Lang.Object.GetObject<global::Device.Common.DeviceServiceStub.Proxy> (jnienv, native__this, JniHandleOwnership.DoNotTransfer).InternetAccessCheck = p0;
@@ -539,7 +527,6 @@ namespace Device.Common {
 				}
 			}
 
-			static Delegate cb_isRestrictedMtp;
 			static bool n_IsRestrictedMtp (IntPtr jnienv, IntPtr native__this)
 			{
 				return global::Java.Lang.Object.GetObject<global::Device.Common.DeviceServiceStub.Proxy> (jnienv, native__this, JniHandleOwnership.DoNotTransfer).IsRestrictedMtp;
@@ -569,7 +556,6 @@ namespace Device.Common {
 				}
 			}
 
-			static Delegate cb_isRotationLockToggleVisible;
 			static bool n_IsRotationLockToggleVisible (IntPtr jnienv, IntPtr native__this)
 			{
 				return global::Java.Lang.Object.GetObject<global::Device.Common.DeviceServiceStub.Proxy> (jnienv, native__this, JniHandleOwnership.DoNotTransfer).IsRotationLockToggleVisible;
@@ -599,7 +585,6 @@ namespace Device.Common {
 				}
 			}
 
-			static Delegate cb_isRotationLocked;
 			static bool n_IsRotationLocked (IntPtr jnienv, IntPtr native__this)
 			{
 				return global::Java.Lang.Object.GetObject<global::Device.Common.DeviceServiceStub.Proxy> (jnienv, native__this, JniHandleOwnership.DoNotTransfer).IsRotationLocked;

@@ -821,8 +821,6 @@ namespace Device.Common {
 			get;
 		}
 
-		static Delegate? cb_isVolumeFixed;
-
 		public abstract bool IsVolumeFixed {
 			[global::Android.Runtime.Register ("isVolumeFixed", "()Z", "GetIsVolumeFixedHandler")]
 			get;
@@ -985,7 +983,6 @@ namespace Device.Common {
 		}
 
 		static Delegate? cb_getNtpServer;
-		static Delegate? cb_setNtpServer_Ljava_lang_String_;
 
 		public abstract string? NtpServer {
 			[global::Android.Runtime.Register ("getNtpServer", "()Ljava/lang/String;", "GetGetNtpServerHandler")]
@@ -1147,129 +1144,39 @@ namespace Device.Common {
 			set;
 		}
 
-		static Delegate? cb_getSensorAccelerometerType;
-
-		public abstract int SensorAccelerometerType {
-			[global::Android.Runtime.Register ("getSensorAccelerometerType", "()I", "GetGetSensorAccelerometerTypeHandler")]
-			get;
-		}
-
 		static Delegate? cb_getSensorCpuTemperatureType;
-
-		public abstract int SensorCpuTemperatureType {
-			[global::Android.Runtime.Register ("getSensorCpuTemperatureType", "()I", "GetGetSensorCpuTemperatureTypeHandler")]
-			get;
-		}
 
 		static Delegate? cb_getSensorGyroscopeType;
 
-		public abstract int SensorGyroscopeType {
-			[global::Android.Runtime.Register ("getSensorGyroscopeType", "()I", "GetGetSensorGyroscopeTypeHandler")]
-			get;
-		}
-
 		static Delegate? cb_getSensorLightType;
-
-		public abstract int SensorLightType {
-			[global::Android.Runtime.Register ("getSensorLightType", "()I", "GetGetSensorLightTypeHandler")]
-			get;
-		}
 
 		static Delegate? cb_getSensorMagneticFieldType;
 
-		public abstract int SensorMagneticFieldType {
-			[global::Android.Runtime.Register ("getSensorMagneticFieldType", "()I", "GetGetSensorMagneticFieldTypeHandler")]
-			get;
-		}
-
 		static Delegate? cb_getSensorPressureType;
-
-		public abstract int SensorPressureType {
-			[global::Android.Runtime.Register ("getSensorPressureType", "()I", "GetGetSensorPressureTypeHandler")]
-			get;
-		}
 
 		static Delegate? cb_getSensorProximityType;
 
-		public abstract int SensorProximityType {
-			[global::Android.Runtime.Register ("getSensorProximityType", "()I", "GetGetSensorProximityTypeHandler")]
-			get;
-		}
-
 		static Delegate? cb_getSerialNumber;
-
-		public abstract string? SerialNumber {
-			[global::Android.Runtime.Register ("getSerialNumber", "()Ljava/lang/String;", "GetGetSerialNumberHandler")]
-			get;
-		}
 
 		static Delegate? cb_getStyluspenMode;
 
-		public abstract string? StyluspenMode {
-			[global::Android.Runtime.Register ("getStyluspenMode", "()Ljava/lang/String;", "GetGetStyluspenModeHandler")]
-			get;
-		}
-
 		static Delegate? cb_getTouchFirmwareVersion;
-
-		public abstract string? TouchFirmwareVersion {
-			[global::Android.Runtime.Register ("getTouchFirmwareVersion", "()Ljava/lang/String;", "GetGetTouchFirmwareVersionHandler")]
-			get;
-		}
 
 		static Delegate? cb_getTouchSensitivityValue;
 		static Delegate? cb_setTouchSensitivityValue_I;
 
-		public abstract int TouchSensitivityValue {
-			[global::Android.Runtime.Register ("getTouchSensitivityValue", "()I", "GetGetTouchSensitivityValueHandler")]
-			get;
-			[global::Android.Runtime.Register ("setTouchSensitivityValue", "(I)V", "GetSetTouchSensitivityValue_IHandler")]
-			set;
-		}
-
 		static Delegate? cb_getTouchType;
 
-		public abstract int TouchType {
-			[global::Android.Runtime.Register ("getTouchType", "()I", "GetGetTouchTypeHandler")]
-			get;
-		}
-
 		static Delegate? cb_getUsbPriority;
-
-		public abstract int UsbPriority {
-			[global::Android.Runtime.Register ("getUsbPriority", "()I", "GetGetUsbPriorityHandler")]
-			get;
-		}
 
 		static Delegate? cb_getVibrateIntensity;
 		static Delegate? cb_setVibrateIntensity_I;
 
-		public abstract int VibrateIntensity {
-			[global::Android.Runtime.Register ("getVibrateIntensity", "()I", "GetGetVibrateIntensityHandler")]
-			get;
-			[global::Android.Runtime.Register ("setVibrateIntensity", "(I)V", "GetSetVibrateIntensity_IHandler")]
-			set;
-		}
-
 		static Delegate? cb_getVibrateOnTouchEnabled;
 		static Delegate? cb_setVibrateOnTouchEnabled_Z;
 
-		public abstract bool VibrateOnTouchEnabled {
-			[global::Android.Runtime.Register ("getVibrateOnTouchEnabled", "()Z", "GetGetVibrateOnTouchEnabledHandler")]
-			get;
-			[global::Android.Runtime.Register ("setVibrateOnTouchEnabled", "(Z)V", "GetSetVibrateOnTouchEnabled_ZHandler")]
-			set;
-		}
-
 		static Delegate? cb_getWLANPowerSaveMode;
 		static Delegate? cb_setWLANPowerSaveMode_Z;
-
-		public abstract bool WLANPowerSaveMode {
-			[global::Android.Runtime.Register ("getWLANPowerSaveMode", "()Z", "GetGetWLANPowerSaveModeHandler")]
-			get;
-			[global::Android.Runtime.Register ("setWLANPowerSaveMode", "(Z)V", "GetSetWLANPowerSaveMode_ZHandler")]
-			set;
-		}
 
 		static Delegate? cb_getWiFiRadioPolicy;
 
@@ -1284,55 +1191,18 @@ namespace Device.Common {
 
 		static Delegate? cb_getWifiApState;
 
-		public abstract int WifiApState {
-			[global::Android.Runtime.Register ("getWifiApState", "()I", "GetGetWifiApStateHandler")]
-			get;
-		}
-
 		static Delegate? cb_getWifiConfigurationDataVersion;
-
-		public abstract string? WifiConfigurationDataVersion {
-			[global::Android.Runtime.Register ("getWifiConfigurationDataVersion", "()Ljava/lang/String;", "GetGetWifiConfigurationDataVersionHandler")]
-			get;
-		}
 
 		static Delegate? cb_getWifiDriverVersion;
 
-		public abstract string? WifiDriverVersion {
-			[global::Android.Runtime.Register ("getWifiDriverVersion", "()Ljava/lang/String;", "GetGetWifiDriverVersionHandler")]
-			get;
-		}
-
 		static Delegate? cb_getWifiFirmwareVersion;
-
-		public abstract string? WifiFirmwareVersion {
-			[global::Android.Runtime.Register ("getWifiFirmwareVersion", "()Ljava/lang/String;", "GetGetWifiFirmwareVersionHandler")]
-			get;
-		}
 
 		static Delegate? cb_getWifiIpAddress;
 
-		public abstract string? WifiIpAddress {
-			[global::Android.Runtime.Register ("getWifiIpAddress", "()Ljava/lang/String;", "GetGetWifiIpAddressHandler")]
-			get;
-		}
-
 		static Delegate? cb_getWifiMacAddress;
-
-		public abstract string? WifiMacAddress {
-			[global::Android.Runtime.Register ("getWifiMacAddress", "()Ljava/lang/String;", "GetGetWifiMacAddressHandler")]
-			get;
-		}
 
 		static Delegate? cb_getWifiSleepPolicy;
 		static Delegate? cb_setWifiSleepPolicy_I;
-
-		public abstract int WifiSleepPolicy {
-			[global::Android.Runtime.Register ("getWifiSleepPolicy", "()I", "GetGetWifiSleepPolicyHandler")]
-			get;
-			[global::Android.Runtime.Register ("setWifiSleepPolicy", "(I)V", "GetSetWifiSleepPolicy_IHandler")]
-			set;
-		}
 
 		static Delegate? cb_getWifiSsidsFromWhiteLists;
 
@@ -1347,30 +1217,11 @@ namespace Device.Common {
 
 		static Delegate? cb_getWifiState;
 
-		public abstract int WifiState {
-			[global::Android.Runtime.Register ("getWifiState", "()I", "GetGetWifiStateHandler")]
-			get;
-		}
-
 		static Delegate? cb_getWifiStatus;
-
-		public abstract int WifiStatus {
-			[global::Android.Runtime.Register ("getWifiStatus", "()I", "GetGetWifiStatusHandler")]
-			get;
-		}
 
 		static Delegate? cb_getWifiType;
 
-		public abstract int WifiType {
-			[global::Android.Runtime.Register ("getWifiType", "()I", "GetGetWifiTypeHandler")]
-			get;
-		}
-
 		static Delegate? cb_getXloaderImageVersion;
 
-		public abstract string? XloaderImageVersion {
-			[global::Android.Runtime.Register ("getXloaderImageVersion", "()Ljava/lang/String;", "GetGetXloaderImageVersionHandler")]
-			get;
-		}
 	}
 }

@@ -157,7 +157,6 @@ namespace Device.Common {
 			static IntPtr id_setBrightnessExtendLED_III;
 			static Delegate cb_setBrightnessLED_II;
 			static IntPtr id_setBrightnessLED_II;
-			static Delegate cb_setColorLED_II;
 			static IntPtr id_setColorLED_II;
 			static Delegate cb_setCpuScalingMinFreq_I;
 			static IntPtr id_setCpuScalingMinFreq_I;

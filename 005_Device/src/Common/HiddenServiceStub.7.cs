@@ -66,7 +66,6 @@ namespace Device.Common
             }
 #pragma warning restore 0169
 
-            static Delegate cb_setCpuScalingMinFreq_I;
             static Delegate GetSetCpuScalingMinFreq_IHandler ()
             {
                 if (cb_setCpuScalingMinFreq_I == null)
@@ -103,7 +102,6 @@ namespace Device.Common
             }
 #pragma warning restore 0169
 
-            static Delegate cb_setCpuScalingMinFreqWidthCpu_II;
             static Delegate GetSetCpuScalingMinFreqWidthCpu_IIHandler ()
             {
                 if (cb_setCpuScalingMinFreqWidthCpu_II == null)
@@ -136,7 +134,6 @@ namespace Device.Common
             }
 #pragma warning restore 0169
 
-            static Delegate cb_setCustomBootScreenLogoBmp_arrayBI;
             static Delegate GetSetCustomBootScreenLogoBmp_arrayBIHandler ()
             {
                 if (cb_setCustomBootScreenLogoBmp_arrayBI == null)
@@ -203,7 +200,6 @@ namespace Device.Common
             }
 #pragma warning restore 0169
 
-            static Delegate cb_setCustomBootScreenLogoBmpRange_arrayBII;
             static Delegate GetSetCustomBootScreenLogoBmpRange_arrayBIIHandler ()
             {
                 if (cb_setCustomBootScreenLogoBmpRange_arrayBII == null)
@@ -260,7 +256,6 @@ namespace Device.Common
             }
 #pragma warning restore 0169
 
-            static Delegate cb_setFlashingLED_IIIII;
             static Delegate GetSetFlashingLED_IIIIIHandler ()
             {
                 if (cb_setFlashingLED_IIIII == null)
@@ -301,7 +296,6 @@ namespace Device.Common
             }
 #pragma warning restore 0169
 
-            static Delegate cb_setHumidityEnabled_Z;
             static Delegate GetSetHumidityEnabled_ZHandler ()
             {
                 if (cb_setHumidityEnabled_Z == null)
@@ -333,7 +327,6 @@ namespace Device.Common
             }
 #pragma warning restore 0169
 
-            static Delegate cb_setLightLockedLED_IIIIII;
             static Delegate GetSetLightLockedLED_IIIIIIHandler ()
             {
                 if (cb_setLightLockedLED_IIIIII == null)
@@ -371,7 +364,6 @@ namespace Device.Common
             }
 #pragma warning restore 0169
 
-            static Delegate cb_setLong_Ljava_lang_String_JILjava_lang_String_;
             static Delegate GetSetLong_Ljava_lang_String_JILjava_lang_String_Handler ()
             {
                 if (cb_setLong_Ljava_lang_String_JILjava_lang_String_ == null)
@@ -424,7 +416,6 @@ namespace Device.Common
             }
 #pragma warning restore 0169
 
-            static Delegate cb_setModuleType_IJ;
             static Delegate GetSetModuleType_IJHandler ()
             {
                 if (cb_setModuleType_IJ == null)
@@ -457,7 +448,6 @@ namespace Device.Common
             }
 #pragma warning restore 0169
 
-            static Delegate cb_setPassword_arrayBILjava_lang_String_;
             static Delegate GetSetPassword_arrayBILjava_lang_String_Handler ()
             {
                 if (cb_setPassword_arrayBILjava_lang_String_ == null)
@@ -518,7 +508,6 @@ namespace Device.Common
             }
 #pragma warning restore 0169
 
-            static Delegate cb_setStayOnWhilePluggedInForProduction_Z;
             static Delegate GetSetStayOnWhilePluggedInForProduction_ZHandler ()
             {
                 if (cb_setStayOnWhilePluggedInForProduction_Z == null)
@@ -550,7 +539,6 @@ namespace Device.Common
             }
 #pragma warning restore 0169
 
-            static Delegate cb_setString_Ljava_lang_String_Ljava_lang_String_ILjava_lang_String_;
             static Delegate GetSetString_Ljava_lang_String_Ljava_lang_String_ILjava_lang_String_Handler ()
             {
                 if (cb_setString_Ljava_lang_String_Ljava_lang_String_ILjava_lang_String_ == null)
@@ -603,7 +591,6 @@ namespace Device.Common
             }
 #pragma warning restore 0169
 
-            static Delegate cb_setSystemProperty_Ljava_lang_String_Ljava_lang_String_;
             static Delegate GetSetSystemProperty_Ljava_lang_String_Ljava_lang_String_Handler ()
             {
                 if (cb_setSystemProperty_Ljava_lang_String_Ljava_lang_String_ == null)

@@ -3,6 +3,10 @@ using Android.Runtime;
 
 namespace Device.Common {
 	// Metadata.xml XPath interface reference: path="/api/package[@name='device.common']/interface[@name='ISamService']"
+	/// <summary>
+	/// Binds device/common/ISamService through ISamServiceInvoker; calls are dispatched to Java via
+	/// that invoker type.
+	/// </summary>
 	[Register ("device/common/ISamService", "", "Device.Common.ISamServiceInvoker")]
 	public partial interface ISamService : global::Android.OS.IInterface {
 		// Metadata.xml XPath method reference: path="/api/package[@name='device.common']/interface[@name='ISamService']/method[@name='get_sam_slot' and count(parameter)=0]"
@@ -30,6 +34,9 @@ namespace Device.Common {
 		int SamSetPowerOn (bool p0);
 
 		// Metadata.xml XPath method reference: path="/api/package[@name='device.common']/interface[@name='ISamService']/method[@name='sam_CommandApdu' and count(parameter)=4 and parameter[1][@type='byte[]'] and parameter[2][@type='int'] and parameter[3][@type='byte[]'] and parameter[4][@type='int']]"
+		/// <summary>
+		/// Signature ([BI[BI)I: two byte arrays, each followed by an int, with an int result.
+		/// </summary>
 		[Register ("sam_CommandApdu", "([BI[BI)I", "GetSam_CommandApdu_arrayBIarrayBIHandler:Device.Common.ISamServiceInvoker, PelbeNia")]
 		int Sam_CommandApdu (byte[] p0, int p1, byte[] p2, int p3);
 
@@ -46,6 +53,9 @@ namespace Device.Common {
 		int Sam_direct_command (sbyte p0, byte[] p1, int p2, byte[] p3, int p4);
 
 		// Metadata.xml XPath method reference: path="/api/package[@name='device.common']/interface[@name='ISamService']/method[@name='sam_get_atr_response' and count(parameter)=1 and parameter[1][@type='byte[]']]"
+		/// <summary>
+		/// Takes a caller-supplied byte array ([B) and returns an int.
+		/// </summary>
 		[Register ("sam_get_atr_response", "([B)I", "GetSam_get_atr_response_arrayBHandler:Device.Common.ISamServiceInvoker, PelbeNia")]
 		int Sam_get_atr_response (byte[] p0);
 
@@ -54,6 +64,9 @@ namespace Device.Common {
 		int Set_sam_slot (int p0);
 
 		// Metadata.xml XPath method reference: path="/api/package[@name='device.common']/interface[@name='ISamService']/method[@name='set_timeout_delay' and count(parameter)=1 and parameter[1][@type='int']]"
+		/// <summary>
+		/// The Java method returns void (I)V, so this setter reports nothing back to the caller.
+		/// </summary>
 		[Register ("set_timeout_delay", "(I)V", "GetSet_timeout_delay_IHandler:Device.Common.ISamServiceInvoker, PelbeNia")]
 		void Set_timeout_delay (int p0);
 	}

@@ -5,13 +5,6 @@ using Android.Runtime;
 namespace Device.Common {
 	internal partial class IScannerServiceInvoker : global::Java.Lang.Object, global::Device.Common.IScannerService {
 		/// <summary>
-		/// This invoker forwards scanner-service calls both ways. The public methods call into the
-		/// wrapped Java object through JNI. The static n_ methods receive calls from Java and hand
-		/// them to the managed IScannerService found for the Java handle. Each id_ field caches a
-		/// JNI method ID and stays zero until first use.
-		/// </summary>
-		static IntPtr id_aDecodeSendArbitraryCommand_arrayB;
-		/// <summary>
 		/// Java calls this with a byte array it still owns. The array is copied into a managed
 		/// byte[], the implementation runs, and the managed contents are then written back. This
 		/// lets the Java caller see any change the implementation made to the buffer. A null array
@@ -87,7 +80,6 @@ namespace Device.Common {
 		}
 #pragma warning restore 0169
 
-		static IntPtr id_aDecodeSet1DQuietZoneLevel_I;
 		/// <summary>
 		/// Forwards the level as a single Java int with signature "(I)V".
 		/// </summary>
@@ -125,7 +117,6 @@ namespace Device.Common {
 		}
 #pragma warning restore 0169
 
-		static IntPtr id_aDecodeSetAction_Ldevice_common_ActionConfig_II;
 		/// <summary>
 		/// The three values go in the order of the signature "(Ldevice/common/ActionConfig;II)V".
 		/// Swapping p1 and p2 would still compile and would call the method with the ints reversed.
@@ -159,7 +150,6 @@ namespace Device.Common {
 		}
 #pragma warning restore 0169
 
-		static IntPtr id_aDecodeSetAdaptiveScanningMode_I;
 		public unsafe void ADecodeSetAdaptiveScanningMode (int p0)
 		{
 			if (id_aDecodeSetAdaptiveScanningMode_I == IntPtr.Zero)
@@ -185,7 +175,6 @@ namespace Device.Common {
 		}
 #pragma warning restore 0169
 
-		static IntPtr id_aDecodeSetAimOn_I;
 		public unsafe void ADecodeSetAimOn (int p0)
 		{
 			if (id_aDecodeSetAimOn_I == IntPtr.Zero)
@@ -211,7 +200,6 @@ namespace Device.Common {
 		}
 #pragma warning restore 0169
 
-		static IntPtr id_aDecodeSetAimerEnable_I;
 		public unsafe void ADecodeSetAimerEnable (int p0)
 		{
 			if (id_aDecodeSetAimerEnable_I == IntPtr.Zero)
@@ -237,7 +225,6 @@ namespace Device.Common {
 		}
 #pragma warning restore 0169
 
-		static IntPtr id_aDecodeSetAimerTimeOut_I;
 		public unsafe void ADecodeSetAimerTimeOut (int p0)
 		{
 			if (id_aDecodeSetAimerTimeOut_I == IntPtr.Zero)
@@ -263,7 +250,6 @@ namespace Device.Common {
 		}
 #pragma warning restore 0169
 
-		static IntPtr id_aDecodeSetBatteryTestMode_I;
 		public unsafe void ADecodeSetBatteryTestMode (int p0)
 		{
 			if (id_aDecodeSetBatteryTestMode_I == IntPtr.Zero)
@@ -289,7 +275,6 @@ namespace Device.Common {
 		}
 #pragma warning restore 0169
 
-		static IntPtr id_aDecodeSetBeepEnable_I;
 		public unsafe void ADecodeSetBeepEnable (int p0)
 		{
 			if (id_aDecodeSetBeepEnable_I == IntPtr.Zero)
@@ -320,7 +305,6 @@ namespace Device.Common {
 		}
 #pragma warning restore 0169
 
-		static IntPtr id_aDecodeSetBeepFailFile_Ljava_lang_String_;
 		/// <summary>
 		/// The managed string is turned into a new Java string local reference for the call.
 		/// </summary>
@@ -355,7 +339,6 @@ namespace Device.Common {
 		}
 #pragma warning restore 0169
 
-		static IntPtr id_aDecodeSetBeepSuccessFile_Ljava_lang_String_;
 		/// <summary>
 		/// Same pattern as the fail-sound setter: a new Java string is created and released after
 		/// the call.
@@ -387,7 +370,6 @@ namespace Device.Common {
 		}
 #pragma warning restore 0169
 
-		static IntPtr id_aDecodeSetBidirectionalMode_I;
 		public unsafe void ADecodeSetBidirectionalMode (int p0)
 		{
 			if (id_aDecodeSetBidirectionalMode_I == IntPtr.Zero)
@@ -413,7 +395,6 @@ namespace Device.Common {
 		}
 #pragma warning restore 0169
 
-		static IntPtr id_aDecodeSetCenterWindowEnable_I;
 		public unsafe void ADecodeSetCenterWindowEnable (int p0)
 		{
 			if (id_aDecodeSetCenterWindowEnable_I == IntPtr.Zero)
@@ -439,7 +420,6 @@ namespace Device.Common {
 		}
 #pragma warning restore 0169
 
-		static IntPtr id_aDecodeSetCenterWindowTolerance_I;
 		public unsafe void ADecodeSetCenterWindowTolerance (int p0)
 		{
 			if (id_aDecodeSetCenterWindowTolerance_I == IntPtr.Zero)
@@ -466,7 +446,6 @@ namespace Device.Common {
 		}
 #pragma warning restore 0169
 
-		static IntPtr id_aDecodeSetCharset_Ljava_lang_String_;
 		/// <summary>
 		/// The charset name is passed as given. This wrapper does not check that it names a charset
 		/// the service knows.
@@ -498,7 +477,6 @@ namespace Device.Common {
 		}
 #pragma warning restore 0169
 
-		static IntPtr id_aDecodeSetClockMode24Mhz_I;
 		public unsafe void ADecodeSetClockMode24Mhz (int p0)
 		{
 			if (id_aDecodeSetClockMode24Mhz_I == IntPtr.Zero)
@@ -525,7 +503,6 @@ namespace Device.Common {
 		}
 #pragma warning restore 0169
 
-		static IntPtr id_aDecodeSetCondition_Ldevice_common_ConditionConfig_I;
 		/// <summary>
 		/// The order follows "(Ldevice/common/ConditionConfig;I)V": the ConditionConfig first, then
 		/// the int.
@@ -557,7 +534,6 @@ namespace Device.Common {
 		}
 #pragma warning restore 0169
 
-		static IntPtr id_aDecodeSetCustomIntentConfig_Ldevice_common_CustomIntentConfig_;
 		/// <summary>
 		/// The config object is passed by its handle. No local reference is created, so none is
 		/// deleted after the call.
@@ -587,7 +563,6 @@ namespace Device.Common {
 		}
 #pragma warning restore 0169
 
-		static IntPtr id_aDecodeSetDecodeDelay_I;
 		public unsafe void ADecodeSetDecodeDelay (int p0)
 		{
 			if (id_aDecodeSetDecodeDelay_I == IntPtr.Zero)
@@ -613,7 +588,6 @@ namespace Device.Common {
 		}
 #pragma warning restore 0169
 
-		static IntPtr id_aDecodeSetDecodeEnable_I;
 		public unsafe void ADecodeSetDecodeEnable (int p0)
 		{
 			if (id_aDecodeSetDecodeEnable_I == IntPtr.Zero)
@@ -640,7 +614,6 @@ namespace Device.Common {
 		}
 #pragma warning restore 0169
 
-		static IntPtr id_aDecodeSetDecodeEnableEx_II;
 		/// <summary>
 		/// The two ints go in the order of "(II)V". Both are int, so the compiler cannot catch a
 		/// caller that swaps p0 and p1.

@@ -34,11 +34,6 @@ namespace Device.Common {
 #pragma warning restore 0169
 
 		/// <summary>
-		/// Cached JNI method ID, looked up once per process. A zero value means it has not been
-		/// resolved yet.
-		/// </summary>
-		static IntPtr id_aDecodeSetVibratorSuccessInterval_I;
-		/// <summary>
 		/// Calls the Java method on the object behind Handle. p0 is passed unchanged; this bridge
 		/// applies no unit or range checks to it.
 		/// </summary>
@@ -56,7 +51,6 @@ namespace Device.Common {
 			JNIEnv.CallVoidMethod  (Handle, id_aDecodeSetVibratorSuccessInterval_I, __args);
 		}
 
-		static Delegate cb_aDecodeStartLaserCalibration;
 #pragma warning disable 0169
 		/// <summary>
 		/// Same pattern as above for a call with no arguments, which is why the _JniMarshal_PP_V
@@ -75,7 +69,6 @@ namespace Device.Common {
 		}
 #pragma warning restore 0169
 
-		static IntPtr id_aDecodeStartLaserCalibration;
 		/// <summary>
 		/// No argument buffer is needed here because the "()V" descriptor takes no parameters.
 		/// </summary>
@@ -86,7 +79,6 @@ namespace Device.Common {
 			JNIEnv.CallVoidMethod  (Handle, id_aDecodeStartLaserCalibration);
 		}
 
-		static Delegate cb_aDecodeSwitchPower_I;
 #pragma warning disable 0169
 		/// <summary>
 		/// Callback for aDecodeSwitchPower(int). Like the other setters, the int is forwarded
@@ -105,7 +97,6 @@ namespace Device.Common {
 		}
 #pragma warning restore 0169
 
-		static IntPtr id_aDecodeSwitchPower_I;
 		/// <summary>
 		/// Forwards p0 as the single int argument of "(I)V". Any meaning of particular values is
 		/// defined on the Java side, not here.
@@ -138,7 +129,6 @@ namespace Device.Common {
 		}
 #pragma warning restore 0169
 
-		static IntPtr id_aDecodeSymGetDefaultMax_I;
 		/// <summary>
 		/// Returns whatever int the Java side produces for symbology p0. No error value is
 		/// translated here.
@@ -152,7 +142,6 @@ namespace Device.Common {
 			return JNIEnv.CallIntMethod (Handle, id_aDecodeSymGetDefaultMax_I, __args);
 		}
 
-		static Delegate cb_aDecodeSymGetDefaultMin_I;
 #pragma warning disable 0169
 		static Delegate GetADecodeSymGetDefaultMin_IHandler ()
 		{
@@ -167,7 +156,6 @@ namespace Device.Common {
 		}
 #pragma warning restore 0169
 
-		static IntPtr id_aDecodeSymGetDefaultMin_I;
 		public unsafe int ADecodeSymGetDefaultMin (int p0)
 		{
 			if (id_aDecodeSymGetDefaultMin_I == IntPtr.Zero)
@@ -196,7 +184,6 @@ namespace Device.Common {
 		}
 #pragma warning restore 0169
 
-		static IntPtr id_aDecodeSymGetEnable_I;
 		public unsafe int ADecodeSymGetEnable (int p0)
 		{
 			if (id_aDecodeSymGetEnable_I == IntPtr.Zero)
@@ -225,7 +212,6 @@ namespace Device.Common {
 		}
 #pragma warning restore 0169
 
-		static IntPtr id_aDecodeSymGetLocalPropChain_II;
 		public unsafe int ADecodeSymGetLocalPropChain (int p0, int p1)
 		{
 			if (id_aDecodeSymGetLocalPropChain_II == IntPtr.Zero)
@@ -236,7 +222,6 @@ namespace Device.Common {
 			return JNIEnv.CallIntMethod (Handle, id_aDecodeSymGetLocalPropChain_II, __args);
 		}
 
-		static Delegate cb_aDecodeSymGetLocalPropCount_I;
 #pragma warning disable 0169
 		static Delegate GetADecodeSymGetLocalPropCount_IHandler ()
 		{
@@ -251,7 +236,6 @@ namespace Device.Common {
 		}
 #pragma warning restore 0169
 
-		static IntPtr id_aDecodeSymGetLocalPropCount_I;
 		/// <summary>
 		/// Its result is a count from the service. Callers that enumerate local properties would
 		/// use it as the bound for the second index of the two-int getters.
@@ -265,7 +249,6 @@ namespace Device.Common {
 			return JNIEnv.CallIntMethod (Handle, id_aDecodeSymGetLocalPropCount_I, __args);
 		}
 
-		static Delegate cb_aDecodeSymGetLocalPropEnable_II;
 #pragma warning disable 0169
 		static Delegate GetADecodeSymGetLocalPropEnable_IIHandler ()
 		{
@@ -280,7 +263,6 @@ namespace Device.Common {
 		}
 #pragma warning restore 0169
 
-		static IntPtr id_aDecodeSymGetLocalPropEnable_II;
 		public unsafe int ADecodeSymGetLocalPropEnable (int p0, int p1)
 		{
 			if (id_aDecodeSymGetLocalPropEnable_II == IntPtr.Zero)
@@ -291,7 +273,6 @@ namespace Device.Common {
 			return JNIEnv.CallIntMethod (Handle, id_aDecodeSymGetLocalPropEnable_II, __args);
 		}
 
-		static Delegate cb_aDecodeSymGetLocalPropName_II;
 #pragma warning disable 0169
 		/// <summary>
 		/// The _JniMarshal_PPII_L shape returns an IntPtr, because a Java String crosses JNI as an
@@ -314,7 +295,6 @@ namespace Device.Common {
 		}
 #pragma warning restore 0169
 
-		static IntPtr id_aDecodeSymGetLocalPropName_II;
 		/// <summary>
 		/// The result of CallObjectMethod is a local reference. TransferLocalRef lets GetString
 		/// release it after copying the text, so a local reference does not leak on every call.
@@ -331,7 +311,6 @@ namespace Device.Common {
 			return JNIEnv.GetString (JNIEnv.CallObjectMethod (Handle, id_aDecodeSymGetLocalPropName_II, __args), JniHandleOwnership.TransferLocalRef);
 		}
 
-		static Delegate cb_aDecodeSymGetMax_I;
 #pragma warning disable 0169
 		static Delegate GetADecodeSymGetMax_IHandler ()
 		{
@@ -346,7 +325,6 @@ namespace Device.Common {
 		}
 #pragma warning restore 0169
 
-		static IntPtr id_aDecodeSymGetMax_I;
 		public unsafe int ADecodeSymGetMax (int p0)
 		{
 			if (id_aDecodeSymGetMax_I == IntPtr.Zero)
@@ -356,7 +334,6 @@ namespace Device.Common {
 			return JNIEnv.CallIntMethod (Handle, id_aDecodeSymGetMax_I, __args);
 		}
 
-		static Delegate cb_aDecodeSymGetMin_I;
 #pragma warning disable 0169
 		static Delegate GetADecodeSymGetMin_IHandler ()
 		{
@@ -371,7 +348,6 @@ namespace Device.Common {
 		}
 #pragma warning restore 0169
 
-		static IntPtr id_aDecodeSymGetMin_I;
 		public unsafe int ADecodeSymGetMin (int p0)
 		{
 			if (id_aDecodeSymGetMin_I == IntPtr.Zero)
@@ -381,7 +357,6 @@ namespace Device.Common {
 			return JNIEnv.CallIntMethod (Handle, id_aDecodeSymGetMin_I, __args);
 		}
 
-		static Delegate cb_aDecodeSymGetMinMaxEnable_I;
 #pragma warning disable 0169
 		static Delegate GetADecodeSymGetMinMaxEnable_IHandler ()
 		{
@@ -396,7 +371,6 @@ namespace Device.Common {
 		}
 #pragma warning restore 0169
 
-		static IntPtr id_aDecodeSymGetMinMaxEnable_I;
 		public unsafe int ADecodeSymGetMinMaxEnable (int p0)
 		{
 			if (id_aDecodeSymGetMinMaxEnable_I == IntPtr.Zero)
@@ -406,7 +380,6 @@ namespace Device.Common {
 			return JNIEnv.CallIntMethod (Handle, id_aDecodeSymGetMinMaxEnable_I, __args);
 		}
 
-		static Delegate cb_aDecodeSymGetName_I;
 #pragma warning disable 0169
 		static Delegate GetADecodeSymGetName_IHandler ()
 		{
@@ -425,7 +398,6 @@ namespace Device.Common {
 		}
 #pragma warning restore 0169
 
-		static IntPtr id_aDecodeSymGetName_I;
 		/// <summary>
 		/// The Java String is copied into a managed string, and its local reference is released by
 		/// TransferLocalRef.
@@ -458,7 +430,6 @@ namespace Device.Common {
 		}
 #pragma warning restore 0169
 
-		static IntPtr id_aDecodeSymGetRangeMax_I;
 		public unsafe int ADecodeSymGetRangeMax (int p0)
 		{
 			if (id_aDecodeSymGetRangeMax_I == IntPtr.Zero)
@@ -468,7 +439,6 @@ namespace Device.Common {
 			return JNIEnv.CallIntMethod (Handle, id_aDecodeSymGetRangeMax_I, __args);
 		}
 
-		static Delegate cb_aDecodeSymGetRangeMin_I;
 #pragma warning disable 0169
 		static Delegate GetADecodeSymGetRangeMin_IHandler ()
 		{
@@ -483,7 +453,6 @@ namespace Device.Common {
 		}
 #pragma warning restore 0169
 
-		static IntPtr id_aDecodeSymGetRangeMin_I;
 		public unsafe int ADecodeSymGetRangeMin (int p0)
 		{
 			if (id_aDecodeSymGetRangeMin_I == IntPtr.Zero)
@@ -493,7 +462,6 @@ namespace Device.Common {
 			return JNIEnv.CallIntMethod (Handle, id_aDecodeSymGetRangeMin_I, __args);
 		}
 
-		static Delegate cb_aDecodeSymGetRedundancy_I;
 #pragma warning disable 0169
 		static Delegate GetADecodeSymGetRedundancy_IHandler ()
 		{
@@ -508,7 +476,6 @@ namespace Device.Common {
 		}
 #pragma warning restore 0169
 
-		static IntPtr id_aDecodeSymGetRedundancy_I;
 		public unsafe int ADecodeSymGetRedundancy (int p0)
 		{
 			if (id_aDecodeSymGetRedundancy_I == IntPtr.Zero)
@@ -537,7 +504,6 @@ namespace Device.Common {
 		}
 #pragma warning restore 0169
 
-		static IntPtr id_aDecodeSymGetSymId_I;
 		/// <summary>
 		/// CallCharMethod must be used for this call because the descriptor ends in C. Calling it
 		/// through an int-returning call would not match the declared return type.
@@ -570,7 +536,6 @@ namespace Device.Common {
 		}
 #pragma warning restore 0169
 
-		static IntPtr id_aDecodeSymSetEnable_II;
 		public unsafe void ADecodeSymSetEnable (int p0, int p1)
 		{
 			if (id_aDecodeSymSetEnable_II == IntPtr.Zero)
@@ -600,7 +565,6 @@ namespace Device.Common {
 		}
 #pragma warning restore 0169
 
-		static IntPtr id_aDecodeSymSetLocalPropEnable_III;
 		public unsafe void ADecodeSymSetLocalPropEnable (int p0, int p1, int p2)
 		{
 			if (id_aDecodeSymSetLocalPropEnable_III == IntPtr.Zero)
@@ -632,7 +596,6 @@ namespace Device.Common {
 		}
 #pragma warning restore 0169
 
-		static IntPtr id_aDecodeSymSetMax_II;
 		/// <summary>
 		/// p1 is forwarded as it is. Any clamping to the range reported by ADecodeSymGetRangeMax
 		/// happens, if at all, in the service.
@@ -647,7 +610,6 @@ namespace Device.Common {
 			JNIEnv.CallVoidMethod  (Handle, id_aDecodeSymSetMax_II, __args);
 		}
 
-		static Delegate cb_aDecodeSymSetMin_II;
 #pragma warning disable 0169
 		static Delegate GetADecodeSymSetMin_IIHandler ()
 		{
@@ -662,7 +624,6 @@ namespace Device.Common {
 		}
 #pragma warning restore 0169
 
-		static IntPtr id_aDecodeSymSetMin_II;
 		public unsafe void ADecodeSymSetMin (int p0, int p1)
 		{
 			if (id_aDecodeSymSetMin_II == IntPtr.Zero)
@@ -692,7 +653,6 @@ namespace Device.Common {
 		}
 #pragma warning restore 0169
 
-		static IntPtr id_aDecodeSymSetRedundancy_II;
 		public unsafe void ADecodeSymSetRedundancy (int p0, int p1)
 		{
 			if (id_aDecodeSymSetRedundancy_II == IntPtr.Zero)

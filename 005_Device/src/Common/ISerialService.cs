@@ -5,7 +5,7 @@ using Android.Runtime;
 namespace Device.Common
 {
 	// Metadata.xml XPath interface reference: path="/api/package[@name='device.common']/interface[@name='ISerialService']"
-	[Register ("device/common/ISerialService", "", "Device.Common.ISerialService")]
+	[Register ("device/common/ISerialService", "", "Device.Common.ISerialServiceInvoker")]
 	public partial interface ISerialService : global::Android.OS.IInterface
 	{
 

@@ -22,8 +22,6 @@ namespace Device.Common {
 				return __this.NfcEnabledOption;
 			}
 
-			static Delegate? cb_setNfcEnabledOption_Z;
-
 			/// <summary>
 			/// The delegate is built on first request and then reused. The method name must match
 			/// the third string in the Register attribute on the setter, because the runtime finds
@@ -95,8 +93,6 @@ namespace Device.Common {
 				}
 			}
 
-			static Delegate? cb_isNonMarketAppsAllowedOption;
-
 			/// <summary>
 			/// Same lazy pattern as the NFC handlers. The method name must match the string
 			/// "GetIsNonMarketAppsAllowedOptionHandler" in the Register attribute.
@@ -113,8 +109,6 @@ namespace Device.Common {
 				var __this = global::Java.Lang.Object.GetObject<global::Device.Common.DeviceServiceStub.Proxy> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
 				return __this.NonMarketAppsAllowedOption;
 			}
-
-			static Delegate? cb_setNonMarketAppsAllowedOption_Z;
 
 			static Delegate GetSetNonMarketAppsAllowedOption_ZHandler ()
 			{
@@ -168,8 +162,6 @@ namespace Device.Common {
 				}
 			}
 
-			static Delegate? cb_getNtpServer;
-
 			static Delegate GetGetNtpServerHandler ()
 			{
 				if (cb_getNtpServer == null)
@@ -188,8 +180,6 @@ namespace Device.Common {
 				// reference.
 				return JNIEnv.NewString (__this.NtpServer);
 			}
-
-			static Delegate? cb_setNtpServer_Ljava_lang_String_;
 
 			static Delegate GetSetNtpServer_Ljava_lang_String_Handler ()
 			{
@@ -248,8 +238,6 @@ namespace Device.Common {
 				}
 			}
 
-			static Delegate? cb_getOnlyHardKeyboardEnabled;
-
 			static Delegate GetGetOnlyHardKeyboardEnabledHandler ()
 			{
 				if (cb_getOnlyHardKeyboardEnabled == null)
@@ -266,8 +254,6 @@ namespace Device.Common {
 				var __this = global::Java.Lang.Object.GetObject<global::Device.Common.DeviceServiceStub.Proxy> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
 				return __this.OnlyHardKeyboardEnabled;
 			}
-
-			static Delegate? cb_setOnlyHardKeyboardEnabled_Z;
 
 			static Delegate GetSetOnlyHardKeyboardEnabled_ZHandler ()
 			{
@@ -318,8 +304,6 @@ namespace Device.Common {
 				}
 			}
 
-			static Delegate? cb_getPartNumber;
-
 			static Delegate GetGetPartNumberHandler ()
 			{
 				if (cb_getPartNumber == null)
@@ -357,8 +341,6 @@ namespace Device.Common {
 					}
 				}
 			}
-
-			static Delegate? cb_getPhoneStatus;
 
 			static Delegate GetGetPhoneStatusHandler ()
 			{
@@ -399,8 +381,6 @@ namespace Device.Common {
 				}
 			}
 
-			static Delegate? cb_getPhoneType;
-
 			static Delegate GetGetPhoneTypeHandler ()
 			{
 				if (cb_getPhoneType == null)
@@ -430,8 +410,6 @@ namespace Device.Common {
 					}
 				}
 			}
-
-			static Delegate? cb_getPowerSaveModeJEITA;
 
 			static Delegate GetGetPowerSaveModeJEITAHandler ()
 			{
@@ -466,8 +444,6 @@ namespace Device.Common {
 					}
 				}
 			}
-
-			static Delegate? cb_getProcessorInfo;
 
 			static Delegate GetGetProcessorInfoHandler ()
 			{
@@ -504,8 +480,6 @@ namespace Device.Common {
 				}
 			}
 
-			static Delegate? cb_getReconnectionInterval;
-
 			static Delegate GetGetReconnectionIntervalHandler ()
 			{
 				if (cb_getReconnectionInterval == null)
@@ -538,8 +512,6 @@ namespace Device.Common {
 					}
 				}
 			}
-
-			static Delegate? cb_getRecoveryImageVersion;
 
 			static Delegate GetGetRecoveryImageVersionHandler ()
 			{
@@ -576,8 +548,6 @@ namespace Device.Common {
 				}
 			}
 
-			static Delegate? cb_getRfidFirmwareVersion;
-
 			static Delegate GetGetRfidFirmwareVersionHandler ()
 			{
 				if (cb_getRfidFirmwareVersion == null)
@@ -611,8 +581,6 @@ namespace Device.Common {
 					}
 				}
 			}
-
-			static Delegate? cb_getRfidSerialNumber;
 
 			static Delegate GetGetRfidSerialNumberHandler ()
 			{
@@ -649,8 +617,6 @@ namespace Device.Common {
 				}
 			}
 
-			static Delegate? cb_getRfidType;
-
 			static Delegate GetGetRfidTypeHandler ()
 			{
 				if (cb_getRfidType == null)
@@ -684,8 +650,6 @@ namespace Device.Common {
 					}
 				}
 			}
-
-			static Delegate? cb_getRingerModeInternal;
 
 			static Delegate GetGetRingerModeInternalHandler ()
 			{
@@ -722,8 +686,6 @@ namespace Device.Common {
 					}
 				}
 			}
-
-			static Delegate? cb_getRoamingTrigger;
 
 			static Delegate GetGetRoamingTriggerHandler ()
 			{

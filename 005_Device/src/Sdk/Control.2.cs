@@ -46,7 +46,6 @@ namespace Device.Sdk {
 		/// test before each use.
 		/// </summary>
 		static IntPtr id_getBackgroundScanTrigger;
-		static IntPtr id_setBackgroundScanTrigger_I;
 		/// <summary>
 		/// Int setting passed straight through to Java. The shown code applies no range check, so
 		/// any int reaches the device layer unchanged.
@@ -129,8 +128,6 @@ namespace Device.Sdk {
 		}
 #pragma warning restore 0169
 
-		static IntPtr id_getCCXSupporting;
-		static IntPtr id_setCCXSupporting_Z;
 		/// <summary>
 		/// Boolean toggle. The getter and setter map to the Java pair getCCXSupporting and
 		/// setCCXSupporting. The signatures "()Z" and "(Z)V" must match the Java methods exactly,
@@ -187,7 +184,6 @@ namespace Device.Sdk {
 		}
 #pragma warning restore 0169
 
-		static IntPtr id_getCountryCode;
 		/// <summary>
 		/// Read-only string. It is nullable because the Java method may return null, which comes
 		/// back here as null.
@@ -227,7 +223,6 @@ namespace Device.Sdk {
 		}
 #pragma warning restore 0169
 
-		static IntPtr id_getCustomerMfgStringData;
 		/// <summary>
 		/// Read-only nullable string fetched from Java on every access. No value is cached on the
 		/// managed side, so each read makes a fresh JNI call.
@@ -280,8 +275,6 @@ namespace Device.Sdk {
 		}
 #pragma warning restore 0169
 
-		static IntPtr id_getDhcpNtpServer;
-		static IntPtr id_setDhcpNtpServer_Z;
 		/// <summary>
 		/// Boolean switch mapped to getDhcpNtpServer and setDhcpNtpServer. Every get and set
 		/// crosses JNI, and nothing is stored in this object.
@@ -349,8 +342,6 @@ namespace Device.Sdk {
 		}
 #pragma warning restore 0169
 
-		static IntPtr id_getEnable11d;
-		static IntPtr id_setEnable11d_Z;
 		/// <summary>
 		/// Boolean mapped to getEnable11d and setEnable11d. The Java getter uses a "get" prefix
 		/// despite the boolean type, so the Register names keep that prefix.
@@ -414,8 +405,6 @@ namespace Device.Sdk {
 		}
 #pragma warning restore 0169
 
-		static IntPtr id_getEnableAirplaneModeMenu;
-		static IntPtr id_setEnableAirplaneModeMenu_I;
 		/// <summary>
 		/// Int-valued, although the name reads like a flag. The meanings of the individual values
 		/// are not defined here, and any int is forwarded as is.
@@ -480,8 +469,6 @@ namespace Device.Sdk {
 		}
 #pragma warning restore 0169
 
-		static IntPtr id_getEnableFOTAClientMenu;
-		static IntPtr id_setEnableFOTAClientMenu_I;
 		/// <summary>
 		/// Another int-valued menu setting with the same shape as EnableAirplaneModeMenu. The
 		/// setter does no validation.
@@ -545,8 +532,6 @@ namespace Device.Sdk {
 		}
 #pragma warning restore 0169
 
-		static IntPtr id_isEnabledOtherSoundsAll;
-		static IntPtr id_setEnabledOtherSoundsAll_Z;
 		/// <summary>
 		/// Boolean mapped to isEnabledOtherSoundsAll and setEnabledOtherSoundsAll. The getter and
 		/// setter prefixes differ, so each Register attribute names its own Java method.
@@ -607,8 +592,6 @@ namespace Device.Sdk {
 		}
 #pragma warning restore 0169
 
-		static IntPtr id_isEnabledScreenCapture;
-		static IntPtr id_setEnabledScreenCapture_Z;
 		/// <summary>
 		/// Boolean mapped to isEnabledScreenCapture and setEnabledScreenCapture, with the same
 		/// get/set prefix asymmetry as EnabledOtherSoundsAll.
@@ -670,8 +653,6 @@ namespace Device.Sdk {
 		}
 #pragma warning restore 0169
 
-		static IntPtr id_isEnabledStayAwake;
-		static IntPtr id_setEnabledStayAwake_Z;
 		/// <summary>
 		/// Boolean mapped to isEnabledStayAwake and setEnabledStayAwake. Each access is a live JNI
 		/// call.
