@@ -6,7 +6,6 @@ using Android.Runtime;
 namespace Device {
 	namespace Sdk {
 		// Metadata.xml XPath class reference: path="/api/package[@name='device.sdk']/class[@name='Control']"
-		[global::Android.Runtime.Register ("device/sdk/Control", DoNotGenerateAcw=true)]
 		public partial class Control : global::Java.Lang.Object {
 
 			// Metadata.xml XPath method reference: path="/api/package[@name='device.sdk']/class[@name='Control']/method[@name='setGpsAlwaysOff' and count(parameter)=1 and parameter[1][@type='boolean']]"

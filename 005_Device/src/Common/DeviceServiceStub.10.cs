@@ -2,9 +2,7 @@ using System;
 using Android.Runtime;
 
 namespace Device.Common {
-	[global::Android.Runtime.Register ("device/common/IDeviceService$Stub", DoNotGenerateAcw=true)]
 	public abstract partial class DeviceServiceStub : global::Android.OS.Binder, global::Device.Common.IDeviceService {
-		[global::Android.Runtime.Register ("device/common/IDeviceService$Stub$Proxy", DoNotGenerateAcw=true)]
 		public partial class Proxy : global::Java.Lang.Object, global::Device.Common.IDeviceService {
 			/// <summary>
 			/// This holds the marshalling delegate for the setter callback. It is created on first

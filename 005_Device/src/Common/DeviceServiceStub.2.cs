@@ -3,7 +3,6 @@ using Android.Runtime;
 
 namespace Device.Common;
 
-[global::Android.Runtime.Register ("device/common/IDeviceService$Stub", DoNotGenerateAcw=true)]
 public abstract partial class DeviceServiceStub : global::Android.OS.Binder, global::Device.Common.IDeviceService {
 	/// <summary>
 	/// The Java class is looked up on first use and cached in java_class_handle, which is passed by

@@ -815,6 +815,12 @@ namespace Device.Common {
 				cb_getBackupBatteryStatus = JNINativeWrapper.CreateDelegate ((_JniMarshal_PP_L) n_GetBackupBatteryStatus);
 			return cb_getBackupBatteryStatus;
 		}
+
+		static IntPtr n_GetBackupBatteryStatus (IntPtr jnienv, IntPtr native__this)
+		{
+			global::Device.Common.DeviceServiceStub __this = global::Java.Lang.Object.GetObject<global::Device.Common.DeviceServiceStub> (jnienv, native__this, JniHandleOwnership.DoNotTransfer)!;
+			return JNIEnv.NewString (__this.BackupBatteryStatus);
+		}
 #pragma warning restore 0169
 	}
 }

@@ -9,7 +9,6 @@ namespace Device.Common {
 	/// <java-name>
 	/// device/common/IDeviceService$Stub
 	/// </java-name>
-	[global::Android.Runtime.Register ("device/common/IDeviceService$Stub", DoNotGenerateAcw=true)]
 	public abstract partial class DeviceServiceStub : global::Android.OS.Binder, global::Device.Common.IDeviceService {
 
 		/// <summary>

@@ -3,11 +3,9 @@ using Android.Runtime;
 
 namespace Device.Common {
 	// Metadata.xml XPath class reference: path="/api/package[@name='device.common']/class[@name='IDeviceService.Stub']"
-	[global::Android.Runtime.Register ("device/common/IDeviceService$Stub", DoNotGenerateAcw=true)]
 	public abstract partial class DeviceServiceStub : global::Android.OS.Binder, global::Device.Common.IDeviceService {
 
 		// Metadata.xml XPath class reference: path="/api/package[@name='device.common']/class[@name='IDeviceService.Stub.Proxy']"
-		[global::Android.Runtime.Register ("device/common/IDeviceService$Stub$Proxy", DoNotGenerateAcw=true)]
 		public partial class Proxy : global::Java.Lang.Object, global::Device.Common.IDeviceService {
 			// Metadata.xml XPath method reference: path="/api/package[@name='device.common']/class[@name='IDeviceService.Stub.Proxy']/method[@name='isEnabledStayAwake' and count(parameter)=0]"
 			public virtual unsafe bool EnabledStayAwake {

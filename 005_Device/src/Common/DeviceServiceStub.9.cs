@@ -7,10 +7,8 @@ namespace Device.Common
 	/// <summary>
 	/// Base stub class for IDeviceService.
 	/// </summary>
-	[global::Android.Runtime.Register ("device/common/IDeviceService$Stub", DoNotGenerateAcw=true)]
 	public abstract partial class DeviceServiceStub : global::Android.OS.Binder, global::Device.Common.IDeviceService
 	{
-		[global::Android.Runtime.Register ("device/common/IDeviceService$Stub$Proxy", DoNotGenerateAcw=true)]
 		public partial class Proxy : global::Java.Lang.Object, global::Device.Common.IDeviceService
 		{
 			/// <summary>

@@ -8,7 +8,6 @@ using Android.Content;
 namespace Device.Common {
     [global::Android.Runtime.Register ("device/common/IHiddenService$Stub", DoNotGenerateAcw=true)]
     public abstract partial class HiddenServiceStub : global::Android.OS.Binder, global::Device.Common.IHiddenService {
-        [global::Android.Runtime.Register ("device/common/IHiddenService$Stub$Proxy", DoNotGenerateAcw=true)]
         public partial class Proxy : global::Java.Lang.Object, global::Device.Common.IHiddenService {
 
             /// <summary>

@@ -6,6 +6,30 @@ namespace Device.Common {
 	// Metadata.xml XPath class reference: path="/api/package[@name='device.common']/class[@name='II2CService.Stub']"
 	[Register ("device/common/II2CService$Stub", DoNotGenerateAcw=true)]
 	internal abstract partial class I2CServiceStub : global::Android.OS.Binder, global::Device.Common.II2CService {
+		internal static IntPtr java_class_handle;
+
+		internal static IntPtr class_ref {
+			get { return JNIEnv.FindClass ("device/common/II2CService$Stub", ref java_class_handle); }
+		}
+
+		protected override IntPtr ThresholdClass {
+			get { return class_ref; }
+		}
+
+		protected override global::System.Type ThresholdType {
+			get { return typeof (I2CServiceStub); }
+		}
+
+		protected I2CServiceStub (IntPtr javaReference, JniHandleOwnership transfer) : base (javaReference, transfer) {}
+
+		static IntPtr id_asBinder;
+		[Register ("asBinder", "()Landroid/os/IBinder;", "")]
+		public virtual global::Android.OS.IBinder? AsBinder ()
+		{
+			if (id_asBinder == IntPtr.Zero)
+				id_asBinder = JNIEnv.GetMethodID (class_ref, "asBinder", "()Landroid/os/IBinder;");
+			return global::Java.Lang.Object.GetObject<global::Android.OS.IBinder> (JNIEnv.CallObjectMethod (Handle, id_asBinder), JniHandleOwnership.TransferLocalRef);
+		}
 
 		// Metadata.xml XPath method reference: path="/api/package[@name='device.common']/class[@name='II2CService.Stub']/method[@name='open' and count(parameter)=2 and parameter[1][@type='java.lang.String'] and parameter[2][@type='int']]"
 		[global::Android.Runtime.Register ("open", "(Ljava/lang/String;I)Z", "GetOpen_Ljava_lang_String_IHandler")]

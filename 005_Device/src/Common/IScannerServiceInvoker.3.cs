@@ -4,7 +4,6 @@ using Android.Runtime;
 
 namespace Device.Common
 {
-    [Register("device/common/IScannerService", DoNotGenerateAcw = true)]
     internal partial class IScannerServiceInvoker : Java.Lang.Object, IScannerService {
         /// <summary>
         /// The return type is void, so any result can reach the caller only through changes the

@@ -3,7 +3,6 @@ using Android.Runtime;
 
 namespace Device.Common
 {
-    [Android.Runtime.Register("device/common/IScannerService", DoNotGenerateAcw=true)]
     internal partial class IScannerServiceInvoker : global::Java.Lang.Object, global::Device.Common.IScannerService
     {
         /// <summary>

@@ -2,7 +2,6 @@ using System;
 using Android.Runtime;
 
 namespace Device.Common {
-	[global::Android.Runtime.Register ("device/common/IScannerService$Stub", DoNotGenerateAcw=true)]
 	public abstract partial class ScannerServiceStub : global::Android.OS.Binder, global::Device.Common.IScannerService {
 		/// <summary>
 		/// Native entry points for the Java binder stub. Each callback has a static delegate slot

@@ -8,11 +8,9 @@ using Device.Common;
 namespace Device.Common;
 
 /// <java-name>device/common/IScannerService$Stub</java-name>
-[global::Android.Runtime.Register ("device/common/IScannerService$Stub", DoNotGenerateAcw=true)]
 public abstract partial class ScannerServiceStub : global::Android.OS.Binder, global::Device.Common.IScannerService {
 
 	// Metadata.xml XPath class reference: path="/api/package[@name='device.common']/class[@name='IScannerService.Stub']"
-	[Register ("device/common/IScannerService$Stub$Proxy", DoNotGenerateAcw=true)]
 	public partial class Proxy : global::Java.Lang.Object, global::Device.Common.IScannerService {
 		/// <summary>
 		/// Each Java method gets a lazily created delegate that is cached in a static field. The

@@ -6,7 +6,6 @@ using System;
 
 namespace Device.Common
 {
-	[global::Android.Runtime.Register ("device/common/IScannerService$Stub", DoNotGenerateAcw=true)]
 	public unsafe abstract partial class ScannerServiceStub : global::Android.OS.Binder, global::Device.Common.IScannerService {
 
 		[global::Android.Runtime.Register ("device/common/IScannerService$Stub$Proxy", DoNotGenerateAcw=true)]

@@ -9,7 +9,6 @@ using Java.Lang;
 namespace Device.Common
 {
 	// Metadata.xml XPath interface reference: path="/api/package[@name='device.common']/interface[@name='IScannerService']"
-	[Register ("device/common/IScannerService", DoNotGenerateAcw=true)]
 	internal partial class IScannerServiceInvoker : Java.Lang.Object, global::Device.Common.IScannerService {
 
 #pragma warning disable 0169

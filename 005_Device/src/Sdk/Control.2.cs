@@ -707,5 +707,18 @@ namespace Device.Sdk {
 			return JNIEnv.NewString (global::Java.Lang.Object.GetObject<global::Device.Sdk.Control> (jnienv, native__this, JniHandleOwnership.DoNotTransfer)!.Expansion3p3vPower);
 		}
 #pragma warning restore 0169
+
+		[Obsolete (@"deprecated")]
+		public unsafe virtual string? Expansion3p3vPower {
+			[Register ("getExpansion3p3vPower", "()Ljava/lang/String;", "GetGetExpansion3p3vPowerHandler")]
+			get {
+				if (id_getExpansion3p3vPower == IntPtr.Zero)
+					id_getExpansion3p3vPower = JNIEnv.GetMethodID (class_ref, "getExpansion3p3vPower", "()Ljava/lang/String;");
+				if (GetType () == ThresholdType)
+					return JNIEnv.GetString (JNIEnv.CallObjectMethod  (Handle, id_getExpansion3p3vPower), JniHandleOwnership.TransferLocalRef);
+				else
+					return JNIEnv.GetString (JNIEnv.CallNonvirtualObjectMethod (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "getExpansion3p3vPower", "()Ljava/lang/String;")), JniHandleOwnership.TransferLocalRef);
+			}
+		}
 	}
 }

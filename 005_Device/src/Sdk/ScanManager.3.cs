@@ -6,7 +6,6 @@ using System;
 
 namespace Device.Sdk
 {
-    [Register("device/sdk/ScanManager", DoNotGenerateAcw = true)]
     public partial class ScanManager : Java.Lang.Object
     {
         /// <summary>

@@ -1,7 +1,6 @@
 using System;
 using Android.Runtime;
 namespace Device.Sdk {
-	[global::Android.Runtime.Register ("device/sdk/ScanManager", DoNotGenerateAcw=true)]
 	public partial class ScanManager : global::Java.Lang.Object {
 
 		/// <summary>

@@ -6,6 +6,316 @@ namespace Device.Sdk
 {
     public partial class ScanManager : global::Java.Lang.Object
     {
+        static Delegate cb_aDecodeGetIllumOn;
+        static Delegate cb_aDecodeGetImagerPower;
+        static Delegate cb_aDecodeGetIntercharacterGapSize;
+        static Delegate cb_aDecodeGetInverse1DMode;
+        static Delegate cb_aDecodeGetLaserFocusEnable;
+        static Delegate cb_aDecodeGetLastError;
+        static Delegate cb_aDecodeGetLedEnable;
+        static Delegate cb_aDecodeGetLinearSecurityLevel;
+        static Delegate cb_aDecodeGetModuleName;
+        static Delegate cb_aDecodeGetModuleType;
+        static Delegate cb_aDecodeGetModuleVersion;
+        static Delegate cb_aDecodeGetMultipleConfirm;
+        static Delegate cb_aDecodeGetMultiScanNumber;
+        static Delegate cb_aDecodeGetMultiScanSeparator;
+        static Delegate cb_aDecodeGetOCRTemplates_Ldevice_common_OCRProperty_;
+        static Delegate cb_aDecodeGetParameter_I;
+        static Delegate cb_aDecodeGetParameterEx_arrayIarrayI;
+        static Delegate cb_aDecodeGetPEWEnable;
+        static Delegate cb_aDecodeGetPhoneDisplayMode;
+        static Delegate cb_aDecodeGetPostfix;
+        static Delegate cb_aDecodeGetPostfixEnable;
+        static Delegate cb_aDecodeGetPowerSaveMode;
+        static Delegate cb_aDecodeGetPowerSaveTimeOut;
+        static Delegate cb_aDecodeGetPrefix;
+        static Delegate cb_aDecodeGetPrefixEnable;
+        static Delegate cb_aDecodeGetRedundancyLevel;
+        static Delegate cb_aDecodeGetResult_Ldevice_common_DecodeResult_;
+        static Delegate cb_aDecodeGetResultAimIdEnable;
+        static Delegate cb_aDecodeGetResultSymIdEnable;
+        static Delegate cb_aDecodeGetResultType;
+        static Delegate cb_aDecodeGetSameReadDataValidation;
+        static Delegate cb_aDecodeGetScanAngle;
+        static Delegate cb_aDecodeGetScanImageMode;
+        static Delegate cb_aDecodeGetScanKeyStartUp;
+        static Delegate cb_aDecodeGetSecurityLevel;
+        static Delegate cb_aDecodeGetSerialNumber;
+        static Delegate cb_aDecodeGetStyle_Ldevice_common_StyleConfig_I;
+        static Delegate cb_aDecodeGetStyleTotalCount;
+        static Delegate cb_aDecodeGetSupport2D;
+        static Delegate cb_aDecodeGetTerminator;
+        static Delegate cb_aDecodeGetTriggerEnable;
+        static Delegate cb_aDecodeGetTriggerInterval;
+        static Delegate cb_aDecodeGetTriggerMode;
+        static Delegate cb_aDecodeGetTriggerTimeout;
+        static Delegate cb_aDecodeGetVibratorEnable;
+        static Delegate cb_aDecodeGetVibratorFailInterval;
+        static Delegate cb_aDecodeGetVibratorSuccessInterval;
+        static Delegate cb_aDecodeImageCapture_arrayB;
+        static Delegate cb_aDecodeImageCaptureGetHeight;
+        static Delegate cb_aDecodeImageCaptureGetWidth;
+        static Delegate cb_aDecodeImageGetLightMode;
+        static Delegate cb_aDecodeImageSetLightMode_I;
+        static Delegate cb_aDecodeImageStreamGetHeight;
+        static Delegate cb_aDecodeImageStreamGetWidth;
+        static Delegate cb_aDecodeImageStreamInit;
+        static Delegate cb_aDecodeImageStreamInitEx_Landroid_graphics_Rect_I;
+        static Delegate cb_aDecodeImageStreamRead_arrayB;
+        static Delegate cb_aDecodeImageStreamStart;
+        static Delegate cb_aDecodeImageStreamStop;
+        static Delegate cb_aDecodeImageTestMode_Z;
+        static Delegate cb_aDecodeOemInit;
+        static Delegate cb_aDecodeRestore1DSetting;
+        static Delegate cb_aDecodeSendArbitraryCommand_arrayB;
+        static Delegate cb_aDecodeSet1DQuietZoneLevel_I;
+        static Delegate cb_aDecodeSetAction_Ldevice_common_ActionConfig_II;
+        static Delegate cb_aDecodeSetAdaptiveScanningMode_I;
+        static Delegate cb_aDecodeSetAimerEnable_I;
+        static Delegate cb_aDecodeSetAimerTimeOut_I;
+        static Delegate cb_aDecodeSetAimOn_I;
+        static Delegate cb_aDecodeSetBeepEnable_I;
+        static Delegate cb_aDecodeSetBeepFailFile_Ljava_lang_String_;
+        static Delegate cb_aDecodeSetBeepSuccessFile_Ljava_lang_String_;
+        static Delegate cb_aDecodeSetBidirectionalMode_I;
+        static Delegate cb_aDecodeSetCenterWindowEnable_I;
+        static Delegate cb_aDecodeSetCenterWindowTolerance_I;
+        static Delegate cb_aDecodeSetCharset_Ljava_lang_String_;
+        static Delegate cb_aDecodeSetClockMode24Mhz_I;
+        static Delegate cb_aDecodeSetCondition_Ldevice_common_ConditionConfig_I;
+        static Delegate cb_aDecodeSetCustomIntentConfig_Ldevice_common_CustomIntentConfig_;
+        static Delegate cb_aDecodeSetDecodeDelay_I;
+        static Delegate cb_aDecodeSetDecodeEnable_I;
+        static Delegate cb_aDecodeSetDecodeEnableEx_II;
+        static Delegate cb_aDecodeSetDecodeMode_I;
+        static Delegate cb_aDecodeSetDefaultAll;
+        static Delegate cb_aDecodeSetDefaultEnable_I;
+        static Delegate cb_aDecodeSetExposureSettings_Ldevice_common_ExposureSettings_;
+        static Delegate cb_aDecodeSetGroupSeparator_I;
+        static Delegate cb_aDecodeSetPostfixEnable_I;
+        static Delegate cb_aDecodeSetPowerSaveMode_I;
+        static Delegate cb_aDecodeSetPowerSaveTimeOut_I;
+        static Delegate cb_aDecodeSetPrefix_Ljava_lang_String_;
+        static Delegate cb_aDecodeSetPrefixEnable_I;
+        static Delegate cb_aDecodeSetRedundancyLevel_I;
+        static Delegate cb_aDecodeSetResultAimIdEnable_I;
+        static Delegate cb_aDecodeSetResultSymIdEnable_I;
+        static Delegate cb_aDecodeSetResultType_I;
+        static Delegate cb_aDecodeSetSameReadDataValidation_I;
+        static Delegate cb_aDecodeSetScanAngle_I;
+        static Delegate cb_aDecodeSetScanImageMode_I;
+        static Delegate cb_aDecodeSetScanKeyStartUp_I;
+        static Delegate cb_aDecodeSetSecurityLevel_I;
+        static Delegate cb_aDecodeSetStyle_Ldevice_common_StyleConfig_I;
+        static Delegate cb_aDecodeSetTerminator_I;
+        static Delegate cb_aDecodeSetTriggerEnable_I;
+        static Delegate cb_aDecodeSetTriggerInterval_I;
+        static Delegate cb_aDecodeSetTriggerMode_I;
+        static Delegate cb_aDecodeSetTriggerOn_I;
+        static Delegate cb_aDecodeSetTriggerTimeout_I;
+        static Delegate cb_aDecodeSetVibratorEnable_I;
+        static Delegate cb_aDecodeSetVibratorFailInterval_I;
+        static Delegate cb_aDecodeSetVibratorSuccessInterval_I;
+        static Delegate cb_aDecodeStartLaserCalibration;
+        static Delegate cb_aDecodeSwitchPower_I;
+        static Delegate cb_aDecodeSymGetDefaultMax_I;
+        static Delegate cb_aDecodeSymGetDefaultMin_I;
+        static Delegate cb_aDecodeSymGetEnable_I;
+        static Delegate cb_aDecodeSymGetLocalPropChain_II;
+        static Delegate cb_aDecodeSymGetLocalPropCount_I;
+        static Delegate cb_aDecodeSymGetLocalPropEnable_II;
+        static Delegate cb_aDecodeSymGetLocalPropName_II;
+        static Delegate cb_aDecodeSymGetMax_I;
+        static Delegate cb_aDecodeSymGetMin_I;
+        static Delegate cb_aDecodeSymGetMinMaxEnable_I;
+        static Delegate cb_aDecodeSymGetName_I;
+        static Delegate cb_aDecodeSymGetRangeMax_I;
+        static Delegate cb_aDecodeSymGetRangeMin_I;
+        static Delegate cb_aDecodeSymGetRedundancy_I;
+        static Delegate cb_aDecodeSymGetSymId_I;
+        static Delegate cb_aDecodeSymSetEnable_II;
+        static Delegate cb_aDecodeSymSetLocalPropEnable_III;
+        static Delegate cb_aDecodeSymSetMax_II;
+        static Delegate cb_aDecodeSymSetMin_II;
+        static Delegate cb_aDecodeSymSetRedundancy_II;
+        static Delegate cb_aDecodeSymSetSymId_IC;
+        static Delegate cb_aRegisterDecodeStateCallback_Ldevice_common_DecodeStateCallback_;
+        static Delegate cb_aUnregisterDecodeStateCallback_Ldevice_common_DecodeStateCallback_;
+        static IntPtr id_aDecodeGetIllumLevel;
+        static IntPtr id_aDecodeGetIllumOn;
+        static IntPtr id_aDecodeGetImagerPower;
+        static IntPtr id_aDecodeGetIntercharacterGapSize;
+        static IntPtr id_aDecodeGetInverse1DMode;
+        static IntPtr id_aDecodeGetLaserFocusEnable;
+        static IntPtr id_aDecodeGetLastError;
+        static IntPtr id_aDecodeGetLedEnable;
+        static IntPtr id_aDecodeGetLinearSecurityLevel;
+        static IntPtr id_aDecodeGetModuleName;
+        static IntPtr id_aDecodeGetModuleType;
+        static IntPtr id_aDecodeGetModuleVersion;
+        static IntPtr id_aDecodeGetMultipleConfirm;
+        static IntPtr id_aDecodeGetMultiScanNumber;
+        static IntPtr id_aDecodeGetMultiScanSeparator;
+        static IntPtr id_aDecodeGetOCRTemplates_Ldevice_common_OCRProperty_;
+        static IntPtr id_aDecodeGetParameter_I;
+        static IntPtr id_aDecodeGetParameterEx_arrayIarrayI;
+        static IntPtr id_aDecodeGetPEWEnable;
+        static IntPtr id_aDecodeGetPhoneDisplayMode;
+        static IntPtr id_aDecodeGetPostfix;
+        static IntPtr id_aDecodeGetPostfixEnable;
+        static IntPtr id_aDecodeGetPowerSaveMode;
+        static IntPtr id_aDecodeGetPowerSaveTimeOut;
+        static IntPtr id_aDecodeGetPrefix;
+        static IntPtr id_aDecodeGetPrefixEnable;
+        static IntPtr id_aDecodeGetRedundancyLevel;
+        static IntPtr id_aDecodeGetResult_Ldevice_common_DecodeResult_;
+        static IntPtr id_aDecodeGetResultAimIdEnable;
+        static IntPtr id_aDecodeGetResultSymIdEnable;
+        static IntPtr id_aDecodeGetResultType;
+        static IntPtr id_aDecodeGetSameReadDataValidation;
+        static IntPtr id_aDecodeGetScanAngle;
+        static IntPtr id_aDecodeGetScanImageMode;
+        static IntPtr id_aDecodeGetScanKeyStartUp;
+        static IntPtr id_aDecodeGetSecurityLevel;
+        static IntPtr id_aDecodeGetSerialNumber;
+        static IntPtr id_aDecodeGetStyle_Ldevice_common_StyleConfig_I;
+        static IntPtr id_aDecodeGetStyleTotalCount;
+        static IntPtr id_aDecodeGetSupport2D;
+        static IntPtr id_aDecodeGetTerminator;
+        static IntPtr id_aDecodeGetTriggerEnable;
+        static IntPtr id_aDecodeGetTriggerInterval;
+        static IntPtr id_aDecodeGetTriggerMode;
+        static IntPtr id_aDecodeGetTriggerTimeout;
+        static IntPtr id_aDecodeGetVibratorEnable;
+        static IntPtr id_aDecodeGetVibratorFailInterval;
+        static IntPtr id_aDecodeGetVibratorSuccessInterval;
+        static IntPtr id_aDecodeImageCapture_arrayB;
+        static IntPtr id_aDecodeImageCaptureGetHeight;
+        static IntPtr id_aDecodeImageCaptureGetWidth;
+        static IntPtr id_aDecodeImageGetLightMode;
+        static IntPtr id_aDecodeImageSetLightMode_I;
+        static IntPtr id_aDecodeImageStreamGetHeight;
+        static IntPtr id_aDecodeImageStreamGetWidth;
+        static IntPtr id_aDecodeImageStreamInit;
+        static IntPtr id_aDecodeImageStreamInitEx_Landroid_graphics_Rect_I;
+        static IntPtr id_aDecodeImageStreamRead_arrayB;
+        static IntPtr id_aDecodeImageStreamStart;
+        static IntPtr id_aDecodeImageStreamStop;
+        static IntPtr id_aDecodeImageTestMode_Z;
+        static IntPtr id_aDecodeOemInit;
+        static IntPtr id_aDecodeRestore1DSetting;
+        static IntPtr id_aDecodeSendArbitraryCommand_arrayB;
+        static IntPtr id_aDecodeSet1DQuietZoneLevel_I;
+        static IntPtr id_aDecodeSetAction_Ldevice_common_ActionConfig_II;
+        static IntPtr id_aDecodeSetAdaptiveScanningMode_I;
+        static IntPtr id_aDecodeSetAimerEnable_I;
+        static IntPtr id_aDecodeSetAimerTimeOut_I;
+        static IntPtr id_aDecodeSetAimOn_I;
+        static IntPtr id_aDecodeSetBeepEnable_I;
+        static IntPtr id_aDecodeSetBeepFailFile_Ljava_lang_String_;
+        static IntPtr id_aDecodeSetBeepSuccessFile_Ljava_lang_String_;
+        static IntPtr id_aDecodeSetBidirectionalMode_I;
+        static IntPtr id_aDecodeSetCenterWindowEnable_I;
+        static IntPtr id_aDecodeSetCenterWindowTolerance_I;
+        static IntPtr id_aDecodeSetCharset_Ljava_lang_String_;
+        static IntPtr id_aDecodeSetClockMode24Mhz_I;
+        static IntPtr id_aDecodeSetCondition_Ldevice_common_ConditionConfig_I;
+        static IntPtr id_aDecodeSetCustomIntentConfig_Ldevice_common_CustomIntentConfig_;
+        static IntPtr id_aDecodeSetDecodeDelay_I;
+        static IntPtr id_aDecodeSetDecodeEnable_I;
+        static IntPtr id_aDecodeSetDecodeEnableEx_II;
+        static IntPtr id_aDecodeSetDecodeMode_I;
+        static IntPtr id_aDecodeSetDefaultAll;
+        static IntPtr id_aDecodeSetDefaultEnable_I;
+        static IntPtr id_aDecodeSetExposureSettings_Ldevice_common_ExposureSettings_;
+        static IntPtr id_aDecodeSetGroupSeparator_I;
+        static IntPtr id_aDecodeSetPostfix_Ljava_lang_String_;
+        static IntPtr id_aDecodeSetPostfixEnable_I;
+        static IntPtr id_aDecodeSetPowerSaveMode_I;
+        static IntPtr id_aDecodeSetPowerSaveTimeOut_I;
+        static IntPtr id_aDecodeSetPrefix_Ljava_lang_String_;
+        static IntPtr id_aDecodeSetPrefixEnable_I;
+        static IntPtr id_aDecodeSetRedundancyLevel_I;
+        static IntPtr id_aDecodeSetResultAimIdEnable_I;
+        static IntPtr id_aDecodeSetResultSymIdEnable_I;
+        static IntPtr id_aDecodeSetResultType_I;
+        static IntPtr id_aDecodeSetSameReadDataValidation_I;
+        static IntPtr id_aDecodeSetScanAngle_I;
+        static IntPtr id_aDecodeSetScanImageMode_I;
+        static IntPtr id_aDecodeSetScanKeyStartUp_I;
+        static IntPtr id_aDecodeSetSecurityLevel_I;
+        static IntPtr id_aDecodeSetStyle_Ldevice_common_StyleConfig_I;
+        static IntPtr id_aDecodeSetTerminator_I;
+        static IntPtr id_aDecodeSetTriggerEnable_I;
+        static IntPtr id_aDecodeSetTriggerInterval_I;
+        static IntPtr id_aDecodeSetTriggerMode_I;
+        static IntPtr id_aDecodeSetTriggerOn_I;
+        static IntPtr id_aDecodeSetTriggerTimeout_I;
+        static IntPtr id_aDecodeSetVibratorEnable_I;
+        static IntPtr id_aDecodeSetVibratorFailInterval_I;
+        static IntPtr id_aDecodeSetVibratorSuccessInterval_I;
+        static IntPtr id_aDecodeStartLaserCalibration;
+        static IntPtr id_aDecodeSwitchPower_I;
+        static IntPtr id_aDecodeSymGetDefaultMax_I;
+        static IntPtr id_aDecodeSymGetDefaultMin_I;
+        static IntPtr id_aDecodeSymGetEnable_I;
+        static IntPtr id_aDecodeSymGetLocalPropChain_II;
+        static IntPtr id_aDecodeSymGetLocalPropCount_I;
+        static IntPtr id_aDecodeSymGetLocalPropEnable_II;
+        static IntPtr id_aDecodeSymGetLocalPropName_II;
+        static IntPtr id_aDecodeSymGetMax_I;
+        static IntPtr id_aDecodeSymGetMin_I;
+        static IntPtr id_aDecodeSymGetMinMaxEnable_I;
+        static IntPtr id_aDecodeSymGetName_I;
+        static IntPtr id_aDecodeSymGetRangeMax_I;
+        static IntPtr id_aDecodeSymGetRangeMin_I;
+        static IntPtr id_aDecodeSymGetRedundancy_I;
+        static IntPtr id_aDecodeSymGetSymId_I;
+        static IntPtr id_aDecodeSymSetEnable_II;
+        static IntPtr id_aDecodeSymSetLocalPropEnable_III;
+        static IntPtr id_aDecodeSymSetMax_II;
+        static IntPtr id_aDecodeSymSetMin_II;
+        static IntPtr id_aDecodeSymSetRedundancy_II;
+        static IntPtr id_aDecodeSymSetSymId_IC;
+        static IntPtr id_aRegisterDecodeStateCallback_Ldevice_common_DecodeStateCallback_;
+        static IntPtr id_aUnregisterDecodeStateCallback_Ldevice_common_DecodeStateCallback_;
+
+        internal static IntPtr java_class_handle;
+
+        internal static IntPtr class_ref {
+            get { return JNIEnv.FindClass ("device/sdk/ScanManager", ref java_class_handle); }
+        }
+
+        protected override IntPtr ThresholdClass {
+            get { return class_ref; }
+        }
+
+        protected override global::System.Type ThresholdType {
+            get { return typeof (ScanManager); }
+        }
+
+        protected ScanManager (IntPtr javaReference, JniHandleOwnership transfer) : base (javaReference, transfer) {}
+
+        static IntPtr id_ctor;
+        [Register (".ctor", "()V", "")]
+        public ScanManager () : base (IntPtr.Zero, JniHandleOwnership.DoNotTransfer)
+        {
+            if (Handle != IntPtr.Zero)
+                return;
+
+            if (GetType () != typeof (ScanManager)) {
+                SetHandle (JNIEnv.StartCreateInstance (GetType (), "()V"), JniHandleOwnership.TransferLocalRef);
+                JNIEnv.FinishCreateInstance (Handle, "()V");
+                return;
+            }
+
+            if (id_ctor == IntPtr.Zero)
+                id_ctor = JNIEnv.GetMethodID (class_ref, "<init>", "()V");
+            SetHandle (JNIEnv.StartCreateInstance (class_ref, id_ctor), JniHandleOwnership.TransferLocalRef);
+            JNIEnv.FinishCreateInstance (Handle, class_ref, id_ctor);
+        }
+
 
         // Metadata.xml XPath method reference: path="/api/package[@name='device.sdk']/class[@name='ScanManager']/method[@name='aDecodeGetIllumLevel' and count(parameter)=0]"
         [Obsolete ("deprecated")]
