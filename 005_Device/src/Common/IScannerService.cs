@@ -2,7 +2,7 @@ using System;
 using Android.Runtime;
 
 namespace Device.Common {
-	// The members of device.common.IScannerService that follow aDecodeGetCondition, taken from
+	// The members of device.common.IScannerService that its other piece lacks, taken from
 	// IScannerServiceInvoker, which implements the whole interface and whose handlers call them.
 	public partial interface IScannerService : global::Android.OS.IInterface {
 

@@ -6,6 +6,42 @@ namespace Device.Sdk
 {
     public partial class ScanManager : global::Java.Lang.Object
     {
+        internal static IntPtr java_class_handle;
+
+        internal static IntPtr class_ref {
+            get { return JNIEnv.FindClass ("device/sdk/ScanManager", ref java_class_handle); }
+        }
+
+        protected override IntPtr ThresholdClass {
+            get { return class_ref; }
+        }
+
+        protected override global::System.Type ThresholdType {
+            get { return typeof (ScanManager); }
+        }
+
+        protected ScanManager (IntPtr javaReference, JniHandleOwnership transfer) : base (javaReference, transfer) {}
+
+        static IntPtr id_ctor;
+        [Register (".ctor", "()V", "")]
+        public ScanManager () : base (IntPtr.Zero, JniHandleOwnership.DoNotTransfer)
+        {
+            if (Handle != IntPtr.Zero)
+                return;
+
+            if (GetType () != typeof (ScanManager)) {
+                SetHandle (JNIEnv.StartCreateInstance (GetType (), "()V"), JniHandleOwnership.TransferLocalRef);
+                JNIEnv.FinishCreateInstance (Handle, "()V");
+                return;
+            }
+
+            if (id_ctor == IntPtr.Zero)
+                id_ctor = JNIEnv.GetMethodID (class_ref, "<init>", "()V");
+            SetHandle (JNIEnv.StartCreateInstance (class_ref, id_ctor), JniHandleOwnership.TransferLocalRef);
+            JNIEnv.FinishCreateInstance (Handle, class_ref, id_ctor);
+        }
+
+        // The handler delegates and JNI method IDs that the members of the other pieces cache.
         static Delegate cb_aDecodeGetIllumOn;
         static Delegate cb_aDecodeGetImagerPower;
         static Delegate cb_aDecodeGetIntercharacterGapSize;
@@ -280,41 +316,6 @@ namespace Device.Sdk
         static IntPtr id_aDecodeSymSetSymId_IC;
         static IntPtr id_aRegisterDecodeStateCallback_Ldevice_common_DecodeStateCallback_;
         static IntPtr id_aUnregisterDecodeStateCallback_Ldevice_common_DecodeStateCallback_;
-
-        internal static IntPtr java_class_handle;
-
-        internal static IntPtr class_ref {
-            get { return JNIEnv.FindClass ("device/sdk/ScanManager", ref java_class_handle); }
-        }
-
-        protected override IntPtr ThresholdClass {
-            get { return class_ref; }
-        }
-
-        protected override global::System.Type ThresholdType {
-            get { return typeof (ScanManager); }
-        }
-
-        protected ScanManager (IntPtr javaReference, JniHandleOwnership transfer) : base (javaReference, transfer) {}
-
-        static IntPtr id_ctor;
-        [Register (".ctor", "()V", "")]
-        public ScanManager () : base (IntPtr.Zero, JniHandleOwnership.DoNotTransfer)
-        {
-            if (Handle != IntPtr.Zero)
-                return;
-
-            if (GetType () != typeof (ScanManager)) {
-                SetHandle (JNIEnv.StartCreateInstance (GetType (), "()V"), JniHandleOwnership.TransferLocalRef);
-                JNIEnv.FinishCreateInstance (Handle, "()V");
-                return;
-            }
-
-            if (id_ctor == IntPtr.Zero)
-                id_ctor = JNIEnv.GetMethodID (class_ref, "<init>", "()V");
-            SetHandle (JNIEnv.StartCreateInstance (class_ref, id_ctor), JniHandleOwnership.TransferLocalRef);
-            JNIEnv.FinishCreateInstance (Handle, class_ref, id_ctor);
-        }
 
 
         // Metadata.xml XPath method reference: path="/api/package[@name='device.sdk']/class[@name='ScanManager']/method[@name='aDecodeGetIllumLevel' and count(parameter)=0]"
