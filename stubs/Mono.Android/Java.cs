@@ -25,10 +25,41 @@ namespace Java.Lang {
 		}
 
 		protected virtual void Dispose (bool disposing) { Handle = IntPtr.Zero; }
+
+		public Class Class => null;
+
+		public static implicit operator Object (string value) => value == null ? null : new String (value);
+		public static explicit operator string (Object value) => value?.ToString ();
 	}
 
-	[Register ("java/lang/Integer", DoNotGenerateAcw = true)]
 	public sealed class Integer : Object { }
+
+	public sealed class String : Object {
+		readonly string value;
+		public String () : this ("") { }
+		public String (string value) { this.value = value; }
+		public override string ToString () => value;
+	}
+
+	// No JVM: no Java class can be looked up, so reflection finds nothing.
+	public sealed class Class : Object {
+		public static Class ForName (string className) => null;
+		public Reflect.Method GetDeclaredMethod (string name, params Class[] parameterTypes) => null;
+	}
+}
+
+namespace Java.Lang.Reflect {
+	public sealed class Method : Java.Lang.Object {
+		public Java.Lang.Object Invoke (Java.Lang.Object receiver, params Java.Lang.Object[] args) => null;
+	}
+}
+
+namespace Java.IO {
+	public class File : Java.Lang.Object {
+		readonly string path;
+		public File (string path) { this.path = path; }
+		public override string ToString () => path;
+	}
 }
 
 namespace Java.Interop {
@@ -59,15 +90,13 @@ namespace Java.Interop {
 	}
 
 	public sealed class JniType {
-		public JniType (string name) { Name = name; }
-		public string Name { get; }
 		public JniObjectReference PeerReference => default;
 	}
 
 	public unsafe class JniPeerMembers {
 		public JniPeerMembers (string jniPeerTypeName, Type managedPeerType)
 		{
-			JniPeerType = new JniType (jniPeerTypeName);
+			JniPeerType = new JniType ();
 			ManagedPeerType = managedPeerType;
 		}
 
@@ -101,4 +130,3 @@ namespace Java.Interop {
 }
 
 namespace Java.Security { class Placeholder { } }
-namespace Java.Lang.Reflect { class Placeholder { } }
