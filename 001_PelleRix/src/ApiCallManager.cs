@@ -51,14 +51,14 @@ namespace PelleRix
         /// <param name="unique"></param>
         /// <param name="limit"></param>
         /// <returns></returns>
-        public async Task<int> GetData(string service, string apiVersion, string tablename, string database, string unique = "", int limit = int.MaxValue)
+        public async Task<int> GetData(string service, string apiVersion, string tablename, string database = "", string unique = "", int limit = int.MaxValue)
         {
             #region check have SID
             // With no session id a session is created first without checking the password, so the
             // query always carries a session cookie.
             if (string.IsNullOrWhiteSpace(CurrentSession.Instance.LoginSettings.BxSID))
             {
-                await this.bxSessionIdFactory.Create(passwordCheck:false);
+                await this.bxSessionIdFactory.Create(forceLogin: false);
             }
             #endregion
 
@@ -190,7 +190,7 @@ namespace PelleRix
             {
                 if (string.IsNullOrWhiteSpace(CurrentSession.Instance.LoginSettings.BxSID))
                 {
-                    await this.bxSessionIdFactory.Create(passwordCheck: false);
+                    await this.bxSessionIdFactory.Create(forceLogin: false);
                 }
 
 
@@ -275,7 +275,7 @@ namespace PelleRix
         /// <param name="data"></param>
         /// <param name="urlParams"></param>
         /// <returns></returns>
-        public async Task<Response> Get(string service, string apiVersion, object data, IDictionary<string, object> urlParams = null)
+        public async Task<Response> Get(string service, string apiVersion, object data = null, IDictionary<string, object> urlParams = null)
         {
             return await this.Send(service, apiVersion, data, urlParams, HttpMethod.Get);
         }
@@ -284,7 +284,7 @@ namespace PelleRix
         {
             if (string.IsNullOrWhiteSpace(CurrentSession.Instance.LoginSettings.BxSID))
             {
-                await this.bxSessionIdFactory.Create(passwordCheck:false);
+                await this.bxSessionIdFactory.Create(forceLogin: false);
             }
 
             // With null data the request goes out with no body and no content type.
@@ -322,7 +322,7 @@ namespace PelleRix
         {
             if (string.IsNullOrWhiteSpace(CurrentSession.Instance.LoginSettings.BxSID))
             {
-                await this.bxSessionIdFactory.Create(passwordCheck: false);
+                await this.bxSessionIdFactory.Create(forceLogin: false);
             }
 
             var companyid = CurrentSession.Instance.LoginSettings.CompanyCode;
@@ -513,7 +513,7 @@ namespace PelleRix
             // Only a login run creates a session with the password check. Otherwise each download
             // reuses the current session or creates one without that check.
             if (login)
-                await this.bxSessionIdFactory.Create(passwordCheck: true);
+                await this.bxSessionIdFactory.Create(forceLogin: true);
 
             // All four downloads run at the same time and each may renew the shared session id on
             // its own. WhenAll waits for all of them and then throws the first failure.

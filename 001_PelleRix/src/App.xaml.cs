@@ -4,7 +4,10 @@ using Microsoft.AppCenter.Analytics;
 using Microsoft.AppCenter.Crashes;
 using Plugin.Iconize;
 using Plugin.Iconize.Fonts;
+using PelleRix.Views;
+using Plugin.Connectivity;
 using Prism;
+using Prism.Ioc;
 using Prism.Navigation;
 using Prism.Unity;
 using Sentry;
@@ -48,8 +51,55 @@ namespace PelleRix
             servicePoint.ConnectionLeaseTimeout = 3600 * 1000;
             System.Net.ServicePointManager.DnsRefreshTimeout = 5 * 60 * 1000;
             GlobalContext.Instance.StartStatusTimerAction = StartTimer;
+            GlobalContext.Instance.FileService = Container.Resolve<IFileService>();
+            AcousticMessageService.Instance = Container.Resolve<AcousticMessageService>();
 
             await NavigationService.NavigateAsync($"MainPage");
+        }
+
+        /// <summary>
+        /// Services by interface (singletons where the class holds state), then the pages under the
+        /// names the code navigates with, one group per job.
+        /// </summary>
+        protected override void RegisterTypes(IContainerRegistry containerRegistry)
+        {
+            // Services
+            containerRegistry.RegisterInstance(CrossConnectivity.Current);
+            containerRegistry.RegisterSingleton<IHttpClientFactory, HttpClientFactory>();
+            containerRegistry.RegisterSingleton<IApiCallService, ApiCallService>();
+            containerRegistry.RegisterSingleton<IUrlServiceFactory, UrlServiceFactory>();
+            containerRegistry.RegisterSingleton<IBxSessionIdFactory, BxSessionIdFactory>();
+            containerRegistry.RegisterSingleton<ILoginService, LoginService>();
+            containerRegistry.RegisterSingleton<IApiCallManager, ApiCallManager>();
+            containerRegistry.RegisterSingleton<IBxRepository, BxRepository>();
+            containerRegistry.RegisterSingleton<IStockCountRepository, StockCountRepository>();
+            containerRegistry.RegisterSingleton<ITempRepository, TempRepository>();
+            containerRegistry.RegisterSingleton<ITimeService, TimeService>();
+            containerRegistry.RegisterSingleton<IStatusService, StatusService>();
+            containerRegistry.Register<IConfigService, ConfigService>();
+            containerRegistry.Register<ITranslationService, TranslationService>();
+            containerRegistry.Register<IDataService, DataService>();
+            containerRegistry.Register<IDeviceService, DeviceService>();
+            containerRegistry.Register<IErrorReportService, ErrorReportService>();
+            containerRegistry.Register<IOrderLockService, OrderLockService>();
+            containerRegistry.Register<IBxOrderCounter, BxOrderCounter>();
+            containerRegistry.Register<ICustomBarcodeService, CustomBarcodeService>();
+            containerRegistry.Register<IGS1Decoder, GS1Decoder>();
+            containerRegistry.Register<IPrintService, PrintService>();
+            containerRegistry.Register<IPrintUnprintedService, PrintUnprintedService>();
+            containerRegistry.Register<ISearchService, SearchService>();
+            containerRegistry.Register<IProductSearchService, ProductSearchService>();
+            containerRegistry.Register<IEmployeeSearchService, EmployeeSearchService>();
+            containerRegistry.Register<IDivisionSearchService, DivisionSearchService>();
+            containerRegistry.Register<IProjectSearchService, ProjectSearchService>();
+            containerRegistry.Register<ISupplierSearchService, SupplierSearchService>();
+            containerRegistry.Register<ICustomerSearchService, CustomerSearchService>();
+
+            // Pages: login, menu, settings
+            containerRegistry.RegisterForNavigation<MainPage>("MainPage");
+            containerRegistry.RegisterForNavigation<MenuPage>("MenuPage");
+            containerRegistry.RegisterForNavigation<SettingsPage>("SettingsPage");
+            containerRegistry.RegisterForNavigation<UserSettingsPage>("UserSettingsPage");
         }
 
         private void InitializeSentry()
@@ -71,12 +121,12 @@ namespace PelleRix
                     o.MaxQueueItems = 100;
                     // Session fields are read when each event is sent, so they reflect the login
                     // at that moment.
-                    o.BeforeSend = eventArgs =>
+                    o.SetBeforeSend(eventArgs =>
                     {
 
                         var extra = new System.Collections.Generic.Dictionary<string, string> { { "CompanyCode", CurrentSession.Instance.LoginSettings.CompanyCode },
                             { "ClientProfile", CurrentSession.Instance.LoginSettings.Profilename}, {"Employee", CurrentSession.Instance.LoginSettings.Employeename } };
-                        eventArgs.User = new User
+                        eventArgs.User = new SentryUser
                         {
                             Id = $"{CurrentSession.Instance.LoginSettings.CompanyCode}-{CurrentSession.Instance.LoginSettings.UserId}",
                             Username = CurrentSession.Instance.LoginSettings.UserName,
@@ -89,7 +139,7 @@ namespace PelleRix
                         eventArgs.SetTag("OS", DeviceInfo.VersionString);
                         eventArgs.SetExtra("NavigationStack", CurrentSession.Instance.NavigationStack ?? "");
                         return eventArgs;
-                    };
+                    });
                     o.Environment = "Prod";
                 });
             }

@@ -2898,7 +2898,7 @@ namespace PelleRix
             return true;
         }
 
-        public void RunActivation(bool activate)
+        public void RunActivation(bool activate = true)
         {
             if (activate)
             {

@@ -76,7 +76,7 @@ namespace PelleRix
         public async Task GetFile(string service, string apiVersion, string serverFilename, string zipFilename)
         {
             string url = service + "/" + serverFilename;
-            HttpResponseMessage response = await apiCallManager.GetResponse(url, apiVersion);
+            HttpResponseMessage response = await apiCallManager.GetResponse(url, apiVersion, null, HttpMethod.Get);
             if (!response.IsSuccessStatusCode)
             {
                 throw new BxException(response.StatusCode.ToString());
@@ -450,7 +450,7 @@ namespace PelleRix
             return blacklistedBarcodes;
         }
 
-        public void InitializeBlacklistedBarcodeTable(string routine, bool deleteExisting)
+        public void InitializeBlacklistedBarcodeTable(string routine, bool deleteExisting = true)
         {
             InitializeBlacklistedBarcodeTable(routine, null, deleteExisting);
         }

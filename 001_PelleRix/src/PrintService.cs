@@ -4,7 +4,6 @@ using System.Collections.ObjectModel;
 using System.Linq;
 using System.Threading.Tasks;
 using PelleRix.Exceptions;
-using PelleRix.Models;
 using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;
 

@@ -1,4 +1,3 @@
-using PelleRix.Extensions;
 using Prism.Commands;
 using Prism.Navigation;
 using Prism.Services;

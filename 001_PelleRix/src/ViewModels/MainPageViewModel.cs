@@ -2,10 +2,8 @@ using Prism.Commands;
 using Prism.Mvvm;
 using Prism.Navigation;
 using System;
-using PelleRix.Models;
 using Newtonsoft.Json;
 using System.Collections.Generic;
-using PelleRix.ViewModels.Dialogs;
 
 namespace PelleRix.ViewModels
 {

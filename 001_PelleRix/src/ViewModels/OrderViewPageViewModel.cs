@@ -55,24 +55,24 @@ namespace PelleRix.ViewModels
         private bool _showCustomername = true;
         public bool ShowCustomername { get { return _showCustomername; } set { SetProperty(ref _showCustomername, value); } }
 
-        private GridLength _productnoColumnWidth = Helpers.Extensions.GetGridLength(25, false);
+        private GridLength _productnoColumnWidth = Extensions.GetGridLength(25, false);
         public GridLength ProductnoColumnWidth { get { return _productnoColumnWidth; } set { SetProperty(ref _productnoColumnWidth, value); } }
 
         private string _productnoColumnHeader;
         public string ProductnoColumnHeader { get { return _productnoColumnHeader; } set { SetProperty(ref _productnoColumnHeader, value); } }
 
-        private GridLength _productnameColumnWidth = Helpers.Extensions.GetGridLength(55, false);
+        private GridLength _productnameColumnWidth = Extensions.GetGridLength(55, false);
         public GridLength ProductnameColumnWidth { get { return _productnameColumnWidth; } set { SetProperty(ref _productnameColumnWidth, value); } }
 
         private string _productnameColumnHeader;
         public string ProductnameColumnHeader { get { return _productnameColumnHeader; } set { SetProperty(ref _productnameColumnHeader, value); } }
 
-        private GridLength _quantityColumnWidth = Helpers.Extensions.GetGridLength(10, false);
+        private GridLength _quantityColumnWidth = Extensions.GetGridLength(10, false);
         public GridLength QuantityColumnWidth { get { return _quantityColumnWidth; } set { SetProperty(ref _quantityColumnWidth, value); } }
         private string _quantityColumnHeader;
         public string QuantityColumnHeader { get { return _quantityColumnHeader; } set { SetProperty(ref _quantityColumnHeader, value); } }
 
-        private GridLength _unitColumnWidth = Helpers.Extensions.GetGridLength(10, false);
+        private GridLength _unitColumnWidth = Extensions.GetGridLength(10, false);
         public GridLength UnitColumnWidth { get { return _unitColumnWidth; } set { SetProperty(ref _unitColumnWidth, value); } }
         private string _unitColumnHeader;
 
@@ -724,22 +724,22 @@ namespace PelleRix.ViewModels
             // width.
             if (double.TryParse(configService.GetSetting(Routine, "ViewProductnoColumnWidth"), System.Globalization.NumberStyles.AllowDecimalPoint, System.Globalization.CultureInfo.InvariantCulture, out double productnoColumnWidth))
             {
-                ProductnoColumnWidth = Helpers.Extensions.GetGridLength(productnoColumnWidth, false);
+                ProductnoColumnWidth = Extensions.GetGridLength(productnoColumnWidth, false);
             }
 
             if (double.TryParse(configService.GetSetting(Routine, "ViewProductnameColumnWidth"), System.Globalization.NumberStyles.AllowDecimalPoint, System.Globalization.CultureInfo.InvariantCulture, out double productnameColumnWidth))
             {
-                ProductnameColumnWidth = Helpers.Extensions.GetGridLength(productnameColumnWidth, false);
+                ProductnameColumnWidth = Extensions.GetGridLength(productnameColumnWidth, false);
             }
 
             if (double.TryParse(configService.GetSetting(Routine, "ViewQuantityColumnWidth"), System.Globalization.NumberStyles.AllowDecimalPoint, System.Globalization.CultureInfo.InvariantCulture, out double quantityColumnWidth))
             {
-                QuantityColumnWidth = Helpers.Extensions.GetGridLength(quantityColumnWidth, false);
+                QuantityColumnWidth = Extensions.GetGridLength(quantityColumnWidth, false);
             }
 
             if (double.TryParse(configService.GetSetting(Routine, "ViewUnitColumnWidth"), System.Globalization.NumberStyles.AllowDecimalPoint, System.Globalization.CultureInfo.InvariantCulture, out double unitnameColumnWidth))
             {
-                UnitColumnWidth = Helpers.Extensions.GetGridLength(unitnameColumnWidth, false);
+                UnitColumnWidth = Extensions.GetGridLength(unitnameColumnWidth, false);
             }
 
             if (double.TryParse(configService.GetSetting(Routine, "ViewHeaderWidth"), System.Globalization.NumberStyles.AllowDecimalPoint, System.Globalization.CultureInfo.InvariantCulture, out double headerWidth))
@@ -761,10 +761,10 @@ namespace PelleRix.ViewModels
             ShowTotalQuantity = false;
 
             // The default column widths 25, 55, 10 and 10 add up to 100.
-            ProductnoColumnWidth = Helpers.Extensions.GetGridLength(25, false);
-            ProductnameColumnWidth = Helpers.Extensions.GetGridLength(55, false);
-            QuantityColumnWidth = Helpers.Extensions.GetGridLength(10, false);
-            UnitColumnWidth = Helpers.Extensions.GetGridLength(10, false);
+            ProductnoColumnWidth = Extensions.GetGridLength(25, false);
+            ProductnameColumnWidth = Extensions.GetGridLength(55, false);
+            QuantityColumnWidth = Extensions.GetGridLength(10, false);
+            UnitColumnWidth = Extensions.GetGridLength(10, false);
 
             HeaderWidth = 90;
         }

@@ -15,7 +15,6 @@ using System.Linq;
 using System.Threading.Tasks;
 using Xamarin.Essentials;
 using Xamarin.Forms;
-using Extensions = PelleRix.Helpers.Extensions;
 
 namespace PelleRix.ViewModels
 {

@@ -8,7 +8,7 @@ using System.Globalization;
 using System.Linq;
 using System.Threading.Tasks;
 using Xamarin.Forms;
-using static Extensions;
+using static PelleRix.Extensions;
 
 namespace PelleRix.ViewModels {
 

@@ -4,7 +4,6 @@ using System.Linq;
 using System.Threading.Tasks;
 using Prism.Navigation;
 using PelleRix.Data;
-using PelleRix.Extensions;
 using PelleRix.BusinessLogic;
 using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;

@@ -2,7 +2,6 @@ using System;
 using Xamarin.Forms;
 using Prism.Navigation;
 using Prism.Ioc;
-using PelleRix.Data;
 using Xamarin.Essentials;
 using System.Collections.Generic;
 using PelleRix.Exceptions;

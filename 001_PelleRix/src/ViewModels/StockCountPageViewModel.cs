@@ -17,7 +17,7 @@ using System.Text;
 using System.Threading.Tasks;
 using Xamarin.Forms;
 using Xamarin.Forms.Internals;
-using static PelleRix.Utils.Extensions;
+using static PelleRix.Extensions;
 
 namespace PelleRix.ViewModels
 {

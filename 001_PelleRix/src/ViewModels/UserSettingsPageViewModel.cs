@@ -592,7 +592,7 @@ namespace PelleRix.ViewModels
                 ApplyConfig();
                 TranslateText();
 
-                AddClientUI?.Invoke(null, null, null, "UserSettings");
+                AddClientUI?.Invoke(null, null, null, "UserSettings", null);
 
                 // FromStartUp is re-read on every navigation, so a missing key resets it to false.
                 FromStartUp = parameters?.ContainsKey("fromStartUp") ?? false;

@@ -1,4 +1,3 @@
-using PelleRix.Utils.Extensions;
 using Xamarin.Forms;
 using Xamarin.Forms.Xaml;
 

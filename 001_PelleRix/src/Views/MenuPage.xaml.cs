@@ -81,15 +81,15 @@ namespace PelleRix.Views {
             try {
                 item = MenuItems[index];
                 BxMenuItem menuItem = new BxMenuItem() {
-                    Icon = String.IsNullOrWhiteSpace(item.Get("icon", caseInsensitive: true)) ? "far-times-circle" : item.Get("icon", caseInsensitive: true),
-                    IconColor = String.IsNullOrWhiteSpace(item.Get("iconcolor", caseInsensitive: true)) ? Color.FromHex("212121") : Color.FromHex(item.Get("iconcolor", caseInsensitive: true)),
+                    Icon = String.IsNullOrWhiteSpace(item.Get("icon", caseInsensitiveKey: true)) ? "far-times-circle" : item.Get("icon", caseInsensitiveKey: true),
+                    IconColor = String.IsNullOrWhiteSpace(item.Get("iconcolor", caseInsensitiveKey: true)) ? Color.FromHex("212121") : Color.FromHex(item.Get("iconcolor", caseInsensitiveKey: true)),
                     TextColor = Color.FromHex("212121"),
-                    Text = item.Get("text", caseInsensitive: true),
-                    IsVisible = item.Get<Boolean>("enabled", caseInsensitive: true),
+                    Text = item.Get("text", caseInsensitiveKey: true),
+                    IsVisible = item.Get<Boolean>("enabled", caseInsensitiveKey: true),
                     ClickedAction = () => {
                         // The lambda captures this item, so a tap reports its routine even after
                         // the list has changed.
-                        MenuItemClicked(item.Get("routine", caseInsensitive: true));
+                        MenuItemClicked(item.Get("routine", caseInsensitiveKey: true));
                     }
                 };
 

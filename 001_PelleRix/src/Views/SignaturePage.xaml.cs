@@ -1,4 +1,3 @@
-using PelleRix.Extensions;
 using SignaturePad.Forms;
 using System;
 using System.IO;
