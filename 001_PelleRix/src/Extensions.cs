@@ -15,10 +15,29 @@ using Xamarin.Forms;
 namespace PelleRix
 {
     /// <summary>
+    /// The helpers that the code calls by class name (Extensions.Get(order, "no")) or, after
+    /// "using static PelleRix.Extensions;", by their bare name; each hands on to the extension
+    /// method of the same name.
+    /// </summary>
+    public static class Extensions
+    {
+        public static string Get(IDictionary<string, object> dictionary, string key, bool caseInsensitiveKey = false, bool trim = false) => dictionary.Get(key, caseInsensitiveKey, trim);
+        public static T Get<T>(IDictionary<string, object> dictionary, string key, bool caseInsensitiveKey = false, bool trim = false) => dictionary.Get<T>(key, caseInsensitiveKey, trim);
+        public static List<IDictionary<string, object>> GetDictList(IDictionary<string, object> dictionary, string key) => dictionary.GetDictList(key);
+        public static List<IDictionary<string, object>> ToDictionaryList(IEnumerable<object> items) => items.ToDictionaryList();
+        public static IDictionary<string, object> MergeDictionaries(IDictionary<string, object>[] dictionaries) => dictionaries.MergeDictionaries();
+        public static List<ListItem> ToListItemList(List<IDictionary<string, object>> items, string idKey, string nameKey, string extraKey = "") => items.ToListItemList(idKey, nameKey, extraKey);
+        public static bool EqualsIgnoreCase(string value, string other, bool trim = true) => value.EqualsIgnoreCase(other, trim);
+        public static string RemoveWhitespace(string value) => value.RemoveWhitespace();
+        public static GridLength GetGridLength(double value, bool absolute = false) => value.GetGridLength(absolute);
+        public static GridLength GetGridLength(int value, bool absolute = false) => value.GetGridLength(absolute);
+    }
+
+    /// <summary>
     /// Helpers for the dictionaries that records travel in (backend answers, local tables, files),
     /// for strings, and for the column widths of the list pages.
     /// </summary>
-    public static class Extensions
+    public static class ExtensionMethods
     {
         #region Dictionary values
         /// <summary>

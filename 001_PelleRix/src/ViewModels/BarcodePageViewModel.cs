@@ -1,4 +1,3 @@
-using PelleRix.Services;
 using Prism.Navigation;
 using System;
 using ZXing;

@@ -7,8 +7,6 @@ using System.Diagnostics.CodeAnalysis;
 using System.Globalization;
 using System.Linq;
 using System.Threading.Tasks;
-using AI.API.ApiCalls;
-using AI.Scanner;
 using PelleRix.Exceptions;
 using Newtonsoft.Json;
 using Prism.Commands;

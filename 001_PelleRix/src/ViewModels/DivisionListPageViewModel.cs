@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Collections.ObjectModel;
 using System.Linq;
 using PelleRix.Exceptions;
-using PelleRix.Models;
 using Newtonsoft.Json;
 using Prism.Navigation;
 using Xamarin.Essentials;

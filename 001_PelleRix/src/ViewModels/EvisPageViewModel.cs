@@ -1,11 +1,4 @@
-using PelleRix.Commands;
-using PelleRix.Constants;
-using PelleRix.Enums;
 using PelleRix.Exceptions;
-using PelleRix.Interfaces;
-using PelleRix.Messages;
-using PelleRix.Models;
-using PelleRix.Services;
 using PelleRix.ViewModels;
 using Microsoft.AppCenter.Crashes;
 using Prism.Commands;

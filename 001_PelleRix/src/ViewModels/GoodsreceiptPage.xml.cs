@@ -10,7 +10,6 @@ using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;
 using Prism.Commands;
 using Prism.Navigation;
-using PelleRix.Helpers;
 using PelleRix.Exceptions;
 using Xamarin.Forms;
 

@@ -6,7 +6,6 @@ using System.Linq;
 using System.Text;
 using System.Threading.Tasks;
 using PelleRix.Exceptions;
-using PelleRix.Services;
 using Prism.Commands;
 using Prism.Navigation;
 using Xamarin.Forms;

@@ -7,11 +7,7 @@ using PelleRix.Exceptions;
 using Xamarin.Forms;
 using System.Collections.ObjectModel;
 using System.Threading.Tasks;
-using PelleRix.Common;
-using PelleRix.Interfaces;
-using PelleRix.Services;
 using System.Globalization;
-using PelleRix.Storage;
 
 namespace PelleRix.ViewModels
 {

@@ -1,5 +1,4 @@
 using PelleRix.Exceptions;
-using PelleRix.Models;
 using Newtonsoft.Json;
 using Prism.Commands;
 using Prism.Navigation;

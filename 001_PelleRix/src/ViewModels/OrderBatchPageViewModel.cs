@@ -6,7 +6,6 @@ using System.Linq;
 using System.Text.RegularExpressions;
 using System.Threading.Tasks;
 using System.Windows.Input;
-using PelleRix.Constants;
 using PelleRix.Exceptions;
 using Newtonsoft.Json;
 using Prism.Commands;

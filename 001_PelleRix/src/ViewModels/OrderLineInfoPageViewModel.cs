@@ -11,9 +11,7 @@ using Prism.Services;
 using Xamarin.Forms;
 using Prism.Events;
 using System.Collections.ObjectModel;
-using PelleRix.Events;
 using Xamarin.CommunityToolkit.UI.Views;
-using static PelleRix.Controls.EntryBehavior;
 
 
 namespace PelleRix.ViewModels

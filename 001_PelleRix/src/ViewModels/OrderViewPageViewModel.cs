@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Collections.ObjectModel;
 using System.Linq;
 using System.Threading.Tasks;
-using PelleRix.Helpers;
 using Prism.Commands;
 using Prism.Navigation;
 using Xamarin.Forms;

@@ -1,6 +1,3 @@
-using PelleRix.Constants;
-using PelleRix.Models;
-using PelleRix.Utilities;
 using Prism.Commands;
 using Prism.Navigation;
 using System;

@@ -1,7 +1,6 @@
 namespace PelleRix.ViewModels
 {
     using PelleRix.Exceptions;
-    using PelleRix.Models;
     using Newtonsoft.Json;
     using Prism.Navigation;
     using System;

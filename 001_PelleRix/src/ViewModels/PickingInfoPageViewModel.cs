@@ -1,4 +1,3 @@
-using PelleRix.Models;
 using PelleRix.Views;
 using Prism.Commands;
 using Prism.Navigation;

@@ -1,6 +1,3 @@
-using PelleRix.Helpers;
-using PelleRix.Models.Interface;
-using PelleRix.Services;
 using Prism.Navigation;
 using System;
 using System.Collections.Generic;

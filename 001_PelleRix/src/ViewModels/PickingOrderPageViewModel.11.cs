@@ -3,8 +3,6 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Threading.Tasks;
 using PelleRix.Exceptions;
-using PelleRix.Models;
-using PelleRix.Processes.Picking.Rows;
 using Prism.Mvvm;
 using Prism.Navigation;
 using ZXing;
@@ -13,7 +11,6 @@ using Prism.AppModel;
 using Prism.Ioc;
 using Xamarin.Forms;
 using ZXing.Common;
-using static PelleRix.Utils;
 
 namespace PelleRix.ViewModels
 {

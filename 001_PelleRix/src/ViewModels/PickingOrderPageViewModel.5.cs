@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Globalization;
 using System.Linq;
 using System.Threading.Tasks;
-using PelleRix.EventSystem.Previews;
 using PelleRix.Exceptions;
 using Newtonsoft.Json;
 using Prism.Navigation;

@@ -1,6 +1,3 @@
-using PelleRix.Helpers;
-using PelleRix.Models;
-using PelleRix.Services;
 using PelleRix.Views;
 using Newtonsoft.Json;
 using Plugin.Iconize;

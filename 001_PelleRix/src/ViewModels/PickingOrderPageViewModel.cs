@@ -1,5 +1,3 @@
-using PelleRix.Helpers;
-using PelleRix.Services;
 using PelleRix.Views;
 using Newtonsoft.Json;
 using Prism.Commands;

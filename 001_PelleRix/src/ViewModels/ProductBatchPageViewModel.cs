@@ -7,7 +7,6 @@ using System.Linq;
 using System.Text;
 using System.Threading.Tasks;
 using PelleRix.Exceptions;
-using PelleRix.Models;
 using Prism.Commands;
 using Prism.Navigation;
 using Xamarin.Forms;

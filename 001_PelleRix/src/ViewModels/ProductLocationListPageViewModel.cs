@@ -1,10 +1,6 @@
 #region Using
 
 using PelleRix.Exceptions;
-using PelleRix.Models;
-using PelleRix.Repositories;
-using PelleRix.Services;
-using PelleRix.Services.Api;
 using Prism.Commands;
 using Prism.Navigation;
 using System;
@@ -14,7 +10,6 @@ using System.Globalization;
 using System.Linq;
 using System.Threading.Tasks;
 using Xamarin.Forms;
-using static PelleRix.GlobalUsings;
 
 #endregion
 

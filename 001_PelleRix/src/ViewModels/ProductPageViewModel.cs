@@ -1,6 +1,4 @@
 using PelleRix.Exceptions;
-using PelleRix.Models;
-using PelleRix.ViewModels.Commands;
 using Prism.Commands;
 using Prism.Navigation;
 using System;

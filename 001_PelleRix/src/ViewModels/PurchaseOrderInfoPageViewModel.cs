@@ -3,14 +3,9 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Threading.Tasks;
 using Prism.Navigation;
-using PelleRix.Data;
-using PelleRix.BusinessLogic;
 using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;
 using System.Globalization;
-using PelleRix.Data.Services;
-using PelleRix.BusinessLogic.Services;
-using PelleRix.Services;
 using PelleRix.Exceptions;
 using PelleRix.Controls;
 

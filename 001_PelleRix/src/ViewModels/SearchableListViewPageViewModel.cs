@@ -1,6 +1,4 @@
-using PelleRix.ExceptionHandlers;
 using PelleRix.Exceptions;
-using PelleRix.Models;
 using Prism.Commands;
 using Prism.Navigation;
 using System;

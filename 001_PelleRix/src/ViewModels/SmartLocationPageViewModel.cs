@@ -5,7 +5,6 @@ using System.Globalization;
 using System.Linq;
 using System.Threading.Tasks;
 using PelleRix.Exceptions;
-using PelleRix.Services;
 using Prism.Commands;
 using Prism.Navigation;
 using Xamarin.Forms;

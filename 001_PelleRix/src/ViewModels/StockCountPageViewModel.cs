@@ -1,8 +1,4 @@
-using PelleRix.Constants;
-using PelleRix.Events;
 using PelleRix.Exceptions;
-using PelleRix.Models;
-using PelleRix.Services;
 using Newtonsoft.Json;
 using Prism.AppModel;
 using Prism.Commands;

@@ -5,8 +5,6 @@ using System.Globalization;
 using System.Linq;
 using System.Text.RegularExpressions;
 using System.Threading.Tasks;
-using PelleRix.Constants;
-using PelleRix.Converters;
 using PelleRix.Exceptions;
 using Newtonsoft.Json;
 using Prism.Commands;

@@ -1,5 +1,5 @@
-using StaticContext = PelleRix.Static.GlobalContext;
-using StaticSession = PelleRix.Static.CurrentSession;
+using StaticContext = PelleRix.GlobalContext;
+using StaticSession = PelleRix.CurrentSession;
 using Prism.Navigation;
 using Prism.Commands;
 using Newtonsoft.Json;

@@ -9,11 +9,7 @@ using System.Globalization;
 using System.Linq;
 using System.Threading.Tasks;
 using Xamarin.Forms;
-using PelleRix.Constants;
-using PelleRix.ClientUI;
-using PelleRix.CustomControls;
 using PelleRix.Exceptions;
-using PelleRix.Models;
 using Newtonsoft.Json;
 using System.IO;
 
