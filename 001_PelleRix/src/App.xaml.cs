@@ -100,6 +100,55 @@ namespace PelleRix
             containerRegistry.RegisterForNavigation<MenuPage>("MenuPage");
             containerRegistry.RegisterForNavigation<SettingsPage>("SettingsPage");
             containerRegistry.RegisterForNavigation<UserSettingsPage>("UserSettingsPage");
+
+            // Pages: picking
+            containerRegistry.RegisterForNavigation<PickingAddProductPage>("PickingAddProductPage");
+            containerRegistry.RegisterForNavigation<PickingBatchPage>("PickingBatchPage");
+            containerRegistry.RegisterForNavigation<PickingLocationListPage>("PickingLocationListPage");
+            containerRegistry.RegisterForNavigation<PickingUnitPage>("PickingUnitPage");
+            containerRegistry.RegisterForNavigation<PackageListPage>("PackageListPage");
+            containerRegistry.RegisterForNavigation<ShipmentAddressPage>("ShipmentAddressPage");
+
+            // Pages: goods receipt
+            containerRegistry.RegisterForNavigation<GoodsreceiptAddProductPage>("GoodsreceiptAddProductPage");
+            containerRegistry.RegisterForNavigation<GoodsreceiptUnitPage>("GoodsreceiptUnitPage");
+
+            // Pages: purchase order
+            containerRegistry.RegisterForNavigation<PurchaseOrderMenuPage>("PurchaseOrderMenuPage");
+
+            // Pages: sales order
+            containerRegistry.RegisterForNavigation<OrderLineInfoPage>("OrderLineInfoPage");
+            containerRegistry.RegisterForNavigation<OrderLineHistoryInfoPage>("OrderLineHistoryInfoPage");
+            containerRegistry.RegisterForNavigation<DivisionListPage>("DivisionListPage");
+            containerRegistry.RegisterForNavigation<ProjectListPage>("ProjectListPage");
+            containerRegistry.RegisterForNavigation<ProjectTaskListPage>("ProjectTaskListPage");
+
+            // Pages: stock count
+            containerRegistry.RegisterForNavigation<StockCountListPage>("StockCountListPage");
+            containerRegistry.RegisterForNavigation<ScanQuantitySelectionPage>("ScanQuantitySelectionPage");
+
+            // Pages: stock transfer
+            containerRegistry.RegisterForNavigation<StockTransferSendPage>("StockTransferSendPage");
+
+            // Pages: delivery/transport
+            containerRegistry.RegisterForNavigation<TransportMenuPage>("TransportMenuPage");
+            containerRegistry.RegisterForNavigation<SignaturePage>("SignaturePage");
+
+            // Pages: product/location
+            containerRegistry.RegisterForNavigation<ProductChangeGTINPage>("ProductChangeGTINPage");
+            containerRegistry.RegisterForNavigation<ProductLocationListPage>("ProductLocationListPage");
+
+            // Pages: labels/evis/helpers
+            containerRegistry.RegisterForNavigation<PrintQueuePage>("PrintQueuePage");
+            containerRegistry.RegisterForNavigation<PrintLabelPage>("PrintLabelPage");
+            containerRegistry.RegisterForNavigation<LabelsInfoPage>("LabelsInfoPage");
+            containerRegistry.RegisterForNavigation<EvisPage>("EvisPage");
+            containerRegistry.RegisterForNavigation<ImagePage>("ImagePage");
+            containerRegistry.RegisterForNavigation<BarcodePage>("BarcodePage");
+            containerRegistry.RegisterForNavigation<ItemListPage>("ItemListPage");
+            containerRegistry.RegisterForNavigation<ListViewPage>("ListViewPage");
+            containerRegistry.RegisterForNavigation<SearchableListViewPage>("SearchableListViewPage");
+            containerRegistry.RegisterForNavigation<ValidationPage>("ValidationPage");
         }
 
         private void InitializeSentry()
