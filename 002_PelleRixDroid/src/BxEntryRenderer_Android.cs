@@ -12,6 +12,7 @@ using System.Text;
 using Xamarin.Forms;
 using Xamarin.Forms.Platform.Android;
 
+[assembly: Xamarin.Forms.ExportRenderer(typeof(PelleRix.Controls.BxEntry), typeof(PelleRix.Droid.BxEntryRenderer_Android))]
 namespace PelleRix.Droid
 {
     /// <summary>

@@ -5,6 +5,7 @@ using PelleRix.Controls;
 using Xamarin.Forms;
 using Xamarin.Forms.Platform.Android;
 
+[assembly: Xamarin.Forms.ExportRenderer(typeof(PelleRix.Controls.BxFrame), typeof(PelleRix.Droid.BxFramRenderer_Android))]
 namespace PelleRix.Droid
 {
     /// <summary>

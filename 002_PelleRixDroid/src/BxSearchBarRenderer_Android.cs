@@ -9,6 +9,7 @@ using System.ComponentModel;
 using Xamarin.Forms.Platform.Android;
 using AView = Android.Views.View;
 
+[assembly: Xamarin.Forms.ExportRenderer(typeof(PelleRix.Controls.BxSearchBar), typeof(PelleRix.Droid.BxSearchBarRenderer_Android))]
 namespace PelleRix.Droid
 {
     /// <summary>

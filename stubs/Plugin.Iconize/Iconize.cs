@@ -10,6 +10,9 @@ namespace Plugin.Iconize
     {
         public static IconInitializer With(IIconModule module) => new IconInitializer().With(module);
 
+        /// <summary>Android: the toolbar and tab layout ids whose icons Iconize would draw.</summary>
+        public static void Init(int toolbarResourceId, int tabLayoutResourceId) { }
+
         public class IconInitializer
         {
             public IconInitializer With(IIconModule module) => this;

@@ -1,0 +1,462 @@
+// Stand-in for the handheld and its launcher: sets the device's values from its model, starts the
+// app's [Activity(MainLauncher = true)] class and runs the main Looper on its own thread, the main
+// thread. Each command (page, set, tap, scan, key, answer, back) runs there; once the app is idle it
+// answers the screen: the page, its view model's values, lists and commands, any dialog and toasts.
+// Tests start it in-process: new Launcher(model, dataFolder, baseUrl), Send(command), Screen.
+using System;
+using System.Collections;
+using System.Collections.Concurrent;
+using System.Collections.Generic;
+using System.Linq;
+using System.Reflection;
+using System.Text;
+using System.Threading;
+using System.Threading.Tasks;
+using System.Windows.Input;
+using System.Xml.Linq;
+using Android.App;
+using Android.Content;
+using Android.Content.PM;
+using Android.Host;
+using Android.OS;
+using Android.Views;
+using PelleRix.Controls;
+using Prism.Unity;
+using ScanTrigger;
+using Xamarin.Forms;
+
+namespace Android.Launcher
+{
+    public sealed class Launcher : IDisposable
+    {
+        const int IdleTimeoutMillis = 20000;
+
+        readonly BlockingCollection<(string Line, TaskCompletionSource<string> Screen)> commands = new BlockingCollection<(string, TaskCompletionSource<string>)>();
+        readonly LooperSynchronizationContext context = new LooperSynchronizationContext();
+        readonly List<string> errors = new List<string>();
+        readonly Thread mainThread;
+        readonly string model;
+
+        /// <param name="dataFolder">The app's files (its Personal folder).</param>
+        /// <param name="baseUrl">The backend (BX_API_URL); null keeps the environment's.</param>
+        public Launcher(string model, string dataFolder, string baseUrl)
+        {
+            this.model = model;
+            System.IO.Directory.CreateDirectory(dataFolder);
+            System.Environment.SetEnvironmentVariable("HOME", dataFolder);
+            if (baseUrl != null) System.Environment.SetEnvironmentVariable("BX_API_URL", baseUrl);
+            var started = new TaskCompletionSource<string>();
+            mainThread = new Thread(() => Run(started)) { Name = "main", IsBackground = true };
+            mainThread.Start();
+            Screen = Wait(started.Task);
+        }
+
+        /// <summary>The screen as the last command left it.</summary>
+        public string Screen { get; private set; }
+
+        /// <summary>Runs one command line and answers the screen once the app is idle.</summary>
+        public string Send(string line)
+        {
+            var screen = new TaskCompletionSource<string>();
+            commands.Add((line, screen));
+            return Screen = Wait(screen.Task);
+        }
+
+        public void Dispose()
+        {
+            if (!mainThread.IsAlive) return;
+            Send("quit");
+            mainThread.Join(IdleTimeoutMillis);
+        }
+
+        static string Wait(Task<string> screen) =>
+            screen.Wait(3 * IdleTimeoutMillis) ? screen.Result : throw new TimeoutException("The launcher's main thread does not answer.");
+
+        void Run(TaskCompletionSource<string> started)
+        {
+            SynchronizationContext.SetSynchronizationContext(context);
+            Try(Start);
+            started.SetResult(WaitIdle());
+            while (true)
+            {
+                if (!commands.TryTake(out var command))
+                {
+                    Pump(20);
+                    continue;
+                }
+                if (command.Line.Trim() == "quit")
+                {
+                    Try(() => { foreach (var activity in AndroidHost.Activities.Reverse()) AndroidHost.Destroy(activity); });
+                    command.Screen.SetResult("");
+                    return;
+                }
+                Try(() => Execute(command.Line.Trim()));
+                command.Screen.SetResult(WaitIdle());
+            }
+        }
+
+        /// <summary>A device of the model, switched on: the launcher icon starts the app.</summary>
+        void Start()
+        {
+            foreach (var activity in AndroidHost.Activities.Reverse()) AndroidHost.Destroy(activity);
+            AndroidHost.TakeToasts();
+            Scanners.Reset();
+            AndroidHost.Model = model;
+            AndroidHost.Device = model.Replace(" ", "").ToLowerInvariant();
+            var manifest = XDocument.Load(System.IO.Path.Combine(AppContext.BaseDirectory, "AndroidManifest.xml")).Root;
+            XNamespace android = "http://schemas.android.com/apk/res/android";
+            AndroidHost.PackageName = (string)manifest.Attribute("package");
+            AndroidHost.VersionName = (string)manifest.Attribute(android + "versionName");
+            AndroidHost.SystemFeatures.Add(PackageManager.FeatureCamera);
+            DeviceScanner.Connect(model);
+            var mainLauncher = typeof(PelleRix.Droid.MainActivity).Assembly.GetTypes()
+                .Single(type => type.GetCustomAttribute<ActivityAttribute>()?.MainLauncher == true);
+            AndroidHost.Launch(mainLauncher);
+        }
+
+        void Execute(string line)
+        {
+            var words = line.Split(' ', 2, StringSplitOptions.RemoveEmptyEntries);
+            var verb = words.Length > 0 ? words[0] : "";
+            var rest = words.Length > 1 ? words[1].Trim() : "";
+            var (name, value) = SplitFirst(rest);
+            switch (verb)
+            {
+                case "page":
+                    break;
+                case "set":
+                    Interact();
+                    Set(name, value);
+                    break;
+                case "tap":
+                    Interact();
+                    Tap(name, value);
+                    break;
+                case "scan":
+                    Scan(name, value);
+                    break;
+                case "key":
+                    Key(Enum.TryParse(rest, true, out Keycode code) ? code : (Keycode)int.Parse(rest));
+                    break;
+                case "answer":
+                    Interact();
+                    if (!AndroidHost.PressDialogButton(rest)) errors.Add($"no dialog button '{rest}'");
+                    break;
+                case "back":
+                    Interact();
+                    Back();
+                    break;
+                default:
+                    errors.Add($"unknown command '{verb}': page | set <Property> <value> | tap <Command> [parameter] | scan <barcode> [symbology] | key <KeyCode> | answer <button text> | back | quit");
+                    break;
+            }
+        }
+
+        static (string, string) SplitFirst(string text)
+        {
+            var parts = text.Split(' ', 2, StringSplitOptions.RemoveEmptyEntries);
+            return (parts.Length > 0 ? parts[0] : "", parts.Length > 1 ? parts[1] : null);
+        }
+
+        static Page CurrentPage => Xamarin.Forms.Application.Current?.MainPage;
+
+        static object ViewModel => CurrentPage?.BindingContext;
+
+        /// <summary>A touch or key reaches the activity in front first.</summary>
+        static void Interact() => AndroidHost.Current?.OnUserInteraction();
+
+        /// <summary>
+        /// Types into the entry or search bar whose text is bound to the property: it takes focus, gets
+        /// the text and is completed with Enter. Without one, the view model's property is set.
+        /// </summary>
+        void Set(string property, string value)
+        {
+            value ??= "";
+            var field = Descendants(CurrentPage).OfType<InputView>().FirstOrDefault(view =>
+                (view is Entry || view is SearchBar) && BindingPath(view, InputView.TextProperty) == property && view.IsEnabled && view.IsVisible);
+            if (field is BxEntry bxEntry) bxEntry.SetFocus = true;
+            if (field is Entry entry)
+            {
+                entry.Text = value;
+                entry.SendCompleted();
+            }
+            else if (field is SearchBar searchBar)
+            {
+                searchBar.Text = value;
+                searchBar.OnSearchButtonPressed();
+            }
+            else
+            {
+                var info = ViewModel?.GetType().GetProperty(property, BindingFlags.Public | BindingFlags.Instance | BindingFlags.IgnoreCase);
+                if (info?.CanWrite != true) throw new ArgumentException($"no entry or property '{property}'");
+                info.SetValue(ViewModel, Convert(value, info.PropertyType));
+            }
+        }
+
+        static string BindingPath(BindableObject view, BindableProperty property)
+        {
+            var bindingContext = typeof(BindableObject).GetMethod("GetContext", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(view, new object[] { property });
+            var binding = bindingContext?.GetType().GetField("Binding")?.GetValue(bindingContext) as Binding;
+            return binding?.Path;
+        }
+
+        static IEnumerable<Element> Descendants(Element element) =>
+            element == null ? Enumerable.Empty<Element>() :
+            new[] { element }.Concat(((IElementController)element).LogicalChildren.SelectMany(Descendants));
+
+        /// <summary>The parameter is text, or an item of a list: Lines[2] is the third of Lines.</summary>
+        void Tap(string name, string parameter)
+        {
+            var command = Members(ViewModel).FirstOrDefault(member => member.Name.Equals(name, StringComparison.OrdinalIgnoreCase) && member.Value is ICommand).Value as ICommand
+                ?? throw new ArgumentException($"no command '{name}'");
+            object argument = parameter;
+            var item = parameter == null ? null : System.Text.RegularExpressions.Regex.Match(parameter, @"^(\w+)\[(\d+)\]$");
+            if (item?.Success == true)
+            {
+                var list = Members(ViewModel).First(member => member.Name == item.Groups[1].Value).Value as IEnumerable;
+                argument = list.Cast<object>().ElementAt(int.Parse(item.Groups[2].Value));
+            }
+            else if (parameter != null)
+            {
+                var type = command.GetType();
+                while (type != null && !type.IsGenericType) type = type.BaseType;
+                if (type != null) argument = Convert(parameter, type.GetGenericArguments()[0]);
+            }
+            if (!command.CanExecute(argument)) throw new InvalidOperationException($"{name} can't be executed now");
+            command.Execute(argument);
+        }
+
+        static object Convert(string value, Type type)
+        {
+            type = Nullable.GetUnderlyingType(type) ?? type;
+            if (type == typeof(string) || type == typeof(object)) return value;
+            if (type.IsEnum) return Enum.Parse(type, value, true);
+            return System.Convert.ChangeType(value, type, System.Globalization.CultureInfo.InvariantCulture);
+        }
+
+        /// <summary>
+        /// The scanner that the device has takes the scan. A phone has only its camera: Volume-Down
+        /// opens it in the app, and it sees the barcode.
+        /// </summary>
+        void Scan(string barcode, string symbology)
+        {
+            if (Scanners.Pull(barcode, symbology ?? "")) return;
+            Key(Keycode.VolumeDown);
+            Pump(0);
+            if (!Scanners.Pull(barcode, symbology ?? "")) errors.Add("no scanner took the scan");
+        }
+
+        /// <summary>A key press: the activity in front handles it.</summary>
+        static void Key(Keycode code)
+        {
+            var activity = AndroidHost.Current ?? throw new InvalidOperationException("no activity is running");
+            activity.OnUserInteraction();
+            activity.OnKeyDown(code, new KeyEvent(KeyEventActions.Down, code));
+        }
+
+        /// <summary>
+        /// Android's back: the page may take it; otherwise the top page of the app's stack is closed,
+        /// and on the first page the activity.
+        /// </summary>
+        static void Back()
+        {
+            if (CurrentPage?.SendBackButtonPressed() == true) return;
+            var app = Xamarin.Forms.Application.Current as PrismApplication;
+            if (app != null && app.NavigationService.GetNavigationUriPath().Count(c => c == '/') > 1)
+                app.NavigationService.GoBackAsync();
+            else
+                AndroidHost.Current?.OnBackPressed();
+        }
+
+        int Pump(int waitMillis)
+        {
+            try
+            {
+                return AndroidHost.RunPending(waitMillis);
+            }
+            catch (Exception e)
+            {
+                errors.Add("crash: " + e);
+                return 1;
+            }
+        }
+
+        void Try(Action action)
+        {
+            try
+            {
+                action();
+            }
+            catch (Exception e)
+            {
+                errors.Add((e is TargetInvocationException ? e.InnerException : e).Message);
+            }
+        }
+
+        /// <summary>
+        /// Runs the main Looper until no work is due, no async work of the app is pending (unless it
+        /// waits for the user's answer) and the view model is not busy; then answers the screen.
+        /// </summary>
+        string WaitIdle()
+        {
+            var deadline = DateTime.UtcNow.AddMilliseconds(IdleTimeoutMillis);
+            int quiet = 0;
+            while (quiet < 2 && DateTime.UtcNow < deadline)
+            {
+                bool ran = Pump(50) > 0;
+                bool waitsForUser = AndroidHost.DialogShown;
+                bool busy = context.Operations > 0 || Members(ViewModel).Any(member => member.Name == "IsBusy" && member.Value is true);
+                quiet = !ran && (waitsForUser || !busy) ? quiet + 1 : 0;
+            }
+            if (quiet < 2) errors.Add($"still busy after {IdleTimeoutMillis / 1000} s");
+            return Render();
+        }
+
+        static IEnumerable<(string Name, object Value)> Members(object viewModel)
+        {
+            if (viewModel == null) yield break;
+            foreach (var property in viewModel.GetType().GetProperties(BindingFlags.Public | BindingFlags.Instance).Where(p => p.GetIndexParameters().Length == 0).OrderBy(p => p.Name))
+            {
+                object value;
+                try
+                {
+                    value = property.GetValue(viewModel);
+                }
+                catch
+                {
+                    continue;
+                }
+                yield return (property.Name, value);
+            }
+        }
+
+        string Render()
+        {
+            var screen = new StringBuilder();
+            var activity = AndroidHost.Current;
+            var page = activity == null ? null : CurrentPage;
+            var path = (Xamarin.Forms.Application.Current as PrismApplication)?.NavigationService.GetNavigationUriPath();
+            screen.AppendLine(page == null ? "page: (none: no activity runs)" : $"page: {page.GetType().Name} {path} ({activity.GetType().Name}) {page.Title}".TrimEnd());
+            var lists = new StringBuilder();
+            var commandNames = new List<string>();
+            foreach (var (name, value) in Members(page?.BindingContext))
+            {
+                if (value is ICommand command)
+                    commandNames.Add(name + (CanExecute(command) ? "" : " (disabled)"));
+                else if (IsSimple(value))
+                    screen.AppendLine($"  {name} = {value}");
+                else if (value is IEnumerable items && !(value is string))
+                {
+                    var all = items.Cast<object>().ToList();
+                    if (all.Count == 0) continue;
+                    if (value is IDictionary dictionary)
+                    {
+                        screen.AppendLine($"  {name} = {Describe(value)}");
+                        continue;
+                    }
+                    lists.AppendLine($"  {name} ({all.Count}):");
+                    foreach (var (item, i) in all.Take(20).Select((item, i) => (item, i)))
+                        lists.AppendLine($"    [{i}] {Describe(item)}");
+                }
+            }
+            screen.Append(lists);
+            if (commandNames.Count > 0) screen.AppendLine("  commands: " + string.Join(", ", commandNames));
+            if (AndroidHost.DialogShown)
+                screen.AppendLine($"dialog: {AndroidHost.DialogTitle}: {AndroidHost.DialogMessage} [{string.Join("] [", AndroidHost.DialogButtons)}]");
+            foreach (var toast in AndroidHost.TakeToasts()) screen.AppendLine("toast: " + toast);
+            foreach (var error in errors) screen.AppendLine("error: " + error);
+            errors.Clear();
+            return screen.ToString().TrimEnd();
+        }
+
+        static bool CanExecute(ICommand command)
+        {
+            try
+            {
+                return command.CanExecute(null);
+            }
+            catch
+            {
+                return true;
+            }
+        }
+
+        static bool IsSimple(object value) =>
+            value != null && (value is string s ? s.Length > 0 : value.GetType().IsPrimitive || value is decimal || value is DateTime || value is Enum);
+
+        static string Describe(object item)
+        {
+            string text;
+            if (item is IDictionary dictionary)
+                text = string.Join(", ", dictionary.Keys.Cast<object>().Where(key => IsSimple(dictionary[key])).Select(key => $"{key}={dictionary[key]}"));
+            else if (IsSimple(item) || item.GetType().GetMethod("ToString", Type.EmptyTypes).DeclaringType != typeof(object))
+                text = item.ToString();
+            else
+                text = string.Join(", ", Members(item).Where(member => IsSimple(member.Value)).Select(member => $"{member.Name}={member.Value}"));
+            return text.Length > 200 ? text.Substring(0, 200) + "..." : text;
+        }
+    }
+
+    /// <summary>
+    /// Async work of the main thread comes back to the main Looper, as on Android; async void work
+    /// (commands, navigation handlers) is counted until it ends.
+    /// </summary>
+    sealed class LooperSynchronizationContext : SynchronizationContext
+    {
+        int operations;
+
+        public int Operations => Volatile.Read(ref operations);
+
+        public override void Post(SendOrPostCallback callback, object state) =>
+            new Handler(Looper.MainLooper).Post(() => callback(state));
+
+        public override void Send(SendOrPostCallback callback, object state)
+        {
+            if (AndroidHost.IsMainThread)
+            {
+                callback(state);
+                return;
+            }
+            using var done = new ManualResetEventSlim();
+            Post(_ => { try { callback(state); } finally { done.Set(); } }, null);
+            done.Wait();
+        }
+
+        public override void OperationStarted() => Interlocked.Increment(ref operations);
+
+        public override void OperationCompleted() => Interlocked.Decrement(ref operations);
+
+        public override SynchronizationContext CreateCopy() => this;
+    }
+
+    /// <summary>
+    /// The scanners whose output the device itself broadcasts (the vendor SDK stand-ins connect their
+    /// own): Newland's scanner service, Zebra's DataWedge (its profile for the app names the
+    /// broadcast after the package) and Point Mobile's scan service.
+    /// </summary>
+    static class DeviceScanner
+    {
+        public static void Connect(string model)
+        {
+            var name = model.Replace(" ", "").ToLowerInvariant();
+            if (new[] { "mt65", "mt90" }.Any(name.Contains))
+                Broadcast("nlscan.action.SCANNER_RESULT", "SCAN_BARCODE1", null);
+            else if (new[] { "mc22", "mc27", "mc33", "tc2", "tc5", "tc70", "tc73", "tc8000", "ec50", "ec55" }.Any(name.Contains))
+                Broadcast(AndroidHost.PackageName + ".SCAN", "com.symbol.datawedge.data_string", "com.symbol.datawedge.label_type");
+            else if (new[] { "pm80", "pm90" }.Any(name.Contains))
+                Broadcast("device.common.USERMSG", null, null);
+        }
+
+        static void Broadcast(string action, string dataKey, string symbologyKey)
+        {
+            Scanners.Connect((barcode, symbology) =>
+            {
+                var intent = new Intent(action);
+                if (dataKey != null) intent.PutExtra(dataKey, barcode);
+                if (symbologyKey != null) intent.PutExtra(symbologyKey, symbology);
+                Android.App.Application.Context.SendBroadcast(intent);
+                return true;
+            });
+        }
+    }
+}

@@ -1,0 +1,17 @@
+// Stand-in for Xamarin.Essentials' Android entry points: the activity that the members act for.
+using Android.App;
+using Android.Content.PM;
+using Android.OS;
+
+namespace Xamarin.Essentials
+{
+    public static class Platform
+    {
+        public static Activity CurrentActivity { get; private set; }
+
+        public static void Init(Activity activity, Bundle bundle) => CurrentActivity = activity;
+
+        /// <summary>The stand-in's members ask for no permission, so no request waits for this.</summary>
+        public static void OnRequestPermissionsResult(int requestCode, string[] permissions, Permission[] grantResults) { }
+    }
+}
