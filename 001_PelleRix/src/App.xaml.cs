@@ -112,6 +112,10 @@ namespace PelleRix
             // Pages: goods receipt
             containerRegistry.RegisterForNavigation<GoodsreceiptAddProductPage>("GoodsreceiptAddProductPage");
             containerRegistry.RegisterForNavigation<GoodsreceiptUnitPage>("GoodsreceiptUnitPage");
+            containerRegistry.RegisterForNavigation<GoodsreceiptMenuPage>("GoodsreceiptMenuPage");
+            containerRegistry.RegisterForNavigation<GoodsreceiptPage>("GoodsreceiptPage");
+            containerRegistry.RegisterForNavigation<GoodsreceiptBatchPage>("GoodsreceiptBatchPage");
+            containerRegistry.RegisterForNavigation<GoodsreceiptMultiListPage>("GoodsreceiptMultiListPage");
 
             // Pages: purchase order
             containerRegistry.RegisterForNavigation<PurchaseOrderMenuPage>("PurchaseOrderMenuPage");

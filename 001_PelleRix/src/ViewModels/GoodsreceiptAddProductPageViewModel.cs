@@ -435,7 +435,7 @@ namespace PelleRix.ViewModels
                     { "addWhenReceiving", "1" }
                 }
             };
-            SearchResults searchResults = await productSearchService.SearchProducts(searchParameters);
+            SearchResult searchResults = await productSearchService.SearchProducts(searchParameters);
             return searchResults.Items;
         }
 

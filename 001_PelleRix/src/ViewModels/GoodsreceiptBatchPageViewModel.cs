@@ -847,7 +847,7 @@ namespace PelleRix.ViewModels
                 return false;
 
             bool handled = false;
-            var quantityIsRestricted = GetExceedQuantitySetting(Line, "receivingQuantity");
+            (bool Restricted, double MaxQuantity) quantityIsRestricted = GetExceedQuantitySetting(Line, "receivingQuantity");
             var lineQuantity = GetLineQuantity();
             var sumIncrement = quantity - batchQuantity;
             if (lineQuantity + sumIncrement > quantityIsRestricted.MaxQuantity)
@@ -896,7 +896,7 @@ namespace PelleRix.ViewModels
         /// </summary>
         public void AddEmptyBatch()
         {
-            var quantityIsRestricted = GetExceedQuantitySetting(Line, "receivingQuantity");
+            (bool Restricted, double MaxQuantity) quantityIsRestricted = GetExceedQuantitySetting(Line, "receivingQuantity");
             var addEmptyBatch = GetLineQuantity() < quantityIsRestricted.MaxQuantity || quantityIsRestricted.Restricted;
             var useBatchnoSetting = new[] { "AllowEmpty", "ExpiryDate", "LocationOnly" }.ContainsIgnoreCase(UseBatchnoString);
 

@@ -1,10 +1,8 @@
-using PelleRix.Interfaces;
 using PelleRix.ViewModels;
 using System;
 using System.Linq;
 using Xamarin.Forms;
 using Prism.Mvvm;
-using Xamarin.Forms.PlatformConfiguration.iOSSpecific;
 using PelleRix.Controls;
 using Xamarin.CommunityToolkit.Extensions;
 
@@ -12,11 +10,6 @@ namespace PelleRix.Views
 {
     public partial class GoodsreceiptBatchPage : BxContentPage
     {
-        public GoodsreceiptBatchPage()
-        {
-            InitializeComponent();
-        }
-
         public Grid GridMain { get; private set; }
         public Label TotalQuantityHeader { get; private set; }
         public Label TotalQuantity { get; private set; }
@@ -179,7 +172,7 @@ namespace PelleRix.Views
             locationSelection.SetBinding(BxIconLabel.TextProperty, "Location");
             Grid.SetRow(locationSelection, 3);
             Grid.SetColumn(locationSelection, 1);
-            locationSelection.SetValue(Layout.PaddingProperty, new Thickness(0, 0, 5, 0));
+            locationSelection.SetValue(Xamarin.Forms.Layout.PaddingProperty, new Thickness(0, 0, 5, 0));
             locationSelection.SetBinding(BxIconLabel.CommandProperty, "SelectLocationCommand");
             locationSelection.Icon = "far-ellipsis-v";
             locationSelection.SetBinding(BxIconLabel.IconColorProperty, "LocationSelectionIconColor");
@@ -287,10 +280,7 @@ namespace PelleRix.Views
             Grid.SetColumnSpan(collectionView, 4);
             collectionView.SetBinding(ItemsView.ItemsSourceProperty, "Items");
             collectionView.SetBinding(SelectableItemsView.SelectedItemProperty, "SelectedItem", BindingMode.TwoWay);
-            var batchItemTemplate = new BatchItemTemplate { root = this };
-            var itemTemplate = new DataTemplate(batchItemTemplate.LoadDataTemplate);
-            batchItemTemplate.parentValues = new object[] { itemTemplate, collectionView, gridMain, this };
-            collectionView.ItemTemplate = itemTemplate;
+            collectionView.ItemTemplate = LoadDataTemplate();
             gridMain.Children.Add(collectionView);
 
             var bottomDivider = new BoxView

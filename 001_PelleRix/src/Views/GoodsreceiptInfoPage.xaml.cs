@@ -51,6 +51,12 @@ namespace PelleRix.Views
         private Label BatchExpiryDateHeader;
         private Label BatchExpiryDate;
 
+        public GoodsreceiptInfoPage()
+        {
+            InitializeComponent();
+            MainFlexLayout = MainLayout;
+        }
+
         /// <summary>
         /// Builds the page in code: a scroll view of info rows, a bottom toolbar, then a loading
         /// overlay. Children added later draw on top, so the overlay must stay last to cover the
@@ -243,7 +249,7 @@ namespace PelleRix.Views
         private static BxIconLabel CreateIconLabel(string commandPath)
         {
             var iconLabel = new BxIconLabel();
-            iconLabel.SetValue(Layout.PaddingProperty, new Thickness(0, 3, 0, 3));
+            iconLabel.SetValue(Xamarin.Forms.Layout.PaddingProperty, new Thickness(0, 3, 0, 3));
             Grid.SetColumn(iconLabel, 1);
             iconLabel.Icon = EllipsisIcon;
             iconLabel.SetBinding(BxIconLabel.CommandProperty, commandPath);

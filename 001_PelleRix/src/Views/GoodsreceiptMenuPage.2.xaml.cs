@@ -1,7 +1,6 @@
 using System;
 using Xamarin.Forms;
 using Xamarin.Forms.Xaml;
-using PelleRix.Pages;
 using PelleRix.Controls;
 using Plugin.Iconize;
 using Prism.Mvvm;
@@ -129,7 +128,7 @@ namespace PelleRix.Views
             Grid.SetRow(GoodsreceiptMenuCollectionView, 3);
             GoodsreceiptMenuCollectionView.SetBinding(ItemsView.ItemsSourceProperty, "Items");
             GoodsreceiptMenuCollectionView.SetBinding(SelectableItemsView.SelectedItemProperty, "SelectedItem", BindingMode.TwoWay);
-            GoodsreceiptMenuCollectionView.ItemTemplate = new DataTemplate(LoadDataTemplate);
+            GoodsreceiptMenuCollectionView.ItemTemplate = new DataTemplate(LoadItemTemplate);
             rootGrid.Children.Add(GoodsreceiptMenuCollectionView);
 
             // Locked-by information

@@ -9,6 +9,8 @@ namespace PelleRix.Views
     [XamlCompilation(XamlCompilationOptions.Compile)]
     public partial class GoodsreceiptMenuPage : BxContentPage
     {
+        private CollectionView GoodsreceiptMenuCollectionView;
+
         public GoodsreceiptMenuPage()
         {
             InitializeComponent();

@@ -1,7 +1,4 @@
-using PelleRix.Clients;
-using PelleRix.Models;
 using PelleRix.ViewModels;
-using PelleRix.ViewModels.Goodsreceipt;
 using Xamarin.Forms;
 using Xamarin.Forms.Xaml;
 

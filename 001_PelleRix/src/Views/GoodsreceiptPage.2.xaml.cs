@@ -7,7 +7,6 @@ using Xamarin.Forms.Xaml;
 
 namespace PelleRix.Views
 {
-    [XamlCompilation(XamlCompilationOptions.Compile)]
 	public partial class GoodsreceiptPage : BxContentPage
 	{
         /// <summary>

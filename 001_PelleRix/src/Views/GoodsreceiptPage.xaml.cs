@@ -7,6 +7,14 @@ namespace PelleRix.Views
     [XamlCompilation(XamlCompilationOptions.Compile)]
     public partial class GoodsreceiptPage : BxContentPage
     {
+        private BxGrid GridMain;
+        private CollectionView GoodsreceiptCollectionView;
+        private BxHeaderLabel QuantityHeader, UnitHeader, ScanQuantityHeader, UnitQuantityHeader, LocationHeader, ExpiryDateHeader;
+        private BxEntry Quantity, UnitQuantity, Location2;
+        private BxIconLabel Unit, ScanQuantity;
+        private Label Location;
+        private BxDatePicker ExpiryDate;
+
         public GoodsreceiptPage()
         {
             InitializeComponent();

@@ -5,6 +5,9 @@ using Xamarin.Forms;
 namespace PelleRix.Views {
     public partial class GoodsreceiptPage : BxContentPage {
         private sealed partial class gp {
+            internal GoodsreceiptPage root;
+            internal object[] parentValues;
+
             internal object LoadDataTemplate()
             {
                 object collectionView = FindCollectionView();
