@@ -128,7 +128,14 @@ namespace PelleRix
             containerRegistry.RegisterForNavigation<ProjectTaskListPage>("ProjectTaskListPage");
 
             // Pages: stock count
+            containerRegistry.RegisterForNavigation<StockCountPage>("StockCountPage");
+            containerRegistry.RegisterForNavigation<StockCountWarehousePage>("StockCountWarehousePage");
             containerRegistry.RegisterForNavigation<StockCountListPage>("StockCountListPage");
+            containerRegistry.RegisterForNavigation<StockCountLineInfoPage>("StockCountLineInfoPage");
+            containerRegistry.RegisterForNavigation<StockCountLineListPage>("StockCountLineListPage");
+            containerRegistry.RegisterForNavigation<StockCountLocationListPage>("StockCountLocationListPage");
+            containerRegistry.RegisterForNavigation<StockCountUnitListPage>("StockCountUnitListPage");
+            containerRegistry.RegisterForNavigation<StockCountBatchPage>("StockCountBatchPage");
             containerRegistry.RegisterForNavigation<ScanQuantitySelectionPage>("ScanQuantitySelectionPage");
 
             // Pages: stock transfer

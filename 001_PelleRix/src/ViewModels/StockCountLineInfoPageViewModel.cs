@@ -614,7 +614,7 @@ namespace PelleRix.ViewModels
         {
             try
             {
-                if (await dialogService.DisplayAlert(Text("Delete?"), Text("Delete count?"), Text("YES"), Text("NO"), secure: false).ConfigureAwait(false))
+                if (await dialogService.DisplayAlert(Text("Delete?"), Text("Delete count?"), Text("YES"), Text("NO"), sound: false).ConfigureAwait(false))
                 {
                     IsBusy = true;
                     string tableName = Routine.EqualsIgnoreCase("stockcount") ? "StockCountLine" : Routine + "Line";
@@ -692,7 +692,7 @@ namespace PelleRix.ViewModels
 
                 // After ConfigureAwait(false), the rest may run off the UI thread. This is why the
                 // alerts and the IsBusy reset below go through RunOnMainThread.
-                if (await dialogService.DisplayAlert(Text("Data"), Text("Receive stockcountproducts?"), Text("YES"), Text("NO"), secure: false).ConfigureAwait(false))
+                if (await dialogService.DisplayAlert(Text("Data"), Text("Receive stockcountproducts?"), Text("YES"), Text("NO"), sound: false).ConfigureAwait(false))
                 {
                     IsBusy = true;
 
@@ -725,7 +725,7 @@ namespace PelleRix.ViewModels
 
                     deviceService.RunOnMainThread(() =>
                     {
-                        dialogService.DisplayAlert(Text("Download complete"), message, Text("OK"), secure: false);
+                        dialogService.DisplayAlert(Text("Download complete"), message, Text("OK"), sound: false);
                     });
                 }
             }

@@ -612,7 +612,7 @@ namespace PelleRix.ViewModels
                 // widths are set before the page is shown.
                 ApplyConfig();
                 TranslateText();
-                this.AddClientUI?.Invoke(null, null, null, "StockCountList");
+                this.AddClientUI?.Invoke(null, null, null, "StockCountList", null);
                 // IsBusy stays true until the Refresh in OnNavigatedTo clears it.
                 IsBusy = true;
             }

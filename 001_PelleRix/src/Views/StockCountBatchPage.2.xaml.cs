@@ -7,29 +7,20 @@ using Prism.Navigation;
 using Plugin.Iconize;
 using Prism.Commands;
 using SignaturePad.Forms;
-using PelleRix.Services;
 using System.Linq;
 using Xamarin.Essentials;
 using Xamarin.CommunityToolkit.Helpers;
 using Xamarin.CommunityToolkit.Extensions;
 using Xamarin.CommunityToolkit.UI.Views;
-using PelleRix.CustomRenderers;
 using PelleRix.Controls;
-using PelleRix.Controls.Events;
 using Newtonsoft.Json;
 using Prism.Common;
 using Prism.Mvvm;
 
 namespace PelleRix.Views
 {
-	[XamlCompilation(XamlCompilationOptions.Compile)]
 	public partial class StockCountBatchPage : BxContentPage
 	{
-		public StockCountBatchPage ()
-		{
-			InitializeComponent ();
-		}
-
 		private void InitializeComponent ()
 		{
 			// Kept in a local so the header visibility bindings below use the same instance that
@@ -159,7 +150,7 @@ namespace PelleRix.Views
 			StockCountBatchCollectionView = new CollectionView
 			{
 				SelectionMode = SelectionMode.Single,
-				ItemTemplate = new DataTemplate (LoadDataTemplate)
+				ItemTemplate = new DataTemplate (new jp { parentValues = new object[] { this } }.LoadDataTemplate)
 			};
 			StockCountBatchCollectionView.SetBinding (ItemsView.ItemsSourceProperty, "Items");
 			// OneWay means a tap in the list does not write back to SelectedItem through this

@@ -11,6 +11,7 @@ namespace PelleRix.Views
 		private sealed partial class jp
 		{
 			private const string CollectionViewName = "StockCountBatchCollectionView";
+			internal object[] parentValues;
 
 			internal object LoadDataTemplate()
 			{

@@ -7,6 +7,8 @@ namespace PelleRix.Views
     [XamlCompilation(XamlCompilationOptions.Compile)]
     public partial class StockCountBatchPage : BxContentPage
     {
+        private BxGrid GridMain;
+        private CollectionView StockCountBatchCollectionView;
 
         public StockCountBatchPage()
         {

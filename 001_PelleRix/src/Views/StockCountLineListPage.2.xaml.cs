@@ -5,7 +5,6 @@ using PelleRix.Controls;
 
 namespace PelleRix.Views {
 
-	[XamlCompilation(XamlCompilationOptions.Compile)]
 	public partial class StockCountLineListPage : BxContentPage {
 
 		/// <summary>

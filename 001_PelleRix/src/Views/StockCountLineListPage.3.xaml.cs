@@ -11,7 +11,7 @@ namespace PelleRix.Views
         /// Builds one row: five bound columns plus a divider row, and a tap that sends the line
         /// item to the page command.
         /// </summary>
-        private object CreateStockCountLineTemplate()
+        private object CreateStockCountLineListTemplate()
         {
             var grid = new BxGrid
             {

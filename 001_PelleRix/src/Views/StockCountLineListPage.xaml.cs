@@ -8,6 +8,9 @@ namespace PelleRix.Views
     [XamlCompilation(XamlCompilationOptions.Compile)]
     public partial class StockCountLineListPage : BxContentPage
     {
+        private BxGrid GridMain;
+        private CollectionView StockCountLineCollectionView;
+
         public StockCountLineListPage()
         {
             InitializeComponent();

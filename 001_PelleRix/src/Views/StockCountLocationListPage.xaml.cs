@@ -1,4 +1,3 @@
-using PelleRix.Models;
 using PelleRix.ViewModels;
 using Xamarin.Forms;
 using Xamarin.Forms.Xaml;

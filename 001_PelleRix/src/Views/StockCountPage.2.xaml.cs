@@ -8,8 +8,10 @@ namespace PelleRix.Views
 
 	public partial class StockCountPage : BxContentPage
 	{
-		private sealed partial class jx
+		private sealed partial class StockCountLineTemplateLoader
 		{
+			internal object[] parentValues;
+			internal StockCountPage root;
 			private const string CollectionViewName = "StockCountCollectionView";
 
 			#region private methods
@@ -128,7 +130,7 @@ namespace PelleRix.Views
 			{
 				foreach (var parent in parentValues)
 				{
-					if (parent is IResourcesProvider provider && provider.IsResourcesCreated && provider.Resources.TryGetValue(key, out var value))
+					if (parent is VisualElement element && element.Resources.TryGetValue(key, out var value))
 						return value;
 				}
 				// Application resources are searched only after every parent; a missing key throws

@@ -1,5 +1,4 @@
 using PelleRix.Controls;
-using PelleRix.Converter;
 using Plugin.Iconize;
 using Prism.Mvvm;
 using Xamarin.Forms;

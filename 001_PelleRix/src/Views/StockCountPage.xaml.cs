@@ -1,9 +1,17 @@
+using PelleRix.Controls;
 using Xamarin.Forms;
 using Xamarin.Forms.Xaml;
 
 namespace PelleRix.Views {
     [XamlCompilation(XamlCompilationOptions.Compile)]
     public partial class StockCountPage : BxContentPage {
+        private BxGrid GridMain;
+        private BxHeaderLabel LocationLabelHeader, BatchnoHeader, BatchnoEntryHeader, ExpiryDateHeader, ExpiryDateLabelHeader;
+        private Label LocationLabel, Batchno, ExpiryDateLabel;
+        private BxEntry BatchnoEntry;
+        private BxDatePicker ExpiryDate;
+        private CollectionView StockCountCollectionView;
+
         public StockCountPage() {
             InitializeComponent();
             ((CollectionView)this.StockCountCollectionView).SelectionChanged += new System.EventHandler<Xamarin.Forms.SelectionChangedEventArgs>(this.StockCountCollectionView_SelectionChanged);

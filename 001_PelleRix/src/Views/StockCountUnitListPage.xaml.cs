@@ -1,13 +1,8 @@
-using PelleRix.Commons;
 using PelleRix.Controls;
-using PelleRix.Services;
 using PelleRix.ViewModels;
 using Xamarin.Essentials;
 using Xamarin.Forms;
-using Xamarin.Forms.Extensions;
 using Xamarin.Forms.Xaml;
-using static PelleRix.Constants.Constants;
-using static PelleRix.Constants.Constants.ButtonNames;
 
 namespace PelleRix.Views
 {

@@ -4,7 +4,7 @@ namespace PelleRix.Views
 	using Xamarin.Forms.Xaml;
 	
 	[XamlCompilation(XamlCompilationOptions.Compile)]
-	public partial class StockCountWarehousePage : PelleRix.Controls.BxContentPage
+	public partial class StockCountWarehousePage : BxContentPage
 	{
 		
 		public StockCountWarehousePage()
