@@ -119,6 +119,10 @@ namespace PelleRix
 
             // Pages: purchase order
             containerRegistry.RegisterForNavigation<PurchaseOrderMenuPage>("PurchaseOrderMenuPage");
+            containerRegistry.RegisterForNavigation<PurchaseOrderInfoPage>("PurchaseOrderInfoPage");
+            containerRegistry.RegisterForNavigation<PurchaseOrderSelectPage>("PurchaseOrderSelectPage");
+            containerRegistry.RegisterForNavigation<PurchaseOrderPage>("PurchaseOrderPage");
+            containerRegistry.RegisterForNavigation<PurchaseOrderLineInfoPage>("PurchaseOrderLineInfoPage");
 
             // Pages: sales order
             containerRegistry.RegisterForNavigation<OrderLineInfoPage>("OrderLineInfoPage");

@@ -202,7 +202,7 @@ public class Backend
 
     // POST/PUT store each sent object: one whose first given key (pickinglist, receivelist,
     // orderno, productno, id) names a stored row updates that row, any other is added with a new
-    // orderno and id. The answer holds the stored records.
+    // orderno (also for orderno "0") and id. The answer holds the stored records.
     Reply Write(List<JsonObject> rows, JsonNode body)
     {
         var items = body is JsonArray a ? a.OfType<JsonObject>() : body is JsonObject o ? new[] { o } : Enumerable.Empty<JsonObject>();
@@ -211,6 +211,8 @@ public class Backend
 
     JsonObject Upsert(List<JsonObject> rows, JsonObject item)
     {
+        // Order number "0" is the app's number of an order not yet sent.
+        if (Str(item["orderno"]) == "0") item.Remove("orderno");
         var key = KeyFields.FirstOrDefault(k => !string.IsNullOrWhiteSpace(Str(item[k])));
         var row = key == null ? null : rows.FirstOrDefault(r => Eq(Str(r[key]), Str(item[key])));
         if (row != null)

@@ -499,7 +499,7 @@ namespace PelleRix.ViewModels
                 {
                     throw new BxException(scannerData.Error);
                 }
-                else if (scannerData.GTIN.IsNullOrWhiteSpace())
+                else if (string.IsNullOrWhiteSpace(scannerData.GTIN))
                 {
                     throw new BxException("No GTIN in input");
                 }
@@ -553,7 +553,7 @@ namespace PelleRix.ViewModels
                     // Enter opens the selected order only while the search box is empty; otherwise
                     // the key is left for the search bar to submit.
                     case KeyCode.Enter:
-                        if (SearchText.IsNullOrWhiteSpace())
+                        if (string.IsNullOrWhiteSpace(SearchText))
                         {
                             if ((DateTime.Now - LastKeyDown).TotalMilliseconds > 300)
                             {

@@ -550,7 +550,7 @@ namespace PelleRix.ViewModels
             {
                 // ConfigureAwait(false) means the code after this may run off the UI thread, which
                 // is why the dialogs and the IsBusy reset below go through RunOnMainThread.
-                var result = await dialogService.DisplayAlert(Text("Delete?"), Text("Delete order?"), Text("YES"), Text("NO"), shouldLog: false).ConfigureAwait(false);
+                var result = await dialogService.DisplayAlert(Text("Delete?"), Text("Delete order?"), Text("YES"), Text("NO"), false).ConfigureAwait(false);
 
                 if (result)
                 {
@@ -616,7 +616,7 @@ namespace PelleRix.ViewModels
             try
             {
                 var question = Orders.Count > 1 ? Text("Send orders?") : Text("Send order?");
-                var result = await dialogService.DisplayAlert(Text("Send?"), question, Text("YES"), Text("NO"), shouldLog: false).ConfigureAwait(false);
+                var result = await dialogService.DisplayAlert(Text("Send?"), question, Text("YES"), Text("NO"), false).ConfigureAwait(false);
 
                 if (!result) return;
 
@@ -917,7 +917,7 @@ namespace PelleRix.ViewModels
                 {
                     var screenName = Routine.EqualsIgnoreCase("purchaseOrder") ? "PurchaseOrderMenu" : Routine + "_PurchaseOrderMenu";
 
-                    AddClientUI?.Invoke(screen: screenName);
+                    AddClientUI?.Invoke(null, null, null, screenName, null);
                 }
             }
             catch { }

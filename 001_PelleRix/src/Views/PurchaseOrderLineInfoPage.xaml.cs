@@ -1,6 +1,5 @@
 using PelleRix.Controls;
 using PelleRix.ViewModels;
-using PelleRix.ViewModels.PurchaseOrders;
 using Prism.Mvvm;
 using Xamarin.Forms;
 using Xamarin.Forms.PlatformConfiguration.iOSSpecific;

@@ -1,4 +1,3 @@
-using PelleRix.Core;
 using Prism.Mvvm;
 using Xamarin.Forms;
 using Xamarin.Forms.PlatformConfiguration;
