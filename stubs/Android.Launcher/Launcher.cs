@@ -36,12 +36,15 @@ namespace Android.Launcher
         readonly List<string> errors = new List<string>();
         readonly Thread mainThread;
         readonly string model;
+        readonly string serial;
 
         /// <param name="dataFolder">The app's files (its Personal folder).</param>
         /// <param name="baseUrl">The backend (BX_API_URL); null keeps the environment's.</param>
-        public Launcher(string model, string dataFolder, string baseUrl)
+        /// <param name="serial">The device's serial number; null leaves it unknown.</param>
+        public Launcher(string model, string dataFolder, string baseUrl, string serial = null)
         {
             this.model = model;
+            this.serial = serial;
             System.IO.Directory.CreateDirectory(dataFolder);
             System.Environment.SetEnvironmentVariable("HOME", dataFolder);
             if (baseUrl != null) System.Environment.SetEnvironmentVariable("BX_API_URL", baseUrl);
@@ -103,6 +106,7 @@ namespace Android.Launcher
             Scanners.Reset();
             AndroidHost.Model = model;
             AndroidHost.Device = model.Replace(" ", "").ToLowerInvariant();
+            AndroidHost.Serial = serial ?? "unknown";
             var manifest = XDocument.Load(System.IO.Path.Combine(AppContext.BaseDirectory, "AndroidManifest.xml")).Root;
             XNamespace android = "http://schemas.android.com/apk/res/android";
             AndroidHost.PackageName = (string)manifest.Attribute("package");

@@ -4,15 +4,16 @@ using System;
 using System.IO;
 using Android.Launcher;
 
-string model = null, data = null;
+string model = null, data = null, serial = null;
 for (int i = 0; i + 1 < args.Length; i += 2)
 {
     if (args[i] == "--model") model = args[i + 1];
     else if (args[i] == "--data") data = args[i + 1];
+    else if (args[i] == "--serial") serial = args[i + 1];
 }
 if (model == null)
 {
-    Console.Error.WriteLine("usage: Android.Launcher --model <device model> [--data <folder>]");
+    Console.Error.WriteLine("usage: Android.Launcher --model <device model> [--data <folder>] [--serial <serial number>]");
     return 2;
 }
 data ??= Directory.CreateTempSubdirectory("pellerix-").FullName;
@@ -20,7 +21,7 @@ var baseUrl = Environment.GetEnvironmentVariable("BX_API_URL");
 if (string.IsNullOrWhiteSpace(baseUrl))
     Console.Error.WriteLine("BX_API_URL is not set: the app calls https://api.example/ (start stubs/BxServer and set it, see README).");
 
-using var launcher = new Launcher(model, data, baseUrl);
+using var launcher = new Launcher(model, data, baseUrl, serial);
 Console.WriteLine(launcher.Screen);
 string line;
 while ((line = Console.ReadLine()) != null)
