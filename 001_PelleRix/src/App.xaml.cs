@@ -97,6 +97,7 @@ namespace PelleRix
 
             // Pages: login, menu, settings
             containerRegistry.RegisterForNavigation<MainPage>("MainPage");
+            containerRegistry.RegisterForNavigation<LoginPage>("LoginPage");
             containerRegistry.RegisterForNavigation<MenuPage>("MenuPage");
             containerRegistry.RegisterForNavigation<SettingsPage>("SettingsPage");
             containerRegistry.RegisterForNavigation<UserSettingsPage>("UserSettingsPage");
