@@ -280,6 +280,29 @@ namespace PelleRix
         }
 
         /// <summary>
+        /// The records sorted by the fields named in orderBy (comma separated, the first one
+        /// first): numbers by value, the rest as text ignoring case.
+        /// </summary>
+        public static List<IDictionary<string, object>> Order(this List<IDictionary<string, object>> items, string orderBy)
+        {
+            IOrderedEnumerable<IDictionary<string, object>> ordered = null;
+            foreach (var key in orderBy.Split(',').Select(k => k.Trim()).Where(k => k != ""))
+            {
+                ordered = ordered == null ? items.OrderBy(i => i.Get(key, true), OrderComparer.Instance) : ordered.ThenBy(i => i.Get(key, true), OrderComparer.Instance);
+            }
+            return ordered?.ToList() ?? items;
+        }
+
+        private class OrderComparer : IComparer<string>
+        {
+            public static readonly OrderComparer Instance = new OrderComparer();
+
+            public int Compare(string x, string y) =>
+                double.TryParse(x, NumberStyles.Any, CultureInfo.InvariantCulture, out var a) && double.TryParse(y, NumberStyles.Any, CultureInfo.InvariantCulture, out var b)
+                    ? a.CompareTo(b) : string.Compare(x, y, StringComparison.OrdinalIgnoreCase);
+        }
+
+        /// <summary>
         /// One dictionary holding the keys of all; where a key is in several, the first one's
         /// value is kept. Null entries are skipped.
         /// </summary>

@@ -70,6 +70,17 @@ namespace PelleRix.Controls
             set { SetValue(UnfocusedCommandProperty, value); }
         }
 
+        /// <summary>
+        /// Space between the field's edge and its text.
+        /// </summary>
+        public static readonly BindableProperty PaddingProperty =
+            BindableProperty.Create("Padding", typeof(Thickness), typeof(BxEntry), default(Thickness));
+        public Thickness Padding
+        {
+            get { return (Thickness)GetValue(PaddingProperty); }
+            set { SetValue(PaddingProperty, value); }
+        }
+
         public static readonly BindableProperty CompletedCommandProperty =
             BindableProperty.Create("CompletedCommand", typeof(ICommand), typeof(BxEntry), null);
         public ICommand CompletedCommand

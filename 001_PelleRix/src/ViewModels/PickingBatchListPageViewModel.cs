@@ -603,7 +603,7 @@ namespace PelleRix.ViewModels
                 if (parameters.GetNavigationMode() == Prism.Navigation.NavigationMode.Back)
                 {
                     string screen = Routine.EqualsIgnoreCase("pickinglist") ? "PickingBatchList" : Routine + "_PickingBatchList";
-                    AddClientUI?.Invoke(screen: screen);
+                    AddClientUI?.Invoke(null, null, null, screen, null);
                 }
             }
             catch (Exception ex)

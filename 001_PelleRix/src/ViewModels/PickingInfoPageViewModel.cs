@@ -16,6 +16,8 @@ namespace PelleRix.ViewModels
     /// </summary>
     public class PickingInfoPageViewModel : BxViewModel, INavigationAware, IConfirmNavigation
     {
+        public Views.PickingInfoPage PickingInfoView { get; set; }
+
         private readonly INavigationService navigationService;
         private readonly ITimeService timeService;
         private readonly IDialogService dialogService;
@@ -625,7 +627,7 @@ namespace PelleRix.ViewModels
                 return new BxCommand
                 (
                     timeService,
-                    () => { _ = SelectLineStatus(Product, true); },
+                    () => { SelectLineStatus(Product, true); },
                     () => LineStatusSelection
                 );
             }

@@ -805,7 +805,7 @@ namespace PelleRix.ViewModels
                     // Routine "pickinglist" maps to "PickingLocationList"; any other routine, e.g.
                     // "abc", gives "abc_PickingLocationList".
                     var screen = Routine.EqualsIgnoreCase("pickinglist") ? "PickingLocationList" : Routine + "_PickingLocationList";
-                    AddClientUI?.Invoke(null, null, null, screen);
+                    AddClientUI?.Invoke(null, null, null, screen, null);
                 }
             }
             catch (Exception ex)

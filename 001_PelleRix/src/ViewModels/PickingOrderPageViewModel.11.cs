@@ -85,7 +85,7 @@ namespace PelleRix.ViewModels
                 }
                 else
                 {
-                    deviceService.RunOnMainThread(() => OnBarcodeSelected(lines.FirstOrDefault()));
+                    await CheckSearchResults(lines, scannerData, scanned);
                 }
             }
             catch (Exception ex)
@@ -96,6 +96,13 @@ namespace PelleRix.ViewModels
                 deviceService.RunOnMainThread(() => AcousticMessageService.Instance?.ShowMessageAsync(AcousticMessageType.Warning));
                 errorReportService.CaptureException(ex);
             }
+        }
+
+        /// <summary>A search that failed ends here: the user is told why.</summary>
+        private void OnNotification(Exception ex)
+        {
+            IsSearching = false;
+            dialogService.DisplayAlert(Text("Error"), Text(ex.Message), Text("OK"), configService.GetSetting("system", "sounds") != "false");
         }
     }
 }

@@ -8,6 +8,7 @@ using System.Globalization;
 using Xamarin.Forms;
 using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;
+using static PelleRix.Extensions;
 
 namespace PelleRix.ViewModels
 {
@@ -165,8 +166,8 @@ namespace PelleRix.ViewModels
         {
             // Batch number must match exactly; product number narrows it only when not blank. At
             // most 100 batches are requested.
-            var filters = new List<UrlFilter> { new UrlFilter("batchno", exact: true, batchno) };
-            if (!string.IsNullOrWhiteSpace(productno)) filters.Add(new UrlFilter("productno", exact: true, productno));
+            var filters = new List<UrlFilter> { new UrlFilter("batchno", true, batchno) };
+            if (!string.IsNullOrWhiteSpace(productno)) filters.Add(new UrlFilter("productno", true, productno));
 
             var injectFilters = configService.GetSetting(Routine, "BatchSearchInjectFilters");
             if (!string.IsNullOrWhiteSpace(injectFilters)) AddInjectFilters(filters, injectFilters, Order);

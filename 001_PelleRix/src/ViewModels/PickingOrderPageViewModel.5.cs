@@ -430,7 +430,7 @@ namespace PelleRix.ViewModels
             if (BatchSearchMode)
 				await BatchSearch(scannerData, scanned);
 			else 
-				await Search(scannerData, scanned);
+				await SearchOrder(scannerData, scanned);
 		}
 
 		public async Task BatchSearch(ScannerData scannerData, bool scanned)

@@ -418,7 +418,7 @@ namespace PelleRix.ViewModels
                     if (batchProduct)
                         parameters.Add("returnParameterName", "selectedBatchProduct");
 
-                    deviceService.RunOnMainThread(() => navigationService.NavigateAsync(nameof(ProductListPage), parameters));
+                    deviceService.RunOnMainThread(() => navigationService.NavigateAsync("ProductListPage", parameters));
                 }
             }
             catch (Exception ex)
@@ -447,7 +447,7 @@ namespace PelleRix.ViewModels
                 return setting.EqualsIgnoreCase("always");
         }
         
-        public void AddableBatchProductFound(IDictionary<string, object> product, IDictionary<string, object> batch, double quantity)
+        public void AddableBatchProductFound(IDictionary<string, object> product, IDictionary<string, object> batch, double quantity = 1)
         {
             batch["quantity"] = quantity;
             product["batches"] = new List<IDictionary<string, object>>() {batch};
@@ -456,7 +456,7 @@ namespace PelleRix.ViewModels
             AddLine(product, true);
         }
 
-        public async Task AddableProductFound(IDictionary<string, object> product, ScannerData scannerData, double quantity, bool markAsReplacement = false)
+        public async Task AddableProductFound(IDictionary<string, object> product, ScannerData scannerData = null, double quantity = 1, bool markAsReplacement = false)
         {
             //Save a (mutable) reference to current selected line for replacement functionality below
             var currentLine = SelectedLine;

@@ -144,7 +144,7 @@ namespace PelleRix.ViewModels
             return false;
         }
 
-        public bool ShouldRunValidation(ObservableDictionary<string, object> line, ScannerData scannerData)
+        public bool ShouldRunValidation(ObservableDictionary<string, object> line, ScannerData scannerData = null)
         {
             var runValidation = HasValuesToValidate(line);
 

@@ -199,7 +199,7 @@ namespace PelleRix.ViewModels
         /// Besides the status, this stamps the employee on the line and recolours it against
         /// pickingQuantity, so the list reflects the new status at once.
         /// </summary>
-        private void SetLineStatus(ObservableDictionary<string, object> line, string lineStatus, bool skipBackOrder)
+        private void SetLineStatus(ObservableDictionary<string, object> line, string lineStatus, bool skipBackOrder = false)
         {
             line["bxstatus"] = lineStatus;
             line["bxskipbackorder"] = skipBackOrder;
@@ -629,7 +629,7 @@ namespace PelleRix.ViewModels
                 var orders = parameters.GetValue<List<IDictionary<string, object>>>("selectedOrders");
                 Orders = orders.Select(x => x.ToObservable()).ToList();
                 var pickinglistnos = Orders.Select(o => o.Get("pickinglist")).ToList();
-                lines = await GetPickinglistLines(pickinglistnos, Orders.FirstOrDefault());
+                lines = await GetOrdersFromBackend(pickinglistnos, Orders.FirstOrDefault());
                 // In multi pick box mode, orders get box ids first. Equal lines are then grouped
                 // by box id before SetLines orders them.
                 if (MultiPickBoxConfirmation)

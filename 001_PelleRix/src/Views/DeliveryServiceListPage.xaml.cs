@@ -1,4 +1,3 @@
-using PelleRix.Models;
 using Prism;
 using Prism.Commands;
 using Prism.Mvvm;

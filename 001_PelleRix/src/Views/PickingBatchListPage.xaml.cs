@@ -1,12 +1,9 @@
 using PelleRix.ViewModels;
-using PelleRix.ViewModels.Base;
-using PelleRix.Views.Popups;
 using Newtonsoft.Json.Linq;
 using PelleRix.Controls;
 
 using Xamarin.Forms;
 using Xamarin.Forms.Xaml;
-using PelleRix.Xamarin.Controls;
 
 
 namespace PelleRix.Views
@@ -25,6 +22,12 @@ namespace PelleRix.Views
             // Runs after InitializeComponent, because GridMain is only set once the markup loads.
             this.MainGrid = GridMain;
 
+            // Deferred to a later main-thread pass so the scroll runs after InitializeComponent
+            // returns.
+            Device.BeginInvokeOnMainThread(() =>
+            {
+                PickingBatchCollectionView.ScrollTo(0);
+            });
         }
 
 

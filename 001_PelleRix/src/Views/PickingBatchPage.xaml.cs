@@ -6,5 +6,10 @@ namespace PelleRix.Views
     [XamlCompilation(XamlCompilationOptions.Compile)]
     public partial class PickingBatchPage : BxContentPage
     {
+        public PickingBatchPage()
+        {
+            InitializeComponent();
+            this.MainGrid = GridMain;
+        }
     }
 }

@@ -9,6 +9,14 @@ namespace PelleRix.Views
     [XamlCompilation(XamlCompilationOptions.Compile)]
     public partial class PickingInfoPage : BxContentPage
     {
+        private BxFlexLayout MainLayout;
+        private Label OrdernoHeader, Orderno, CustomernameHeader, Customername, ProductnoHeader, Productno, ProductnameHeader,
+            Productname, PriceHeader, Price, GTINHeader, GTIN, LocationHeader, WarehouseHeader, Warehouse, PickingInfoHeader,
+            PickingInfo, PickingLineInfoHeader, PickingLineInfo, LineStatusHeader, ImageHeader, BatchnoHeader, BatchidHeader,
+            Batchid, BatchQuantityHeader, BatchQuantity, BatchLocationHeader, BatchLocation, BatchWarehouseHeader,
+            BatchWarehouse, BatchExpiryDateHeader, BatchExpiryDate;
+        private BxIconLabel Location, LineStatus, ImageButton, Batchno;
+
         public PickingInfoPage()
         {
             InitializeComponent();

@@ -4,11 +4,12 @@ namespace PelleRix.Views {
     using Prism.Mvvm;
     using Xamarin.Forms.Internals;
     using PelleRix.Controls;
-    using PelleRix.Converters;
     using APage = Xamarin.Forms.PlatformConfiguration.iOSSpecific.Page;
     
     
     public partial class PickingLineListPage : BxContentPage {
+        private BxGrid GridMain;
+        private CollectionView PickingLineCollectionView;
 
         /// <summary>
         /// Builds the page in code unless a XAML resource or file provider can supply it, in which
@@ -16,24 +17,6 @@ namespace PelleRix.Views {
         /// </summary>
         private void InitializeComponent()
         {
-            if (ResourceLoader.IsEnabled)
-            {
-                var query = new global::Xamarin.Forms.Internals.ResourceLoader.ResourceLoadingQuery {AssemblyName = typeof(PickingLineListPage).GetTypeInfo().Assembly.GetName(), ResourcePath = "Views/PickingLineListPage.xaml", Instance = this};
-                if (global::Xamarin.Forms.Internals.ResourceLoader.CanProvideContentFor(query))
-                {
-                    __InitComponentRuntime();
-                    return;
-                }
-            }
-            if (global::Xamarin.Forms.Xaml.Internals.XamlLoader.XamlFileProvider != null)
-            {
-                if (global::Xamarin.Forms.Xaml.Internals.XamlLoader.XamlFileProvider(GetType()) != null)
-                {
-                    __InitComponentRuntime();
-                    return;
-                }
-            }
-
             var doubleToStringConverter = new DoubleToStringConverter();
             var stringToColorConverter = new StringToColorConverter();
             var gridLengthToBoolConverter = new GridLengthToBoolConverter();
@@ -78,7 +61,7 @@ namespace PelleRix.Views {
             var headerGrid = new BxGrid();
             headerGrid.SetValue(Grid.RowProperty, 0);
             headerGrid.SetValue(Grid.ColumnProperty, 0);
-            headerGrid.SetValue(Layout.PaddingProperty, new Thickness(5d, 0d, 5d, 0d));
+            headerGrid.SetValue(Xamarin.Forms.Layout.PaddingProperty, new Thickness(5d, 0d, 5d, 0d));
             headerGrid.SetBinding(BxGrid.ExtraColumnsProperty, new Binding("ExtraColumnHeaders"));
             headerGrid.RowDefinitions.Add(new RowDefinition { Height = GridLength.Auto });
             AddWidthColumns(headerGrid);
@@ -105,7 +88,7 @@ namespace PelleRix.Views {
             PickingLineCollectionView.SetBinding(ItemsView.ItemsSourceProperty, new Binding("Items"));
             PickingLineCollectionView.SetBinding(SelectableItemsView.SelectedItemProperty, new Binding("SelectedItem", BindingMode.TwoWay));
             PickingLineCollectionView.SetValue(SelectableItemsView.SelectionModeProperty, SelectionMode.Single);
-            PickingLineCollectionView.SetValue(ItemsView.ItemTemplateProperty, new DataTemplate(CreatePickingLineTemplate));
+            PickingLineCollectionView.ItemTemplate = CreatePickingLineTemplate();
             GridMain.Children.Add(PickingLineCollectionView);
 
             var bottomSeparator = new BoxView();
@@ -175,37 +158,6 @@ namespace PelleRix.Views {
             // Header visibility follows its column width through the converter, hiding the label
             // when the column is hidden.
             label.SetBinding(VisualElement.IsVisibleProperty, new Binding(widthPath, converter: visibilityConverter));
-            return label;
-        }
-
-        private static object CreatePickingLineTemplate()
-        {
-            var itemGrid = new BxGrid();
-            itemGrid.SetValue(Layout.PaddingProperty, new Thickness(5d, 5d, 0d, 5d));
-            // Items bind ExtraColumns while the header binds ExtraColumnHeaders; the two need
-            // matching counts to stay aligned.
-            itemGrid.SetBinding(BxGrid.ExtraColumnsProperty, new Binding("ExtraColumns"));
-            itemGrid.RowDefinitions.Add(new RowDefinition { Height = GridLength.Auto });
-            AddWidthColumns(itemGrid);
-            itemGrid.Children.Add(CreateItemLabel("Location", 0));
-            itemGrid.Children.Add(CreateItemLabel("Productno", 1));
-            itemGrid.Children.Add(CreateItemLabel("Productname", 2));
-            itemGrid.Children.Add(CreateItemLabel("Batchno", 3));
-            var quantityLabel = CreateItemLabel("Quantity", 4);
-            quantityLabel.SetValue(View.HorizontalOptionsProperty, LayoutOptions.End);
-            itemGrid.Children.Add(quantityLabel);
-            itemGrid.Children.Add(CreateItemLabel("Unit", 5));
-            itemGrid.Children.Add(CreateItemLabel("Unitfactor", 6));
-            return itemGrid;
-        }
-
-        private static Label CreateItemLabel(string path, int column)
-        {
-            var label = new Label();
-            label.SetBinding(Label.TextProperty, new Binding(path));
-            label.SetValue(Grid.ColumnProperty, column);
-            label.SetValue(Label.CharacterSpacingProperty, 0.24);
-            label.SetValue(Label.FontSizeProperty, 15d);
             return label;
         }
     }

@@ -2,11 +2,9 @@ using Xamarin.Forms;
 using Xamarin.Forms.Xaml;
 
 using PelleRix.Controls;
-using PelleRix.Resources;
 
 namespace PelleRix.Views
 {
-    [XamlCompilation(XamlCompilationOptions.Compile)]
     public partial class PickingLineListPage : BxContentPage
     {
         private DataTemplate CreatePickingLineTemplate()

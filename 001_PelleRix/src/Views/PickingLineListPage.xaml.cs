@@ -31,7 +31,7 @@ namespace PelleRix.Views
                     try
                     {
                         // Centrar el elemento seleccionado en el CollectionView
-                        PickingLineCollectionView.ScrollTo(sel, position: ScrollToPosition.Center, animated: false);
+                        PickingLineCollectionView.ScrollTo(sel, position: ScrollToPosition.Center, animate: false);
                     }
                     catch { /* no-op */ }
                 });

@@ -1,4 +1,3 @@
-using PelleRix.Services;
 using Prism.Commands;
 using Prism.Navigation;
 using Prism.Services;

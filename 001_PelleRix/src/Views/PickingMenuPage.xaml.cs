@@ -1,5 +1,6 @@
 using System;
 using System.Linq;
+using Xamarin.Essentials;
 using Xamarin.Forms;
 using Xamarin.Forms.Xaml;
 
@@ -10,6 +11,19 @@ namespace PelleRix.Views
     {
         public PickingMenuPage()
         {
+            bool showParkingMenu = false;
+            // The false default already covers a missing key.
+            if (Preferences.ContainsKey("ShowParkingMenu"))
+                showParkingMenu = Preferences.Get("ShowParkingMenu", false);
+
+            if (showParkingMenu == false)
+            {
+                // On UWP, a missing or false ShowParkingMenu setting is saved as true, so later
+                // reads of that preference see it enabled.
+                if (Device.RuntimePlatform == "UWP")
+                    Preferences.Set("ShowParkingMenu", true);
+            }
+
             InitializeComponent();
 
             // Scroll de la card seleccionada en el CollectionView del menú de Picking

@@ -1,9 +1,5 @@
 using PelleRix.Controls;
-using PelleRix.Models;
-using PelleRix.Services;
-using PelleRix.Services.Alert;
 using PelleRix.ViewModels;
-using PelleRix.ViewModels.BasePageViewModel;
 using Newtonsoft.Json;
 using Xamarin.Forms;
 using Xamarin.Forms.Xaml;

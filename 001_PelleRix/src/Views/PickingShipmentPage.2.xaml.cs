@@ -7,6 +7,12 @@ namespace PelleRix.Views
 {
     public partial class PickingShipmentPage
     {
+        private BxFlexLayout MainLayout;
+        private BxEntry PackagesEntry, TotalWeightEntry, PackageNameEntry, ContentEntry, WeightEntry, HeightEntry, LengthEntry,
+            WidthEntry, Length2Entry, Width2Entry, Height2Entry, LoadMeterEntry, VolumeEntry;
+        private ScrollView TabScrollView;
+        private StackLayout TabLayout;
+
         /// <summary>
         /// Builds the whole page in code. Rows sit in one flex column ordered by FlexLayout order,
         /// not insertion order: the second length, width and height rows reuse orders 10–12, so
