@@ -109,6 +109,14 @@ namespace PelleRix
             containerRegistry.RegisterForNavigation<PickingUnitPage>("PickingUnitPage");
             containerRegistry.RegisterForNavigation<PackageListPage>("PackageListPage");
             containerRegistry.RegisterForNavigation<ShipmentAddressPage>("ShipmentAddressPage");
+            containerRegistry.RegisterForNavigation<PickingMenuPage>("PickingMenuPage");
+            containerRegistry.RegisterForNavigation<PickingOrderPage>("PickingOrderPage");
+            containerRegistry.RegisterForNavigation<PickingLineListPage>("PickingLineListPage");
+            containerRegistry.RegisterForNavigation<PickingLocationPage>("PickingLocationPage");
+            containerRegistry.RegisterForNavigation<PickingInfoPage>("PickingInfoPage");
+            containerRegistry.RegisterForNavigation<PickingBatchListPage>("PickingBatchListPage");
+            containerRegistry.RegisterForNavigation<PickingShipmentPage>("PickingShipmentPage");
+            containerRegistry.RegisterForNavigation<DeliveryServiceListPage>("DeliveryServiceListPage");
 
             // Pages: goods receipt
             containerRegistry.RegisterForNavigation<GoodsreceiptAddProductPage>("GoodsreceiptAddProductPage");
