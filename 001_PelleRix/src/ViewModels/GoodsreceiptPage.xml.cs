@@ -15,7 +15,7 @@ using Xamarin.Forms;
 
 namespace PelleRix.ViewModels
 {
-    public class GoodsreceiptPageViewModel : BxViewModel
+    public class GoodsreceiptPageViewModel : BxViewModel, INavigationAware, IConfirmNavigation
     {
         private readonly INavigationService navigationService;
         private readonly ITimeService timeService;
