@@ -125,6 +125,7 @@ namespace PelleRix
             containerRegistry.RegisterForNavigation<GoodsreceiptPage>("GoodsreceiptPage");
             containerRegistry.RegisterForNavigation<GoodsreceiptBatchPage>("GoodsreceiptBatchPage");
             containerRegistry.RegisterForNavigation<GoodsreceiptMultiListPage>("GoodsreceiptMultiListPage");
+            containerRegistry.RegisterForNavigation<GoodsreceiptInfoPage>("GoodsreceiptInfoPage");
 
             // Pages: purchase order
             containerRegistry.RegisterForNavigation<PurchaseOrderMenuPage>("PurchaseOrderMenuPage");
