@@ -21,7 +21,9 @@ namespace PelleRix
                 
                 while (SQLite3.Step(stmt) == SQLite3.Result.Row)
                 {
-                    var row = new Dictionary<string,object>();
+                    // SQLite's column names are case-insensitive, and the app reads a column under
+                    // either case (importIdHead, bxStatus).
+                    var row = new Dictionary<string,object>(StringComparer.OrdinalIgnoreCase);
                     for (var i = 0; i < columnNames.Length; i++)
                     {
                         if (columnNames[i] == null)

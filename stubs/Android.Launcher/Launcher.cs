@@ -30,6 +30,9 @@ namespace Android.Launcher
     public sealed class Launcher : IDisposable
     {
         const int IdleTimeoutMillis = 20000;
+        // A person's pace: the app drops a tap or key that comes within 300 ms of the last one, or
+        // of a command's creation (BxCommand, LastKeyDown), and reading the screen creates them.
+        const int PaceMillis = 350;
 
         readonly BlockingCollection<(string Line, TaskCompletionSource<string> Screen)> commands = new BlockingCollection<(string, TaskCompletionSource<string>)>();
         readonly LooperSynchronizationContext context = new LooperSynchronizationContext();
@@ -47,6 +50,9 @@ namespace Android.Launcher
             this.serial = serial;
             System.IO.Directory.CreateDirectory(dataFolder);
             System.Environment.SetEnvironmentVariable("HOME", dataFolder);
+            // .NET on Linux finds the Personal folder at XDG_DOCUMENTS_DIR (HOME/Documents, "" when
+            // that is missing, which put the app's files in the working folder).
+            System.Environment.SetEnvironmentVariable("XDG_DOCUMENTS_DIR", dataFolder);
             if (baseUrl != null) System.Environment.SetEnvironmentVariable("BX_API_URL", baseUrl);
             var started = new TaskCompletionSource<string>();
             mainThread = new Thread(() => Run(started)) { Name = "main", IsBackground = true };
@@ -124,6 +130,7 @@ namespace Android.Launcher
             var verb = words.Length > 0 ? words[0] : "";
             var rest = words.Length > 1 ? words[1].Trim() : "";
             var (name, value) = SplitFirst(rest);
+            if (verb is "set" or "key") Thread.Sleep(PaceMillis);
             switch (verb)
             {
                 case "page":
@@ -227,6 +234,7 @@ namespace Android.Launcher
                 if (type != null) argument = Convert(parameter, type.GetGenericArguments()[0]);
             }
             if (!command.CanExecute(argument)) throw new InvalidOperationException($"{name} can't be executed now");
+            Thread.Sleep(PaceMillis);
             command.Execute(argument);
         }
 

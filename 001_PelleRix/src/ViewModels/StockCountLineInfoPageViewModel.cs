@@ -14,7 +14,7 @@ using ZXing;
 
 namespace PelleRix.ViewModels
 {
-    public class StockCountLineInfoPageViewModel : BxViewModel
+    public class StockCountLineInfoPageViewModel : BxViewModel, INavigationAware, IConfirmNavigation
     {
         private readonly INavigationService navigationService;
         private readonly ITimeService timeService;
