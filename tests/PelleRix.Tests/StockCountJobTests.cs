@@ -1,0 +1,126 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using System.Net.Http;
+using System.Threading.Tasks;
+using Android.Launcher;
+using Newtonsoft.Json.Linq;
+using PelleRix.ViewModels;
+using Prism.Navigation;
+using Xunit;
+
+namespace PelleRix.Tests
+{
+    [Collection("App")]
+    public class StockCountJobTests
+    {
+        private readonly BxServerFixture server;
+
+        public StockCountJobTests(BxServerFixture server) => this.server = server;
+
+        /// <summary>
+        /// From MainActivity on a keyboard handheld: log in, tile 1 (stock count), warehouse W1 and its
+        /// count database, P1001 scanned twice, P1002 scanned with its batch and counted by hand, an
+        /// unknown barcode, send.
+        /// </summary>
+        [Fact]
+        public void CountsAWarehouseByScanAndByHandAndSendsTheLines()
+        {
+            using var launcher = new Launcher("EDA51K", Directory.CreateTempSubdirectory("pellerix-").FullName, server.BaseUrl, "SC-0007");
+            launcher.Send("set CompanyCode C1");
+            launcher.Send("set Username demo");
+            Assert.Contains("page: MenuPage", launcher.Send("set Password demo"));
+
+            Assert.Contains("page: StockCountWarehousePage", launcher.Send("key 8"));
+            launcher.Send("set Warehouse W1");
+            Assert.Contains("Receive stockcountproducts?", launcher.Send("tap ConfirmCommand"));
+            var screen = launcher.Send("answer YES");
+            Assert.Contains("page: StockCountPage", screen);
+            Assert.Contains("3 Stockcountproducts received", screen);
+            launcher.Send("answer OK");
+
+            launcher.Send("scan 7310000000010");
+            Assert.Contains("Quantity = 2", launcher.Send("scan 7310000000010"));
+            Assert.Contains("Batchno = B-2026-01", launcher.Send("scan BX7310000000034BB-2026-01Q1"));
+            launcher.Send("set Quantity 12");
+            Assert.Contains("Could not find any products when searching for: 7310000000999", launcher.Send("scan 7310000000999"));
+            launcher.Send("answer OK");
+
+            Assert.Contains("Send stockcount to server?", launcher.Send("tap SendCommand"));
+            Assert.Contains("Stockcount created with id", launcher.Send("answer YES"));
+
+            using var http = new HttpClient();
+            var sent = (JObject)JObject.Parse(http.GetStringAsync(server.BaseUrl + "_admin/tables/stockcounts").Result)["data"].Last;
+            Assert.Equal("IC01", (string)sent["importid"]);
+            var lines = sent["lines"].ToDictionary(l => (string)l["productno"]);
+            Assert.Equal(2, lines.Count);
+            Assert.Equal(2.0, (double)lines["P1001"]["quantity"]);
+            Assert.Null(lines["P1001"]["batchno"]);
+            Assert.Equal(12.0, (double)lines["P1002"]["quantity"]);
+            Assert.Equal("B-2026-01", (string)lines["P1002"]["batchno"]);
+            Assert.Equal("501", (string)lines["P1002"]["batchid"]);
+            Assert.Equal("W1", (string)lines["P1002"]["warehouse"]);
+        }
+
+        /// <summary>
+        /// The batch list answers the count page: a scan must match a batch whole and goes back at
+        /// once, typed text narrows the list, no match leaves the page with an alert; browsing a
+        /// location (no product) answers with the other key.
+        /// </summary>
+        [Fact]
+        public void BatchListAnswersTheMatchingBatchUnderTheKeyOfItsCaller()
+        {
+            var device = new FakeDevice();
+            var batches = new List<IDictionary<string, object>>
+            {
+                new Dictionary<string, object> { { "productno", "P1002" }, { "batchno", "B-2026-01" }, { "batchid", "501" }, { "location", "A-01-02" } },
+                new Dictionary<string, object> { { "productno", "P1002" }, { "batchno", "B-2025-11" }, { "batchid", "502" }, { "location", "A-01-02" } },
+                new Dictionary<string, object> { { "productno", "P1002" }, { "batchno", "B-2026-07" }, { "batchid", "503" }, { "location", "B-02-03" } },
+            };
+            var page = BatchPage(device, new NavigationParameters { { "product", new Dictionary<string, object> { { "productno", "P1002" } } }, { "batches", batches } });
+
+            page.Search(new ScannerData { GTIN = "B-2026" }, true);
+            Assert.Contains("Batch not found", device.Alerts.Single());
+            page.Search(new ScannerData { GTIN = "B-2026" }, false);
+            Assert.Null(device.Returned);
+            Assert.Equal(new[] { "501", "503" }, page.Items.Select(b => b.Get("batchid")));
+
+            page.Search(new ScannerData { GTIN = "7310000000034", Batchno = "b-2025-11" }, true);
+            Assert.Equal("502", ((IDictionary<string, object>)device.Returned["selectedBatch"]).Get("batchid"));
+
+            device.Returned = null;
+            page = BatchPage(device, new NavigationParameters { { "batches", batches }, { "location", "A-01-02" } });
+            page.Search(new ScannerData { GTIN = "501" }, true);
+            Assert.Equal("B-2026-01", ((IDictionary<string, object>)device.Returned["selectedBrowsedBatch"]).Get("batchno"));
+        }
+
+        private static StockCountBatchPageViewModel BatchPage(FakeDevice device, NavigationParameters parameters)
+        {
+            var page = new StockCountBatchPageViewModel(device, new TimeService(), new TranslationService(), new ConfigService(), device, device,
+                null, null, null, null, device, null, null);
+            page.OnNavigatingTo(parameters);
+            return page;
+        }
+
+        /// <summary>Navigation, main thread, dialogs and keyboard of a page under test: runs at once, records.</summary>
+        private class FakeDevice : INavigationService, IDeviceService, IDialogService, IKeyboardService
+        {
+            public List<string> Alerts { get; } = new List<string>();
+            public NavigationParameters Returned { get; set; }
+
+            public Task NavigateAsync(string name, NavigationParameters parameters = null) => Task.CompletedTask;
+            public Task<bool> GoBackAsync(NavigationParameters parameters = null) { Returned = parameters; return Task.FromResult(true); }
+            public string GetNavigationUriPath() => "/StockCountPage/StockCountBatchPage";
+            public string GetSerialno() => "SC-0007";
+            public Task OpenUri(Uri uri) => Task.CompletedTask;
+            public void RunOnMainThread(Action action) => action();
+            public Task DisplayAlert(string title, string message, string cancelButton, bool sound = false) { Alerts.Add(title + ": " + message); return Task.CompletedTask; }
+            public Task<bool> DisplayAlert(string title, string message, string acceptButton, string cancelButton, bool sound = false) { Alerts.Add(title + ": " + message); return Task.FromResult(true); }
+            public Task DisplayWarning(string title, string message, string cancelButton, bool sound = false) => DisplayAlert(title, message, cancelButton, sound);
+            public Task<bool> DisplayWarning(string title, string message, string acceptButton, string cancelButton, bool sound = false) => DisplayAlert(title, message, acceptButton, cancelButton, sound);
+            public void PlayNotificationSound() { }
+            public void HideKeyboard() { }
+        }
+    }
+}
