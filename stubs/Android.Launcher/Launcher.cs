@@ -401,6 +401,8 @@ namespace Android.Launcher
             string text;
             if (item is IDictionary dictionary)
                 text = string.Join(", ", dictionary.Keys.Cast<object>().Where(key => IsSimple(dictionary[key])).Select(key => $"{key}={dictionary[key]}"));
+            else if (item is IEnumerable<KeyValuePair<string, object>> pairs)
+                text = string.Join(", ", pairs.Where(pair => IsSimple(pair.Value)).Select(pair => $"{pair.Key}={pair.Value}"));
             else if (IsSimple(item) || item.GetType().GetMethod("ToString", Type.EmptyTypes).DeclaringType != typeof(object))
                 text = item.ToString();
             else

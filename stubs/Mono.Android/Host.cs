@@ -71,6 +71,10 @@ namespace Android.Host {
 			activity.PerformDestroy ();
 			if (wasCurrent && Current != null && !Current.finishing)
 				Resume (Current);
+			// With its last activity the app's windows go, its dialogs among them.
+			if (Current == null)
+				lock (dialogs)
+					dialogs.Clear ();
 		}
 
 		// Runs the work posted to the main Looper that is due, on the calling thread, which is the

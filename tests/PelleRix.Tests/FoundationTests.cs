@@ -79,6 +79,7 @@ namespace PelleRix.Tests
         }
     }
 
+    [Collection("App")]
     public class LoginServiceTests
     {
         [Fact]
@@ -154,7 +155,7 @@ namespace PelleRix.Tests
             public HttpClient Create() => new HttpClient(handler) { BaseAddress = new Uri("http://backend.test/") };
         }
 
-        private class MemoryFiles : IFileService
+        internal class MemoryFiles : IFileService
         {
             private readonly Dictionary<string, string> files = new Dictionary<string, string>();
             public void WriteFile(string filename, string content) => files[filename] = content;

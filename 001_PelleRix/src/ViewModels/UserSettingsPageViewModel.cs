@@ -370,7 +370,7 @@ namespace PelleRix.ViewModels
             try
             {
                 SelectedEmployee = employee;
-                DialogMessage = employee.Get("employee") + " - " + employee.Get("employeeName");
+                DialogMessage = employee.Get("employee") + " - " + employee.Get("employeeName", caseInsensitiveKey: true);
             }
             catch (Exception ex)
             {
