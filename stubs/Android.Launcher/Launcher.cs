@@ -218,8 +218,12 @@ namespace Android.Launcher
         /// <summary>The parameter is text, or an item of a list: Lines[2] is the third of Lines.</summary>
         void Tap(string name, string parameter)
         {
-            var command = Members(ViewModel).FirstOrDefault(member => member.Name.Equals(name, StringComparison.OrdinalIgnoreCase) && member.Value is ICommand).Value as ICommand
-                ?? throw new ArgumentException($"no command '{name}'");
+            var command = Members(ViewModel).FirstOrDefault(member => member.Name.Equals(name, StringComparison.OrdinalIgnoreCase) && member.Value is ICommand).Value as ICommand;
+            if (command == null)
+            {
+                TapElement(parameter == null ? name : name + " " + parameter);
+                return;
+            }
             object argument = parameter;
             var item = parameter == null ? null : System.Text.RegularExpressions.Regex.Match(parameter, @"^(\w+)\[(\d+)\]$");
             if (item?.Success == true)
@@ -237,6 +241,28 @@ namespace Android.Launcher
             Thread.Sleep(PaceMillis);
             command.Execute(argument);
         }
+
+        /// <summary>
+        /// A finger on the visible element that shows the text (a menu tile, a toolbar item, an icon
+        /// label): its TapGestureRecognizer raises the tap as the control registered it.
+        /// </summary>
+        static void TapElement(string text)
+        {
+            var view = Tappables().FirstOrDefault(tappable => tappable.Text.Equals(text, StringComparison.OrdinalIgnoreCase)).View
+                ?? throw new ArgumentException($"no command or tappable text '{text}'");
+            Thread.Sleep(PaceMillis);
+            foreach (var recognizer in view.GestureRecognizers.OfType<TapGestureRecognizer>().ToList()) recognizer.SendTapped(view);
+        }
+
+        static IEnumerable<(string Text, Xamarin.Forms.View View)> Tappables() =>
+            VisibleDescendants(CurrentPage).OfType<Xamarin.Forms.View>().Where(view => view.GestureRecognizers.OfType<TapGestureRecognizer>().Any())
+                .Select(view => ((view.GetType().GetProperty("Text")?.GetValue(view) as string)
+                    ?? VisibleDescendants(view).OfType<Label>().Select(label => label.Text).FirstOrDefault(text => !string.IsNullOrEmpty(text)), view))
+                .Where(tappable => !string.IsNullOrEmpty(tappable.Item1));
+
+        static IEnumerable<Element> VisibleDescendants(Element element) =>
+            element == null || element is VisualElement { IsVisible: false } ? Enumerable.Empty<Element>() :
+            new[] { element }.Concat(((IElementController)element).LogicalChildren.SelectMany(VisibleDescendants));
 
         static object Convert(string value, Type type)
         {
@@ -373,6 +399,8 @@ namespace Android.Launcher
             }
             screen.Append(lists);
             if (commandNames.Count > 0) screen.AppendLine("  commands: " + string.Join(", ", commandNames));
+            var texts = Tappables().Select(tappable => tappable.Text).Distinct().ToList();
+            if (texts.Count > 0) screen.AppendLine("  tappable: " + string.Join(" | ", texts));
             if (AndroidHost.DialogShown)
                 screen.AppendLine($"dialog: {AndroidHost.DialogTitle}: {AndroidHost.DialogMessage} [{string.Join("] [", AndroidHost.DialogButtons)}]");
             foreach (var toast in AndroidHost.TakeToasts()) screen.AppendLine("toast: " + toast);
