@@ -1,12 +1,9 @@
 using System;
 using System.Collections.Generic;
-using System.IO;
 using System.Linq;
 using System.Net.Http;
 using System.Reflection;
 using System.Threading.Tasks;
-using Android.Launcher;
-using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;
 using PelleRix.ViewModels;
 using Prism.Navigation;
@@ -29,10 +26,7 @@ namespace PelleRix.Tests
         [Fact]
         public async Task NewOrderIsKeptAsDraftAndSentAndAnExistingOrderIsSentBackChanged()
         {
-            using var launcher = new Launcher("EDA51K", Directory.CreateTempSubdirectory("pellerix-").FullName, server.BaseUrl, "PO-TEST-1");
-            launcher.Send("set CompanyCode C1");
-            launcher.Send("set Username demo");
-            Assert.StartsWith("page: MenuPage", launcher.Send("set Password demo"));
+            using var launcher = server.StartLoggedIn("EDA51K");
             launcher.Send("tap DataCommand");
             launcher.Send("answer YES");
             launcher.Send("answer OK");
