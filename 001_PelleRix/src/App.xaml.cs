@@ -140,6 +140,15 @@ namespace PelleRix
             containerRegistry.RegisterForNavigation<DivisionListPage>("DivisionListPage");
             containerRegistry.RegisterForNavigation<ProjectListPage>("ProjectListPage");
             containerRegistry.RegisterForNavigation<ProjectTaskListPage>("ProjectTaskListPage");
+            containerRegistry.RegisterForNavigation<OrderMenuPage>("OrderMenuPage");
+            containerRegistry.RegisterForNavigation<OrderPage>("OrderPage");
+            containerRegistry.RegisterForNavigation<OrderInfoPage>("OrderInfoPage");
+            containerRegistry.RegisterForNavigation<OrderSelectPage>("OrderSelectPage");
+            containerRegistry.RegisterForNavigation<OrderViewPage>("OrderViewPage");
+            containerRegistry.RegisterForNavigation<OrderViewInfoPage>("OrderViewInfoPage");
+            containerRegistry.RegisterForNavigation<CustomerPage>("CustomerPage");
+            containerRegistry.RegisterForNavigation<OrderBatchPage>("OrderBatchPage");
+            containerRegistry.RegisterForNavigation<OrderLineHistoryPage>("OrderLineHistoryPage");
 
             // Pages: stock count
             containerRegistry.RegisterForNavigation<StockCountPage>("StockCountPage");

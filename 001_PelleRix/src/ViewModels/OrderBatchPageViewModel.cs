@@ -720,7 +720,7 @@ namespace PelleRix.ViewModels
             {
                 // The increment is worked out from the current line total before the number is
                 // validated.
-                var quantity = GetBatchIncrement(scannerData, line: Line, lineQuantity: GetLineQuantity());
+                var quantity = GetBatchIncrement(scannerData, line: Line, unit: null, lineQuantity: GetLineQuantity(), erpQuantity: null);
                 var batchno = GetBatchno(scannerData);
 
                 // Empty input is accepted if either serial or batch use is "AllowEmpty".
@@ -1021,7 +1021,7 @@ namespace PelleRix.ViewModels
                     // Sales orders use the plain screen name, while other routines add their name
                     // as a prefix.
                     var screen = Routine.EqualsIgnoreCase("salesOrder") ? "OrderBatch" : $"{Routine}_OrderBatch";
-                    AddClientUI?.Invoke(@object: "Order", collection: "Line", listViewIndex: "SelectedItem", screen: screen, batchOverviewHeaderWidth: BatchOverviewHeaderWidth);
+                    AddClientUI?.Invoke("Order", "Line", "SelectedItem", screen, BatchOverviewHeaderWidth);
                 }
             }
             catch (Exception ex)

@@ -5,10 +5,38 @@ using PelleRix.Controls;
 
 namespace PelleRix.Views
 {
-	[XamlFilePath("Views\\CustomerPage.xaml")]
-	[XamlCompilation(XamlCompilationOptions.Compile)]
 	public partial class CustomerPage : BxContentPage
 	{
+		private BxFlexLayout MainLayout;
+		private Label CustomernoHeader;
+		private BxEntry Customerno;
+		private Label CustomernameHeader;
+		private BxEntry Customername;
+		private Label AddressHeader;
+		private BxEntry Address;
+		private Label PostCodeHeader;
+		private BxEntry PostCode;
+		private Label CityHeader;
+		private BxEntry City;
+		private Label CountryHeader;
+		private BxEntry Country;
+		private Label PhoneHeader;
+		private BxEntry Phone;
+		private Label MailHeader;
+		private BxEntry Mail;
+		private Label ContactHeader;
+		private BxEntry Contact;
+		private Label CustomerGroupHeader;
+		private BxEntry CustomerGroup;
+		private Label DelAddressHeader;
+		private BxEntry DelAddress;
+		private Label DelPostCodeHeader;
+		private BxEntry DelPostCode;
+		private Label DelCityHeader;
+		private BxEntry DelCity;
+		private Label DelCountryHeader;
+		private BxEntry DelCountry;
+
 		[System.CodeDom.Compiler.GeneratedCode("Xamarin.Forms.Build.Tasks.XamlG", "2.0.0.0")]
 		private void InitializeComponent()
 		{

@@ -1,4 +1,3 @@
-using Controls.Base;
 using PelleRix.Controls;
 using Xamarin.Forms.Xaml;
 

@@ -10,7 +10,6 @@ using PelleRix.Controls;
 
 namespace PelleRix.Views
 {
-    [XamlCompilation(XamlCompilationOptions.Compile)]
     public partial class OrderMenuPage : BxContentPage
     {
         /// <summary>
@@ -66,14 +65,7 @@ namespace PelleRix.Views
             OrderMenuCollectionView = new CollectionView { SelectionMode = SelectionMode.Single };
             OrderMenuCollectionView.SetBinding(ItemsView.ItemsSourceProperty, "Orders");
             OrderMenuCollectionView.SetBinding(SelectableItemsView.SelectedItemProperty, new Binding("SelectedOrder", BindingMode.TwoWay));
-            var orderTemplate = new DataTemplate();
-            var orderTemplateLoader = new OrderTemplateLoader
-            {
-                parentValues = new object[] { orderTemplate, OrderMenuCollectionView, mainStack, rootLayout, this },
-                root = this
-            };
-            ((Xamarin.Forms.Internals.IDataTemplate)orderTemplate).LoadTemplate = orderTemplateLoader.LoadDataTemplate;
-            OrderMenuCollectionView.ItemTemplate = orderTemplate;
+            OrderMenuCollectionView.ItemTemplate = new DataTemplate(LoadOrderMenuItemTemplate);
             mainStack.Children.Add(OrderMenuCollectionView);
 
             var totalPriceStack = new StackLayout
@@ -187,7 +179,7 @@ namespace PelleRix.Views
             Grid.SetColumn(header, column);
             // The converter turns the column width into a bool, so a column's width decides
             // whether its header shows.
-            header.SetBinding(VisualElement.IsVisibleProperty, new Binding(widthPath, converter: gridLengthToBoolConverter));
+            header.SetBinding(Xamarin.Forms.VisualElement.IsVisibleProperty, new Binding(widthPath, converter: gridLengthToBoolConverter));
             grid.Children.Add(header);
         }
 
@@ -204,7 +196,7 @@ namespace PelleRix.Views
             };
             AbsoluteLayout.SetLayoutFlags(buttonStack, AbsoluteLayoutFlags.PositionProportional);
             AbsoluteLayout.SetLayoutBounds(buttonStack, new Rectangle(1, 1, AbsoluteLayout.AutoSize, AbsoluteLayout.AutoSize));
-            buttonStack.SetBinding(VisualElement.IsVisibleProperty, "ShowCreateOrderButton");
+            buttonStack.SetBinding(Xamarin.Forms.VisualElement.IsVisibleProperty, "ShowCreateOrderButton");
 
             var iconImage = new IconImage
             {
@@ -217,7 +209,7 @@ namespace PelleRix.Views
             {
                 iconImage.BackgroundColor = Color.Transparent;
             }
-            iconImage.SetBinding(VisualElement.IsVisibleProperty, "ShowCreateOrderButton");
+            iconImage.SetBinding(Xamarin.Forms.VisualElement.IsVisibleProperty, "ShowCreateOrderButton");
             var tap = new TapGestureRecognizer();
             tap.SetBinding(TapGestureRecognizer.CommandProperty, "CreateOrderCommand");
             iconImage.GestureRecognizers.Add(tap);
@@ -232,7 +224,7 @@ namespace PelleRix.Views
             item.SetBinding(BxToolbarItem.TextProperty, textPath);
             item.SetValue(BxToolbarItem.IconProperty, icon);
             item.SetBinding(BxToolbarItem.CommandProperty, commandPath);
-            item.SetBinding(VisualElement.IsVisibleProperty, visiblePath);
+            item.SetBinding(Xamarin.Forms.VisualElement.IsVisibleProperty, visiblePath);
             // A null colorPath leaves the item's icon and text colors at their defaults.
             if (colorPath != null)
             {

@@ -4,7 +4,6 @@ using Xamarin.Forms.Xaml;
 
 namespace PelleRix.Views
 {
-    [XamlCompilation(XamlCompilationOptions.Compile)]
     public partial class OrderMenuPage : BxContentPage
     {
         private const double ListFontSize = 17;

@@ -8,11 +8,12 @@ using System.Linq;
 
 namespace PelleRix.Views
 {
-    [XamlCompilation(XamlCompilationOptions.Compile)]
     public partial class OrderPage : BxContentPage
     {
         private sealed partial class OrderRowTemplate
         {
+            internal object[] parentValues;
+
             internal object LoadDataTemplate()
             {
                 object orderCollectionView = FindOrderCollectionView();

@@ -9,6 +9,9 @@ namespace PelleRix.Views
         public OrderPage()
         {
             InitializeComponent();
+            // The row template is built in code (OrderRowTemplate); it finds the list by name in
+            // this page's name scope.
+            OrderCollectionView.ItemTemplate = new DataTemplate(new OrderRowTemplate { parentValues = new object[] { this } }.LoadDataTemplate);
             OrderCollectionView.SelectionChanged += OrderCollectionView_SelectionChanged;
             // MainGrid is assigned only after InitializeComponent, which creates GridMain.
             MainGrid = GridMain;

@@ -8,6 +8,8 @@ namespace PelleRix.Views
 {
     public partial class OrderSelectPage : BxContentPage
     {
+        private CollectionView OrderSelectCollectionView;
+
         /// <summary>
         /// Builds the page in code; overlay rows span all eight grid rows, so row indices must stay
         /// in step.
@@ -105,7 +107,7 @@ namespace PelleRix.Views
             collectionView.SetBinding(ItemsView.ItemsSourceProperty, "Items");
             collectionView.SetBinding(SelectableItemsView.SelectedItemProperty, "SelectedItem", BindingMode.TwoWay);
             collectionView.SelectionMode = SelectionMode.Single;
-            collectionView.ItemTemplate = new DataTemplate(LoadItemTemplate);
+            collectionView.ItemTemplate = new DataTemplate(LoadDataTemplate);
             nameScope.RegisterName("OrderSelectCollectionView", collectionView);
             if (collectionView.StyleId == null)
                 collectionView.StyleId = "OrderSelectCollectionView";

@@ -6,14 +6,8 @@ using PelleRix.Controls;
 
 namespace PelleRix.Views
 {
-	[XamlCompilation(XamlCompilationOptions.Compile)]
 	public partial class OrderSelectPage : BxContentPage
 	{
-		public OrderSelectPage()
-		{
-			InitializeComponent ();
-		}
-
 		internal object LoadDataTemplate()
 		{
 			var grid = new BxGrid

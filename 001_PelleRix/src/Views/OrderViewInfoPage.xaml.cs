@@ -9,6 +9,60 @@ namespace PelleRix.Views
     [XamlCompilation(XamlCompilationOptions.Compile)]
     public partial class OrderViewInfoPage : BxContentPage
     {
+        private BxFlexLayout MainLayout;
+        private Label OrdernoHeader;
+        private Label Orderno;
+        private Label CustomernameHeader;
+        private Label Customername;
+        private Label CustomernoHeader;
+        private Label Customerno;
+        private Label DelAddressHeader;
+        private Label DelAddress;
+        private Label OrderTypeHeader;
+        private Label OrderType;
+        private Label OrderStatusHeader;
+        private Label OrderStatus;
+        private Label ContactHeader;
+        private Label Contact;
+        private Label YourRefHeader;
+        private Label YourRef;
+        private Label CustPoHeader;
+        private Label CustPo;
+        private Label OurRefHeader;
+        private Label OurRef;
+        private Label ProjectHeader;
+        private Label Project;
+        private Label ProjectnameHeader;
+        private Label Projectname;
+        private Label SellerHeader;
+        private Label Seller;
+        private Label DelDateHeader;
+        private Label DelDate;
+        private Label HeadCommentHeader;
+        private Label HeadComment;
+        private Label ProductnoHeader;
+        private Label Productno;
+        private Label ProductnameHeader;
+        private Label Productname;
+        private Label PriceHeader;
+        private Label Price;
+        private Label DiscountHeader;
+        private Label Discount;
+        private Label GtinHeader;
+        private Label Gtin;
+        private Label StockQuantityHeader;
+        private Label StockQuantity;
+        private Label WarehouseHeader;
+        private Label Warehouse;
+        private Label CommentHeader;
+        private Label Comment;
+
+        public OrderViewInfoPage()
+        {
+            InitializeComponent();
+            MainFlexLayout = MainLayout;
+        }
+
         private void InitializeComponent()
         {
             INameScope nameScope = NameScope.GetNameScope(this) ?? new NameScope();

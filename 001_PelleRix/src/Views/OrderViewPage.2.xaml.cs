@@ -4,11 +4,9 @@ using Xamarin.Forms;
 using Xamarin.Forms.Xaml;
 using Prism.Mvvm;
 using PelleRix.Controls;
-using PelleRix.Converters;
 
 namespace PelleRix.Views
 {
-	[XamlCompilation(XamlCompilationOptions.Compile)]
 	public partial class OrderViewPage : BxContentPage
 	{
 		/// <summary>
@@ -23,11 +21,6 @@ namespace PelleRix.Views
 		private BxHeaderLabel CustomernoHeader;
 		private Label Customerno;
 		private CollectionView OrderViewCollectionView;
-
-		public OrderViewPage()
-		{
-			InitializeComponent();
-		}
 
 		/// <summary>
 		/// Overlay and spinner are added last so they draw above every row.
@@ -157,8 +150,7 @@ namespace PelleRix.Views
 			Grid.SetColumnSpan(OrderViewCollectionView, 2);
 			OrderViewCollectionView.SetBinding(ItemsView.ItemsSourceProperty, "Lines");
 			OrderViewCollectionView.SetBinding(SelectableItemsView.SelectedItemProperty, new Binding("SelectedLine", BindingMode.OneWay));
-			var lineTemplateLoader = new LineTemplateLoader { root = this };
-			OrderViewCollectionView.ItemTemplate = new DataTemplate(lineTemplateLoader.LoadDataTemplate);
+			OrderViewCollectionView.ItemTemplate = new DataTemplate(LoadDataTemplate);
 			GridMain.Children.Add(OrderViewCollectionView);
 
 			var totalsLayout = new StackLayout

@@ -2,9 +2,6 @@ using System;
 using Xamarin.Forms;
 using Xamarin.Forms.Xaml;
 
-using PelleRix.Helpers;
-using PelleRix.Services;
-using PelleRix.Services.Interfaces;
 using PelleRix.ViewModels;
 
 namespace PelleRix.Views
