@@ -333,7 +333,8 @@ namespace Android.Launcher
 
         /// <summary>
         /// Runs the main Looper until no work is due, no async work of the app is pending (unless it
-        /// waits for the user's answer) and the view model is not busy; then answers the screen.
+        /// waits for the user's answer) and the view model is not busy (IsBusy, or IsLoading: its
+        /// spinner); then answers the screen.
         /// </summary>
         string WaitIdle()
         {
@@ -343,7 +344,7 @@ namespace Android.Launcher
             {
                 bool ran = Pump(50) > 0;
                 bool waitsForUser = AndroidHost.DialogShown;
-                bool busy = context.Operations > 0 || Members(ViewModel).Any(member => member.Name == "IsBusy" && member.Value is true);
+                bool busy = context.Operations > 0 || Members(ViewModel).Any(member => (member.Name == "IsBusy" || member.Name == "IsLoading") && member.Value is true);
                 quiet = !ran && (waitsForUser || !busy) ? quiet + 1 : 0;
             }
             if (quiet < 2) errors.Add($"still busy after {IdleTimeoutMillis / 1000} s");

@@ -115,6 +115,7 @@ public class Backend
         if (name == "pickinglistmulti" && !tables.ContainsKey(name)) return MultiPick(q);
 
         var (table, id) = Resolve(Aliases.GetValueOrDefault(name, name), service);
+        if (write && table == "orders") NewCustomers(body);
         if (write) return Write(Table(table), body);
         if (!tables.ContainsKey(table)) Console.WriteLine($"BxServer: no table '{table}', answering no rows");
         var rows = Table(table).Where(r => id == null || IdFields.Any(f => Eq(Str(r[f]), id)));
@@ -207,6 +208,21 @@ public class Backend
     {
         var items = body is JsonArray a ? a.OfType<JsonObject>() : body is JsonObject o ? new[] { o } : Enumerable.Empty<JsonObject>();
         return Ok(Clone(items.Select(item => Upsert(rows, (JsonObject)item.DeepClone())).ToList()));
+    }
+
+    // A sales order may bring a customer made on the device ("customer" and no customer number):
+    // it becomes a customer with a new number, which the order and the answer carry.
+    void NewCustomers(JsonNode body)
+    {
+        foreach (var order in body is JsonArray a ? a.OfType<JsonObject>() : new[] { body as JsonObject })
+        {
+            if (order?["customer"] is not JsonObject customer || !string.IsNullOrWhiteSpace(Str(order["customerno"]))) continue;
+            var created = (JsonObject)customer.DeepClone();
+            var customerno = "K" + (++counter);
+            created["customerno"] = customerno;
+            order["customerno"] = customerno;
+            Table("customers").Add(created);
+        }
     }
 
     JsonObject Upsert(List<JsonObject> rows, JsonObject item)
