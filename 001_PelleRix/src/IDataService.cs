@@ -12,6 +12,8 @@ namespace PelleRix
         Task<IDictionary<string, object>> GetPrintSetup();
         Task<IDictionary<string, object>> GetStockCountDatabase(IDictionary<string, object> urlParams = null);
         Task<int> GetDeliveryMethods();
+        Task<int> GetPackageTypes();
+        Task<int> GetDeliveryServices();
         Task<int> DownloadBlacklistedBarcodes(string routine);
         void InitializeBlacklistedBarcodeTable(string routine, bool deleteExisting = true);
     }

@@ -116,9 +116,10 @@ public class Backend
 
         var (table, id) = Resolve(Aliases.GetValueOrDefault(name, name), service);
         if (write && table == "orders") NewCustomers(body);
-        if (write) return Write(Table(table), body);
+        if (write) return Write(Table(table), body, table.Equals("pickinglist", Ic) || table.StartsWith("custommodule/", Ic));
         if (!tables.ContainsKey(table)) Console.WriteLine($"BxServer: no table '{table}', answering no rows");
-        var rows = Table(table).Where(r => id == null || IdFields.Any(f => Eq(Str(r[f]), id)));
+        // A picked list that was sent is done: it is no longer handed out.
+        var rows = Table(table).Where(r => (id == null || IdFields.Any(f => Eq(Str(r[f]), id))) && Str(r["bxsent"]) != "true");
         return Ok(Clone(Select(rows.ToList(), q, true, LinesOf(table))));
     }
 
@@ -203,11 +204,14 @@ public class Backend
 
     // POST/PUT store each sent object: one whose first given key (pickinglist, receivelist,
     // orderno, productno, id) names a stored row updates that row, any other is added with a new
-    // orderno (also for orderno "0") and id. The answer holds the stored records.
-    Reply Write(List<JsonObject> rows, JsonNode body)
+    // orderno (also for orderno "0") and id. The answer holds the stored records. A pick list
+    // sent to its head table (pickinglist, custommodule/<R>) is marked bxsent.
+    Reply Write(List<JsonObject> rows, JsonNode body, bool heads = false)
     {
         var items = body is JsonArray a ? a.OfType<JsonObject>() : body is JsonObject o ? new[] { o } : Enumerable.Empty<JsonObject>();
-        return Ok(Clone(items.Select(item => Upsert(rows, (JsonObject)item.DeepClone())).ToList()));
+        var stored = items.Select(item => Upsert(rows, (JsonObject)item.DeepClone())).ToList();
+        foreach (var row in stored.Where(r => heads && !string.IsNullOrWhiteSpace(Str(r["pickinglist"])))) row["bxsent"] = true;
+        return Ok(Clone(stored));
     }
 
     // A sales order may bring a customer made on the device ("customer" and no customer number):
