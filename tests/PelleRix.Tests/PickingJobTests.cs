@@ -1,7 +1,15 @@
+using System;
+using System.Collections.Generic;
+using System.Collections.ObjectModel;
 using System.IO;
+using System.Linq;
+using System.Net.Http;
+using System.Threading.Tasks;
 using Android.Launcher;
+using Newtonsoft.Json.Linq;
+using PelleRix.ViewModels;
+using Prism.Navigation;
 using Xunit;
-using Xunit.Abstractions;
 
 namespace PelleRix.Tests
 {
@@ -9,45 +17,143 @@ namespace PelleRix.Tests
     public class PickingJobTests
     {
         private readonly BxServerFixture server;
-        private readonly ITestOutputHelper output;
 
-        public PickingJobTests(BxServerFixture server, ITestOutputHelper output)
-        {
-            this.server = server;
-            this.output = output;
-        }
+        public PickingJobTests(BxServerFixture server) => this.server = server;
 
-        private string Send(Launcher launcher, string line)
-        {
-            var screen = launcher.Send(line);
-            output.WriteLine("> " + line + "\n" + screen);
-            return screen;
-        }
-
+        /// <summary>
+        /// J5/J6 from MainActivity: PL1001 is found, locked and opened, picked by scan (a GTIN twice,
+        /// a GS1 code with its batch on the batch page), an unknown code is refused, two packages are
+        /// set on the shipment page and the order is sent; it leaves the list, and PL1005, locked by
+        /// another user, is refused.
+        /// </summary>
         [Fact]
         public void PickingListIsPickedByScanAndSentWithItsPackages()
         {
             using var launcher = new Launcher("CK65", Directory.CreateTempSubdirectory("pellerix-").FullName, server.BaseUrl, "PICK-01");
-            Send(launcher, "set CompanyCode C1");
-            Send(launcher, "set Username demo");
-            Send(launcher, "set Password demo");
-            Send(launcher, "key 12");
-            Send(launcher, "set SearchText PL1001");
-            Send(launcher, "answer OK");
-            Send(launcher, "scan 7310000000010 EAN13");
-            Send(launcher, "scan 7310000000010 EAN13");
-            Send(launcher, "scan 010731000000003410B-2026-01 GS1-128");
-            Send(launcher, "tap ConfirmCommand");
-            Send(launcher, "scan 7399999999994 EAN13");
-            Send(launcher, "answer OK");
-            Send(launcher, "tap SendCommand");
-            Send(launcher, "set Packages 2");
-            Send(launcher, "set Weight 3.5");
-            Send(launcher, "tap SendCommand");
-            Send(launcher, "answer YES");
-            Send(launcher, "answer OK");
-            Send(launcher, "set SearchText PL1005");
-            output.WriteLine(new System.Net.Http.HttpClient().GetStringAsync(server.BaseUrl + "_admin/tables/pickinglist").Result);
+            launcher.Send("set CompanyCode C1");
+            launcher.Send("set Username demo");
+            Assert.Contains("page: MenuPage", launcher.Send("set Password demo"));
+            Assert.Contains("page: PickingMenuPage", launcher.Send("key 12"));
+
+            Assert.Contains("page: PickingOrderPage", launcher.Send("set SearchText PL1001"));
+            launcher.Send("answer OK");
+            launcher.Send("scan 7310000000010 EAN13");
+            var screen = launcher.Send("scan 7310000000010 EAN13");
+            Assert.Contains("[productno, P1001]", screen);
+            Assert.Contains("[quantity, 2]", screen);
+            screen = launcher.Send("scan 010731000000003410B-2026-01 GS1-128");
+            Assert.Contains("page: PickingBatchPage", screen);
+            Assert.Contains("TotalQuantity = 1 / 2", screen);
+            Assert.Contains("page: PickingOrderPage", launcher.Send("tap ConfirmCommand"));
+            Assert.Contains("Could not find product that matches the search: 7399999999994", launcher.Send("scan 7399999999994 EAN13"));
+            launcher.Send("answer OK");
+
+            Assert.Contains("page: PickingShipmentPage", launcher.Send("tap SendCommand"));
+            launcher.Send("set Packages 2");
+            launcher.Send("set Weight 3.5");
+            Assert.Contains("Send pickinglist?", launcher.Send("tap SendCommand"));
+            screen = launcher.Send("answer YES");
+            Assert.Contains("Order SO5001 on customer Nordic Builders were successfully sent", screen);
+            screen = launcher.Send("answer OK");
+            Assert.Contains("page: PickingMenuPage", screen);
+            Assert.DoesNotContain("pickinglist=PL1001", screen);
+            Assert.Contains("Cannot open order, it's locked by Other User", launcher.Send("set SearchText PL1005"));
+
+            using var http = new HttpClient();
+            var sent = JObject.Parse(http.GetStringAsync(server.BaseUrl + "_admin/tables/pickinglist").Result)["data"].Single(o => (string)o["pickinglist"] == "PL1001");
+            Assert.True((bool)sent["bxsent"]);
+            var lines = sent["lines"].ToDictionary(l => (string)l["productno"]);
+            Assert.Equal(2.0, (double)lines["P1001"]["quantity"]);
+            Assert.Equal(1.0, (double)lines["P1002"]["quantity"]);
+            Assert.Equal("B-2026-01", (string)lines["P1002"]["batches"].Single()["batchno"]);
+            Assert.Equal(0.0, (double)lines["P1004"]["quantity"]);
+            Assert.Equal(new[] { 3.5, 0 }, sent["packagelist"].Select(p => (double?)p["weight"] ?? 0));
+        }
+
+        [Fact]
+        public void BatchPageAddsScannedBatchesToItsLineAndTakesASerialOnce()
+        {
+            var device = new FakeDevice();
+            var line = new ObservableDictionary<string, object>(StringComparer.OrdinalIgnoreCase)
+            {
+                { "productno", "P1002" }, { "gtin", "7310000000034" }, { "UseBatchno", "1" }, { "UseSerialno", "0" }, { "pickingQuantity", 5d }, { "quantity", 0d }
+            };
+            var page = BatchPage(device, line);
+
+            // The product's own code holds no batch: the page asks for it and adds nothing.
+            page.Search(new ScannerData { GTIN = "7310000000034" }, true);
+            Assert.Contains("Scan the batchno", device.Alerts.Single());
+            page.Search(new ScannerData { GTIN = "7310000000034", Batchno = "B-1", Quantity = 2 }, true);
+            page.Search(new ScannerData { GTIN = "B-2" }, true);
+            page.Search(new ScannerData { GTIN = "7310000000034", Batchno = "B-1" }, true);
+            Assert.Equal(new[] { ("B-1", 3.0), ("B-2", 1.0) }, line.GetDictList("batches").Select(b => (b.Get("batchno"), b.Get<double>("quantity"))));
+            page.KeyDown(KeyEventHandler.KeyCode.F1);
+            Assert.Equal(4.0, device.Returned.GetValue<double>("quantityChanged"));
+
+            var serialLine = new ObservableDictionary<string, object>(StringComparer.OrdinalIgnoreCase)
+            {
+                { "productno", "P1003" }, { "UseSerialno", "1" }, { "pickingQuantity", 2d }, { "quantity", 0d }
+            };
+            page = BatchPage(device, serialLine);
+            page.Search(new ScannerData { Serialno = "SN1", Quantity = 5 }, true);
+            page.Search(new ScannerData { Serialno = "SN1" }, true);
+            Assert.Contains("Serialno already picked: SN1", device.Alerts.Last());
+            Assert.Equal(1.0, serialLine.Get<double>("quantity"));
+        }
+
+        [Fact]
+        public void ShipmentPageKeepsOnePackageATabAndWritesItsFieldsOntoTheOrder()
+        {
+            var device = new FakeDevice();
+            var order = new ObservableDictionary<string, object>(StringComparer.OrdinalIgnoreCase)
+            {
+                { "pickinglist", "PL1" },
+                { "packagelist", new List<IDictionary<string, object>> { new Dictionary<string, object> { { "id", 1 }, { "name", "Pallet" }, { "weight", 2d } } } }
+            };
+            var page = new PickingShipmentPageViewModel(device, new TranslationService(), new TimeService(), device, new ConfigService(), device,
+                null, null, null, null, null, null);
+            page.OnNavigatingTo(new NavigationParameters { { "order", order } });
+            Assert.Equal("1", page.Packages);
+            Assert.Equal("2", page.Weight);
+
+            page.SetPackageCount("3");
+            page.ShowPackage(2);
+            page.Weight = "4,5";
+            Assert.Equal(new[] { 1, 2, 3 }, order.GetDictList("packagelist").Select(p => p.Get<int>("id")));
+            Assert.Equal(4.5, order.GetDictList("packagelist")[2].Get<double>("weight"));
+
+            page.SetPackageCount("x");
+            Assert.Equal("3", page.Packages);
+            page.SetPackageCount("1");
+            page.FillPackage(7, null, null, 10);
+            var package = order.GetDictList("packagelist").Single();
+            Assert.Equal(("Pallet", 7d, 10d), (package.Get("name"), package.Get<double>("weight"), package.Get<double>("height")));
+        }
+
+        private static PickingBatchPageViewModel BatchPage(FakeDevice device, ObservableDictionary<string, object> line)
+        {
+            var page = new PickingBatchPageViewModel(device, new TranslationService(), new TimeService(), device, new ConfigService(), device,
+                null, null, null, null, null, null);
+            page.OnNavigatingTo(new NavigationParameters { { "lines", new ObservableCollection<ObservableDictionary<string, object>> { line } }, { "index", 0 } });
+            return page;
+        }
+
+        private class FakeDevice : INavigationService, IDeviceService, IDialogService
+        {
+            public List<string> Alerts { get; } = new List<string>();
+            public NavigationParameters Returned { get; set; }
+
+            public Task NavigateAsync(string name, NavigationParameters parameters = null) => Task.CompletedTask;
+            public Task<bool> GoBackAsync(NavigationParameters parameters = null) { Returned = parameters; return Task.FromResult(true); }
+            public string GetNavigationUriPath() => "/PickingOrderPage";
+            public string GetSerialno() => "PICK-01";
+            public Task OpenUri(Uri uri) => Task.CompletedTask;
+            public void RunOnMainThread(Action action) => action();
+            public Task DisplayAlert(string title, string message, string cancelButton, bool sound = false) { Alerts.Add(title + ": " + message); return Task.CompletedTask; }
+            public Task<bool> DisplayAlert(string title, string message, string acceptButton, string cancelButton, bool sound = false) { Alerts.Add(title + ": " + message); return Task.FromResult(true); }
+            public Task DisplayWarning(string title, string message, string cancelButton, bool sound = false) => DisplayAlert(title, message, cancelButton, sound);
+            public Task<bool> DisplayWarning(string title, string message, string acceptButton, string cancelButton, bool sound = false) => DisplayAlert(title, message, acceptButton, cancelButton, sound);
+            public void PlayNotificationSound() { }
         }
     }
 }
