@@ -486,9 +486,20 @@ namespace PelleRix.ViewModels
             return false;
         }
 
+        /// <summary>
+        /// The scanner stays on for the barcode commands (#BXFillPackage, #BXSelectDeliveryMethod);
+        /// other codes have no use here.
+        /// </summary>
+        public void OnScanned(ScannerData scannerData)
+        {
+            if (!string.IsNullOrWhiteSpace(scannerData.Error))
+                deviceService.RunOnMainThread(() => dialogService.DisplayAlert(Text("Error"), Text(scannerData.Error), Text("OK"), configService.GetSetting("system", "sounds") != "false"));
+        }
+
         public override void Activate()
         {
             KeyEventHandler.Instance.KeyDown = KeyDown;
+            ScannerService.Instance.Scanned = OnScanned;
             BarcodeCommandHandler.Instance.FillPackage = FillPackage;
             BarcodeCommandHandler.Instance.SelectDeliveryMethod = SelectDeliveryMethod;
             BarcodeCommandHandler.Instance.GoBack = () => GoBack(null);
@@ -497,6 +508,7 @@ namespace PelleRix.ViewModels
         public override void Deactivate()
         {
             KeyEventHandler.Instance.KeyDown = null;
+            ScannerService.Instance.Scanned = null;
             BarcodeCommandHandler.Instance.FillPackage = null;
             BarcodeCommandHandler.Instance.SelectDeliveryMethod = null;
             BarcodeCommandHandler.Instance.GoBack = null;
