@@ -163,6 +163,9 @@ namespace PelleRix
 
             // Pages: stock transfer
             containerRegistry.RegisterForNavigation<StockTransferSendPage>("StockTransferSendPage");
+            containerRegistry.RegisterForNavigation<StockTransferPage>("StockTransferPage");
+            containerRegistry.RegisterForNavigation<StockTransferBatchPage>("StockTransferBatchPage");
+            containerRegistry.RegisterForNavigation<StockTransferBatchListPage>("StockTransferBatchListPage");
 
             // Pages: delivery/transport
             containerRegistry.RegisterForNavigation<TransportMenuPage>("TransportMenuPage");

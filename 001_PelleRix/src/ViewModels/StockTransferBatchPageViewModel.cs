@@ -622,7 +622,7 @@ namespace PelleRix.ViewModels
             {
                 // The increment is taken before the batch number is checked, from the scan, the
                 // line and the current line total.
-                var quantity = GetBatchIncrement(scannerData, Line, null, GetLineQuantity());
+                var quantity = GetBatchIncrement(scannerData, Line, null, GetLineQuantity(), null);
                 string batchno = GetBatchno(scannerData);
                 // An empty batch number is accepted only when the serial setting is "AllowEmpty".
                 if (string.IsNullOrWhiteSpace(batchno) && !UseSerialnoString.EqualsIgnoreCase("AllowEmpty"))

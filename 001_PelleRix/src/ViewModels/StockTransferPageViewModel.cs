@@ -3252,7 +3252,7 @@ namespace PelleRix.ViewModels
             {
                 if (Lines?.Count > 0)
                 {
-                    List<IDictionary<string, object>> products = Lines.Select(l => l.ToObservable()).ToList();
+                    List<IDictionary<string, object>> products = Lines.Select(l => (IDictionary<string, object>)l.ToObservable()).ToList();
                     await FastPrint(products, quantity, layout, printer, printLineQuantity || printErpQuantity);
                 }
             }

@@ -6,7 +6,6 @@ using Xamarin.Forms.Xaml;
 
 namespace PelleRix.Views
 {
-    [XamlCompilation(XamlCompilationOptions.Compile)]
     public partial class StockTransferBatchListPage : BxContentPage
     {
         /// <summary>
@@ -117,7 +116,7 @@ namespace PelleRix.Views
             collectionView.SetBinding(ItemsView.ItemsSourceProperty, "Items");
             collectionView.SetBinding(SelectableItemsView.SelectedItemProperty, "SelectedItem", BindingMode.TwoWay);
             collectionView.SelectionMode = SelectionMode.Single;
-            collectionView.ItemTemplate = new DataTemplate(CreateBatchItemView);
+            collectionView.ItemTemplate = CreateBatchItemTemplate();
             gridMain.Children.Add(collectionView);
 
             var bottomSeparator = new BoxView { HeightRequest = 1, BackgroundColor = separatorColor };

@@ -1,7 +1,6 @@
 using Prism.Navigation;
 using Xamarin.Forms.Xaml;
 using Xamarin.Essentials;
-using PelleRix.Resources;
 using PelleRix.Controls;
 using Prism.Services.Dialogs;
 using ZXing.Net.Mobile.Forms;
@@ -11,7 +10,6 @@ using Xamarin.Forms;
 
 namespace PelleRix.Views
 {
-    [XamlCompilation(XamlCompilationOptions.Compile)]
     public partial class StockTransferBatchListPage : BxContentPage
     {
         /// <summary>

@@ -1,3 +1,4 @@
+using PelleRix.Controls;
 using Xamarin.Forms;
 using Xamarin.Forms.Xaml;
 
@@ -6,6 +7,9 @@ namespace PelleRix.Views
     [XamlCompilation(XamlCompilationOptions.Compile)]
     public partial class StockTransferBatchListPage : BxContentPage
     {
+        private BxGrid GridMain;
+        private CollectionView StockTransferBatchCollectionView;
+
         public StockTransferBatchListPage()
         {
             InitializeComponent();

@@ -8,6 +8,8 @@ namespace PelleRix.Views
     {
         private sealed partial class kd
         {
+            internal object[] parentValues;
+
             /// <summary>
             /// Builds one list row: a two-row grid whose four columns take their widths from the
             /// page's view model, so resizing or hiding a column updates every row at once.

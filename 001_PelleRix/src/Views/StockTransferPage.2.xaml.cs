@@ -273,14 +273,7 @@ namespace PelleRix.Views
             Grid.SetColumnSpan(StockTransferCollectionView, 4);
             StockTransferCollectionView.SetBinding(ItemsView.ItemsSourceProperty, new Binding("Lines"));
             StockTransferCollectionView.SetBinding(SelectableItemsView.SelectedItemProperty, new Binding("SelectedLine", BindingMode.TwoWay));
-            var lineTemplate = new DataTemplate();
-            var lineTemplateLoader = new LineTemplate
-            {
-                parentValues = new object[] { lineTemplate, StockTransferCollectionView, GridMain, this },
-                root = this
-            };
-            ((IDataTemplate)lineTemplate).LoadTemplate = lineTemplateLoader.LoadDataTemplate;
-            StockTransferCollectionView.ItemTemplate = lineTemplate;
+            StockTransferCollectionView.ItemTemplate = new DataTemplate(LoadDataTemplate);
             GridMain.Children.Add(StockTransferCollectionView);
 
             var bottomSeparator = new BoxView

@@ -1,6 +1,3 @@
-using PelleRix.Models;
-using PelleRix.Types;
-using PelleRix.Utils;
 using PelleRix.ViewModels;
 using Xamarin.CommunityToolkit.Markup;
 using Xamarin.Forms;
@@ -8,7 +5,6 @@ using Xamarin.Forms.Xaml;
 
 namespace PelleRix.Views
 {
-    [XamlCompilation(XamlCompilationOptions.Compile)]
     public partial class StockTransferPage : BxContentPage
     {
         object LoadDataTemplate()

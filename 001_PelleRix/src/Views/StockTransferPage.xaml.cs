@@ -1,15 +1,5 @@
-using PelleRix.Common;
-using PelleRix.Common.Models.Customer;
-using PelleRix.Common.Models.Label;
-using PelleRix.Common.Models.Stockroom;
-using PelleRix.Common.Models.Warehouse;
 using PelleRix.Controls;
-using PelleRix.Dialogs;
-using PelleRix.Resources;
-using PelleRix.Services;
-using PelleRix.Utils;
 using PelleRix.ViewModels;
-using BxModel.UserProfileTypes;
 using Newtonsoft.Json;
 using Plugin.Iconize;
 using Xamarin.CommunityToolkit.Extensions;
@@ -21,6 +11,13 @@ namespace PelleRix.Views
     [XamlCompilation(XamlCompilationOptions.Compile)]
     public partial class StockTransferPage : BxContentPage
     {
+        private BxGrid GridMain;
+        private BxHeaderLabel StockQuantityHeader, UnitHeader, FromLocationHeader, NewLocationHeader;
+        private Label StockQuantity, QuantityHeader;
+        private BxEntry Quantity, FromLocation, NewLocation;
+        private BxIconLabel Unit;
+        private CollectionView StockTransferCollectionView;
+
         public StockTransferPage()
         {
             InitializeComponent();
