@@ -185,7 +185,7 @@ namespace Android.Launcher
             value ??= "";
             var field = Descendants(CurrentPage).OfType<InputView>().FirstOrDefault(view =>
                 (view is Entry || view is SearchBar) && BindingPath(view, InputView.TextProperty) == property && view.IsEnabled && view.IsVisible);
-            if (field is BxEntry bxEntry) bxEntry.SetFocus = true;
+            if (field is BxEntry bxEntry && !bxEntry.IsFocused) bxEntry.SetFocus = true;
             if (field is Entry entry)
             {
                 entry.Text = value;

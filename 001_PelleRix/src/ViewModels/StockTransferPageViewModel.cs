@@ -920,7 +920,7 @@ namespace PelleRix.ViewModels
             bool warehouseToVisible = configService.GetSetting(Routine, "ShowWarehouseTo") != "false";
             if (configService.GetSetting(Routine, "RequireWarehouse") == "true")
             {
-                if ((warehouseVisible && string.IsNullOrWhiteSpace(Order.Get<string>("warehouse"))) || (warehouseToVisible && string.IsNullOrWhiteSpace(Order.Get<string>("warehouseTo"))))
+                if ((warehouseVisible && string.IsNullOrWhiteSpace(Order.Get<string>("warehouse"))) || (warehouseToVisible && string.IsNullOrWhiteSpace(Order.Get<string>("warehouseto"))))
                 {
                     await dialogService.DisplayAlert(Text("Error"), Text("From and to warehouse is required"), Text("OK"), configService.GetSetting("system", "sounds") != "false");
                     return false;
@@ -954,10 +954,10 @@ namespace PelleRix.ViewModels
 
         public async Task<bool> ValidateToWarehouse()
         {
-            var checkedWarehouse = ValidateWarehouse(Order.Get<string>("warehouseTo"));
+            var checkedWarehouse = ValidateWarehouse(Order.Get<string>("warehouseto"));
             if (string.IsNullOrWhiteSpace(checkedWarehouse?.Get("warehouse")))
             {
-                await dialogService.DisplayAlert(Text("Error"), Text("New Warehouse") + " " + Order.Get<string>("warehouseTo") + " " + Text("not valid"), Text("OK"), configService.GetSetting("system", "sounds") != "false");
+                await dialogService.DisplayAlert(Text("Error"), Text("New Warehouse") + " " + Order.Get<string>("warehouseto") + " " + Text("not valid"), Text("OK"), configService.GetSetting("system", "sounds") != "false");
                 return false;
             }
             return true;
