@@ -102,25 +102,5 @@ namespace PelleRix.Tests
             page.OnNavigatingTo(parameters);
             return page;
         }
-
-        /// <summary>Navigation, main thread, dialogs and keyboard of a page under test: runs at once, records.</summary>
-        private class FakeDevice : INavigationService, IDeviceService, IDialogService, IKeyboardService
-        {
-            public List<string> Alerts { get; } = new List<string>();
-            public NavigationParameters Returned { get; set; }
-
-            public Task NavigateAsync(string name, NavigationParameters parameters = null) => Task.CompletedTask;
-            public Task<bool> GoBackAsync(NavigationParameters parameters = null) { Returned = parameters; return Task.FromResult(true); }
-            public string GetNavigationUriPath() => "/StockCountPage/StockCountBatchPage";
-            public string GetSerialno() => "SC-0007";
-            public Task OpenUri(Uri uri) => Task.CompletedTask;
-            public void RunOnMainThread(Action action) => action();
-            public Task DisplayAlert(string title, string message, string cancelButton, bool sound = false) { Alerts.Add(title + ": " + message); return Task.CompletedTask; }
-            public Task<bool> DisplayAlert(string title, string message, string acceptButton, string cancelButton, bool sound = false) { Alerts.Add(title + ": " + message); return Task.FromResult(true); }
-            public Task DisplayWarning(string title, string message, string cancelButton, bool sound = false) => DisplayAlert(title, message, cancelButton, sound);
-            public Task<bool> DisplayWarning(string title, string message, string acceptButton, string cancelButton, bool sound = false) => DisplayAlert(title, message, acceptButton, cancelButton, sound);
-            public void PlayNotificationSound() { }
-            public void HideKeyboard() { }
-        }
     }
 }
