@@ -39,8 +39,9 @@ namespace PelleRix
         private int nextIndex;
 
         /// <summary>
-        /// A leading cutLeadingDigit (for example a symbology prefix) is cut off first; a barcode
-        /// shorter than minLength is not GS1.
+        /// A GTIN (AI 01 or 02, 14 digits) that starts with cutLeadingDigit (for example "0") loses
+        /// that digit, so it reads as the EAN-13 the products carry; a barcode shorter than
+        /// minLength is not GS1.
         /// </summary>
         public ScannerData Decode(string input, string cutLeadingDigit = "", int minLength = 0)
         {
@@ -52,10 +53,6 @@ namespace PelleRix
             }
 
             var barcode = input.Trim();
-            if (!string.IsNullOrEmpty(cutLeadingDigit) && barcode.StartsWith(cutLeadingDigit))
-            {
-                barcode = barcode.Substring(cutLeadingDigit.Length);
-            }
             // Without a symbology identifier (such as ]C1 for GS1-128 or ]d2 for GS1 DataMatrix) or a
             // separator, digits are taken as GS1 only when they start with an SSCC or a GTIN, so
             // a plain EAN-13 such as 1012345678901 stays a GTIN.
@@ -87,6 +84,10 @@ namespace PelleRix
                 Serialno = GetValue("21"),
                 Productno = GetValue("240"),
             };
+            if (!string.IsNullOrEmpty(cutLeadingDigit) && scannerData.GTIN?.StartsWith(cutLeadingDigit) == true)
+            {
+                scannerData.GTIN = scannerData.GTIN.Substring(cutLeadingDigit.Length);
+            }
             var quantity = GetValue("30") ?? GetValue("37");
             if (double.TryParse(quantity, NumberStyles.None, CultureInfo.InvariantCulture, out var count))
             {

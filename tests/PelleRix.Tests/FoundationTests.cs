@@ -57,9 +57,9 @@ namespace PelleRix.Tests
         public void ReadsTheApplicationIdentifiersOfAGs1Barcode()
         {
             var decoder = new GS1Decoder();
-            var data = decoder.Decode("]C10105701234567892" + "10LOT7\u001d" + "1725123" + "0" + "21SN-9\u001d" + "3712");
+            var data = decoder.Decode("]C10105701234567892" + "10LOT7\u001d" + "1725123" + "0" + "21SN-9\u001d" + "3712", "0");
 
-            Assert.Equal("05701234567892", data.GTIN);
+            Assert.Equal("5701234567892", data.GTIN);
             Assert.Equal("LOT7", data.Batchno);
             Assert.Equal(new DateTime(2025, 12, 30), data.ExpiryDate);
             Assert.Equal("SN-9", data.Serialno);
