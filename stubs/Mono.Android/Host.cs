@@ -69,6 +69,10 @@ namespace Android.Host {
 			bool wasCurrent = activity == Current;
 			activities.Remove (activity);
 			activity.PerformDestroy ();
+			// With the last activity the app's windows go: a dialog left open closes with it.
+			if (activities.Count == 0)
+				lock (dialogs)
+					dialogs.Clear ();
 			if (wasCurrent && Current != null && !Current.finishing)
 				Resume (Current);
 			// With its last activity the app's windows go, its dialogs among them.
