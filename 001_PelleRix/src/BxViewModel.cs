@@ -13,7 +13,7 @@ using Prism.Events;
 
 namespace PelleRix
 {
-    public class BxViewModel : BindableBase
+    public class BxViewModel : BindableBase, INavigatedAware, IConfirmNavigation
     {
         private readonly INavigationService navigationService;
         private readonly IApiCallManager apiCallManager;
