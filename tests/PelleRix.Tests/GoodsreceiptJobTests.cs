@@ -41,7 +41,7 @@ namespace PelleRix.Tests
                 Assert.Contains("  Quantity = 1", launcher.Screen);
                 launcher.Send("set Quantity 24");
 
-                launcher.Send("scan (240)P1002(17)280630(10)B-2026-01");
+                launcher.Send("scan 01073100000000341728063010B-2026-01");
                 Assert.StartsWith("page: GoodsreceiptBatchPage", launcher.Screen);
                 launcher.Send("scan (240)P1002(17)290131(10)B-2027-02");
                 launcher.Send("set Quantity 4");
