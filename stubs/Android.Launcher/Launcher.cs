@@ -487,7 +487,7 @@ namespace Android.Launcher
             else if (new[] { "mc22", "mc27", "mc33", "tc2", "tc5", "tc70", "tc73", "tc8000", "ec50", "ec55" }.Any(name.Contains))
                 Broadcast(AndroidHost.PackageName + ".SCAN", "com.symbol.datawedge.data_string", "com.symbol.datawedge.label_type");
             else if (new[] { "pm80", "pm90" }.Any(name.Contains))
-                Broadcast("device.common.USERMSG", null, null);
+                PointMobileScanner.Connect();
         }
 
         static void Broadcast(string action, string dataKey, string symbologyKey)

@@ -1,5 +1,6 @@
 // Stands in for the Android platform (Mono.Android): Java.Lang.Object and the Java.Interop peer
-// types. There is no JVM here: a peer's handle stays zero and every JNI call answers the default.
+// types. There is no JVM here: a peer's handle stays zero and every JNI call answers the default,
+// but for the objects of a Java class that a device stand-in plays (JNIEnv.Play).
 using System;
 using Android.Runtime;
 
@@ -13,10 +14,22 @@ namespace Java.Lang {
 		protected virtual IntPtr ThresholdClass => IntPtr.Zero;
 		protected virtual Type ThresholdType => GetType ();
 
-		protected void SetHandle (IntPtr value, JniHandleOwnership transfer) { Handle = value; }
+		static readonly System.Collections.Generic.Dictionary<IntPtr, Object> peers = new System.Collections.Generic.Dictionary<IntPtr, Object> ();
 
-		public static T GetObject<T> (IntPtr handle, JniHandleOwnership transfer) where T : class, IJavaObject => null;
-		public static T GetObject<T> (IntPtr jnienv, IntPtr handle, JniHandleOwnership transfer) where T : class, IJavaObject => null;
+		protected void SetHandle (IntPtr value, JniHandleOwnership transfer)
+		{
+			Handle = value;
+			if (value != IntPtr.Zero)
+				lock (peers) peers [value] = this;
+		}
+
+		/// <summary>The peer whose handle it is; null for the zero handle of every other object.</summary>
+		public static T GetObject<T> (IntPtr handle, JniHandleOwnership transfer) where T : class, IJavaObject
+		{
+			lock (peers) return peers.TryGetValue (handle, out var peer) ? peer as T : null;
+		}
+
+		public static T GetObject<T> (IntPtr jnienv, IntPtr handle, JniHandleOwnership transfer) where T : class, IJavaObject => GetObject<T> (handle, transfer);
 
 		public void Dispose ()
 		{

@@ -1,5 +1,6 @@
 // Stands in for the Android platform (Mono.Android): the JNI peer types of Android.Runtime.
-// There is no JVM here, so every JNI call is inert and answers the default value.
+// There is no JVM here, so every JNI call is inert and answers the default value, but for a Java
+// class that a device stand-in plays (JNIEnv.Play).
 using System;
 using System.Collections.Generic;
 
@@ -35,6 +36,7 @@ namespace Android.Runtime {
 		public JValue (double value) { this.value = BitConverter.DoubleToInt64Bits (value); }
 		public JValue (IntPtr value) { this.value = (long) value; }
 		public JValue (IJavaObject value) { this.value = value == null ? 0 : (long) value.Handle; }
+		internal IntPtr Value => (IntPtr) value;
 	}
 
 	public class XAPeerMembers : Java.Interop.JniPeerMembers {
@@ -86,11 +88,65 @@ namespace Android.Runtime {
 	}
 
 	public static unsafe class JNIEnv {
-		public static IntPtr FindClass (string className) => IntPtr.Zero;
-		public static IntPtr FindClass (string className, ref IntPtr cachedJniClassHandle) => cachedJniClassHandle;
-		public static IntPtr GetMethodID (IntPtr kls, string name, string signature) => IntPtr.Zero;
+		/// <summary>A class that a stand-in plays, or one of its members (Member) or objects.</summary>
+		sealed class Played { public string Class, Member; }
+
+		// A handle of a played class, member or object, or of a string that its stand-in answered, is
+		// an index of this list; every other handle stays zero.
+		static readonly List<object> handles = new List<object> { null };
+		static readonly Dictionary<string, IntPtr> classes = new Dictionary<string, IntPtr> ();
+		static readonly Dictionary<string, Func<IntPtr, string, IntPtr, object>> players = new Dictionary<string, Func<IntPtr, string, IntPtr, object>> ();
+
+		/// <summary>
+		/// A device stand-in plays the Java class (e.g. "device/common/DecodeResult"): its objects get
+		/// handles, and each call of its methods that answer an object or nothing, and each read of an
+		/// object field, goes to answer(object, member name, first argument), which gives a handle or
+		/// a string.
+		/// </summary>
+		public static void Play (string className, Func<IntPtr, string, IntPtr, object> answer)
+		{
+			lock (handles) players [className] = answer;
+		}
+
+		static IntPtr NewHandle (object value)
+		{
+			lock (handles) {
+				handles.Add (value);
+				return (IntPtr) (handles.Count - 1);
+			}
+		}
+
+		static object Peer (IntPtr handle)
+		{
+			lock (handles) return (long) handle > 0 && (long) handle < handles.Count ? handles [(int) handle] : null;
+		}
+
+		static IntPtr Answer (IntPtr jobject, IntPtr member, IntPtr argument)
+		{
+			Func<IntPtr, string, IntPtr, object> player = null;
+			var played = Peer (member) as Played;
+			if (played?.Member != null)
+				lock (handles) players.TryGetValue (played.Class, out player);
+			var answer = player?.Invoke (jobject, played.Member, argument);
+			return answer is string text ? NewHandle (text) : answer is IntPtr handle ? handle : IntPtr.Zero;
+		}
+
+		static IntPtr NewPeer (IntPtr kls, string member) =>
+			Peer (kls) is Played played && played.Member == null ? NewHandle (new Played { Class = played.Class, Member = member }) : IntPtr.Zero;
+
+		public static IntPtr FindClass (string className)
+		{
+			lock (handles) {
+				if (!players.ContainsKey (className)) return IntPtr.Zero;
+				if (!classes.TryGetValue (className, out var handle)) classes [className] = handle = NewHandle (new Played { Class = className });
+				return handle;
+			}
+		}
+		public static IntPtr FindClass (string className, ref IntPtr cachedJniClassHandle) =>
+			cachedJniClassHandle != IntPtr.Zero ? cachedJniClassHandle : (cachedJniClassHandle = FindClass (className));
+		public static IntPtr GetMethodID (IntPtr kls, string name, string signature) => NewPeer (kls, name);
 		public static IntPtr GetStaticMethodID (IntPtr kls, string name, string signature) => IntPtr.Zero;
-		public static IntPtr GetFieldID (IntPtr kls, string name, string signature) => IntPtr.Zero;
+		public static IntPtr GetFieldID (IntPtr kls, string name, string signature) => NewPeer (kls, name);
 		public static IntPtr GetStaticFieldID (IntPtr kls, string name, string signature) => IntPtr.Zero;
 		public static IntPtr GetObjectClass (IntPtr jobject) => IntPtr.Zero;
 		public static string GetClassNameFromInstance (IntPtr jobject) => null;
@@ -99,11 +155,11 @@ namespace Android.Runtime {
 		public static void DeleteGlobalRef (IntPtr jobject) { }
 		public static void DeleteLocalRef (IntPtr jobject) { }
 		public static IntPtr NewString (string text) => IntPtr.Zero;
-		public static string GetString (IntPtr value, JniHandleOwnership transfer) => null;
+		public static string GetString (IntPtr value, JniHandleOwnership transfer) => Peer (value) as string;
 		public static IntPtr ToLocalJniHandle (IJavaObject value) => value == null ? IntPtr.Zero : value.Handle;
 
-		public static IntPtr StartCreateInstance (IntPtr jclass, IntPtr constructorId, JValue* args) => IntPtr.Zero;
-		public static IntPtr StartCreateInstance (IntPtr jclass, IntPtr constructorId, params JValue[] args) => IntPtr.Zero;
+		public static IntPtr StartCreateInstance (IntPtr jclass, IntPtr constructorId, JValue* args) => NewPeer (jclass, null);
+		public static IntPtr StartCreateInstance (IntPtr jclass, IntPtr constructorId, params JValue[] args) => NewPeer (jclass, null);
 		public static IntPtr StartCreateInstance (Type type, string signature, JValue* args) => IntPtr.Zero;
 		public static IntPtr StartCreateInstance (Type type, string signature, params JValue[] args) => IntPtr.Zero;
 		public static void FinishCreateInstance (IntPtr instance, string signature, JValue* args) { }
@@ -123,12 +179,12 @@ namespace Android.Runtime {
 		public static long CallLongMethod (IntPtr jobject, IntPtr method) => 0;
 		public static long CallLongMethod (IntPtr jobject, IntPtr method, JValue* args) => 0;
 		public static long CallLongMethod (IntPtr jobject, IntPtr method, params JValue[] args) => 0;
-		public static IntPtr CallObjectMethod (IntPtr jobject, IntPtr method) => IntPtr.Zero;
-		public static IntPtr CallObjectMethod (IntPtr jobject, IntPtr method, JValue* args) => IntPtr.Zero;
-		public static IntPtr CallObjectMethod (IntPtr jobject, IntPtr method, params JValue[] args) => IntPtr.Zero;
-		public static void CallVoidMethod (IntPtr jobject, IntPtr method) { }
-		public static void CallVoidMethod (IntPtr jobject, IntPtr method, JValue* args) { }
-		public static void CallVoidMethod (IntPtr jobject, IntPtr method, params JValue[] args) { }
+		public static IntPtr CallObjectMethod (IntPtr jobject, IntPtr method) => Answer (jobject, method, IntPtr.Zero);
+		public static IntPtr CallObjectMethod (IntPtr jobject, IntPtr method, JValue* args) => Answer (jobject, method, args == null ? IntPtr.Zero : args [0].Value);
+		public static IntPtr CallObjectMethod (IntPtr jobject, IntPtr method, params JValue[] args) => Answer (jobject, method, args?.Length > 0 ? args [0].Value : IntPtr.Zero);
+		public static void CallVoidMethod (IntPtr jobject, IntPtr method) => Answer (jobject, method, IntPtr.Zero);
+		public static void CallVoidMethod (IntPtr jobject, IntPtr method, JValue* args) => Answer (jobject, method, args == null ? IntPtr.Zero : args [0].Value);
+		public static void CallVoidMethod (IntPtr jobject, IntPtr method, params JValue[] args) => Answer (jobject, method, args?.Length > 0 ? args [0].Value : IntPtr.Zero);
 		public static IntPtr CallStaticObjectMethod (IntPtr jclass, IntPtr method) => IntPtr.Zero;
 		public static IntPtr CallStaticObjectMethod (IntPtr jclass, IntPtr method, JValue* args) => IntPtr.Zero;
 		public static IntPtr CallStaticObjectMethod (IntPtr jclass, IntPtr method, params JValue[] args) => IntPtr.Zero;
@@ -152,7 +208,7 @@ namespace Android.Runtime {
 		public static void CallNonvirtualVoidMethod (IntPtr jobject, IntPtr jclass, IntPtr method, JValue* args) { }
 		public static void CallNonvirtualVoidMethod (IntPtr jobject, IntPtr jclass, IntPtr method, params JValue[] args) { }
 
-		public static IntPtr GetObjectField (IntPtr jobject, IntPtr field) => IntPtr.Zero;
+		public static IntPtr GetObjectField (IntPtr jobject, IntPtr field) => Answer (jobject, field, IntPtr.Zero);
 		public static int GetIntField (IntPtr jobject, IntPtr field) => 0;
 		public static IntPtr GetStaticObjectField (IntPtr jclass, IntPtr field) => IntPtr.Zero;
 		public static void SetField (IntPtr jobject, IntPtr field, int value) { }

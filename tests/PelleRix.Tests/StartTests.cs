@@ -14,11 +14,13 @@ namespace PelleRix.Tests
 
         /// <summary>
         /// EDA51 runs HoneywellStartActivity (the AIDC reader's BarcodeDataReady event), RS51
-        /// CipherlabRS30StartActivity (the reader service's PASS_DATA_2_APP broadcast).
+        /// CipherlabRS30StartActivity (the reader service's PASS_DATA_2_APP broadcast), PM80
+        /// GalteTecPM80StartActivity (the USERMSG broadcast, then ScanManager.ADecodeGetResult).
         /// </summary>
         [Theory]
         [InlineData("EDA51")]
         [InlineData("RS51")]
+        [InlineData("PM80")]
         public void MainActivityStartsTheAppOnLoginPageAndTheDevicesScanReachesScannerService(string model)
         {
             using var launcher = new Launcher(model, Directory.CreateTempSubdirectory("pellerix-").FullName, server.BaseUrl);
