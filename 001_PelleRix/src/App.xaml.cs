@@ -174,6 +174,14 @@ namespace PelleRix
             // Pages: product/location
             containerRegistry.RegisterForNavigation<ProductChangeGTINPage>("ProductChangeGTINPage");
             containerRegistry.RegisterForNavigation<ProductLocationListPage>("ProductLocationListPage");
+            containerRegistry.RegisterForNavigation<ProductPage>("ProductPage");
+            containerRegistry.RegisterForNavigation<ProductListPage>("ProductListPage");
+            containerRegistry.RegisterForNavigation<ProductBatchPage>("ProductBatchPage");
+            containerRegistry.RegisterForNavigation<ProductChangeLocationPage>("ProductChangeLocationPage");
+            containerRegistry.RegisterForNavigation<SmartLocationPage>("SmartLocationPage");
+            containerRegistry.RegisterForNavigation<LocationPage>("LocationPage");
+            containerRegistry.RegisterForNavigation<LocationBatchListPage>("LocationBatchListPage");
+            containerRegistry.RegisterForNavigation<LocationListPage>("LocationListPage");
 
             // Pages: labels/evis/helpers
             containerRegistry.RegisterForNavigation<PrintQueuePage>("PrintQueuePage");

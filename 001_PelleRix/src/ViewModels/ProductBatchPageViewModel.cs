@@ -400,6 +400,16 @@ public class ProductBatchPageViewModel : BxViewModel, INavigationAware, IConfirm
         }
     }
 
+    private BxContentPage view;
+
+    /// <summary>
+    /// The page hands itself over when this view model becomes its binding context.
+    /// </summary>
+    public void SetView(BxContentPage view)
+    {
+        this.view = view;
+    }
+
     private void SelectBatch()
     {
         try

@@ -366,7 +366,7 @@ namespace PelleRix.ViewModels
 		{
 			// A unit list passed in by the caller takes priority. When it is null or empty, units
 			// come from the local Unit table for this product number.
-			return UnitList?.Count > 0 ? UnitList : bxRepository.GetSearchItems("Unit", "productno", Productno);
+			return UnitList?.Count > 0 ? UnitList : bxRepository.GetSearchItems("Unit", "productno", Productno, true, true);
 		}
 
 		public void GoBack()

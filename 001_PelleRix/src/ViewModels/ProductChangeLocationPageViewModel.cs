@@ -491,7 +491,7 @@ namespace PelleRix.ViewModels
                 bool valid_location_type = !(validateLocationType == "warning" || validateLocationType == "true");
                 if (!valid_location_type)
                 {
-                    valid_location_type = await ValidateLocationType(Product, valid_location, locationtype, validateLocationType, ignoreWarning: false);
+                    valid_location_type = await ValidateLocationType(Product, valid_location, locationtype, validateLocationType);
                 }
                 if (valid_location_type)
                 {

@@ -1,5 +1,3 @@
-using PelleRix.Models;
-using PelleRix.Services;
 using PelleRix.ViewModels;
 using PelleRix.Controls;
 using Xamarin.CommunityToolkit.Extensions;

@@ -1,5 +1,4 @@
 using PelleRix.Controls;
-using PelleRix.Resources;
 using PelleRix.ViewModels;
 using PelleRix.Views;
 using Xamarin.Forms;

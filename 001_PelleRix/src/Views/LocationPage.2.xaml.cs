@@ -1,5 +1,4 @@
 using PelleRix.Controls;
-using PelleRix.Resources;
 using PelleRix.ViewModels;
 using Prism.Mvvm;
 using System;
@@ -11,10 +10,17 @@ namespace PelleRix.Views
 {
     public partial class LocationPage : BxContentPage
     {
+        private BxGrid GridMain;
+        private Label ProductModeButton;
+        private Label BatchModeButton;
+        private Label QuantityHeader;
+        private BxEntry Quantity;
+
         /// <summary>
-        /// Builds the page in code; row indexes 0-8 must match the nine row definitions.
+        /// Builds the page in code around the XAML's LocationCollectionView (its row template);
+        /// row indexes 0-8 must match the nine row definitions.
         /// </summary>
-        private void InitializeComponent()
+        private void InitializeLayout()
         {
             Resources = new ResourceDictionary
             {
@@ -201,15 +207,12 @@ namespace PelleRix.Views
             GridMain.Children.Add(topSeparator);
 
             // Locations
-            LocationCollectionView = new CollectionView { SelectionMode = SelectionMode.Single };
+            Content = null;
+            LocationCollectionView.SelectionMode = SelectionMode.Single;
             Grid.SetRow(LocationCollectionView, 6);
             Grid.SetColumnSpan(LocationCollectionView, 4);
             LocationCollectionView.SetBinding(ItemsView.ItemsSourceProperty, "Items");
             LocationCollectionView.SetBinding(SelectableItemsView.SelectedItemProperty, "SelectedItem", BindingMode.TwoWay);
-            var itemTemplateLoader = new ItemTemplateLoader { root = this };
-            var itemTemplate = new DataTemplate(itemTemplateLoader.LoadDataTemplate);
-            itemTemplateLoader.parentValues = new object[] { itemTemplate, LocationCollectionView, GridMain, this };
-            LocationCollectionView.ItemTemplate = itemTemplate;
             GridMain.Children.Add(LocationCollectionView);
 
             var bottomSeparator = new BoxView

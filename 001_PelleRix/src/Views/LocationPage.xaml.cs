@@ -6,6 +6,7 @@ namespace PelleRix.Views {
     public partial class LocationPage : BxContentPage {
         public LocationPage() {
             InitializeComponent();
+            InitializeLayout();
             LocationCollectionView.SelectionChanged += LocationCollectionView_SelectionChanged;
             // MainGrid is set only after InitializeComponent, since GridMain exists only from
             // then.

@@ -3,14 +3,10 @@ using Xamarin.Forms;
 using PelleRix.ViewModels;
 using Prism.Navigation;
 using Xamarin.Forms.Xaml;
-using PelleRix.Services;
-using PelleRix.Helpers;
-using PelleRix.Models;
 using PelleRix.Controls;
 
 namespace PelleRix.Views
 {
-    [XamlCompilation(XamlCompilationOptions.Compile)]
     public partial class ProductBatchPage : BxContentPage
     {
         /// <summary>
@@ -23,15 +19,7 @@ namespace PelleRix.Views
             null,
             propertyChanged: (b, o, n) => ((ProductBatchPage)b).OnProductBatchListChanged((ObservableCollection<ProductBatch>)o, (ObservableCollection<ProductBatch>)n));
 
-        /// <summary>
-        /// The constructor does not call InitializeComponent; ProductBatchCollectionView only
-        /// exists once ReinitializeView has run.
-        /// </summary>
-        public ProductBatchPage()
-        {
-        }
-
-        public override void ReinitializeView()
+        public void ReinitializeView()
         {
             InitializeComponent();
         }

@@ -1,5 +1,4 @@
 using PelleRix.Controls;
-using PelleRix.Helpers;
 using Microsoft.AppCenter.Analytics;
 using Xamarin.Forms;
 using Xamarin.Forms.Xaml;

@@ -4,14 +4,26 @@ using Xamarin.Forms.Xaml;
 
 namespace PelleRix.Views
 {
-	[XamlCompilation(XamlCompilationOptions.Compile)]
 	public partial class ProductListPage : BxContentPage
 	{
-		public ProductListPage()
+		/// <summary>
+		/// Row of single selection: a tap picks the row (ItemTappedCommand).
+		/// </summary>
+		private object LoadSingleSelectionTemplate()
 		{
-			InitializeComponent();
+			var grid = (BxGrid)LoadMultiSelectionTemplate();
+			var tapGestureRecognizer = new TapGestureRecognizer();
+			tapGestureRecognizer.SetBinding(TapGestureRecognizer.CommandProperty, new Binding("BindingContext.ItemTappedCommand", source: ProductCollectionView));
+			tapGestureRecognizer.SetBinding(TapGestureRecognizer.CommandParameterProperty, new Binding("."));
+			grid.GestureRecognizers.Add(tapGestureRecognizer);
+			return grid;
+		}
 
-			ProductCollectionView.ItemTemplate = new DataTemplate(() =>
+		/// <summary>
+		/// Row of multiple selection: a tap toggles the row in the CollectionView's selection.
+		/// </summary>
+		private object LoadMultiSelectionTemplate()
+		{
 			{
 				var gridLengthToBoolConverter = GetGridLengthToBoolConverter();
 
@@ -74,7 +86,7 @@ namespace PelleRix.Views
 				grid.Children.Add(separator);
 
 				return grid;
-			});
+			}
 		}
 
 		/// <summary>

@@ -1,9 +1,6 @@
 using Xamarin.Essentials;
 using Xamarin.Forms;
 using Xamarin.Forms.Xaml;
-using PelleRix.Core.Extensions;
-using PelleRix.Core;
-using PelleRix.Core.Constants;
 using PelleRix.ViewModels;
 
 namespace PelleRix.Views
