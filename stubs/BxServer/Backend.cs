@@ -115,6 +115,7 @@ public class Backend
         if (name == "pickinglistmulti" && !tables.ContainsKey(name)) return MultiPick(q);
 
         var (table, id) = Resolve(Aliases.GetValueOrDefault(name, name), service);
+        if (write && table == "products" && req.Method == "PUT") return ChangeProducts(body);
         if (write && table == "orders") NewCustomers(body);
         if (write) return Write(Table(table), body, table.Equals("pickinglist", Ic) || table.StartsWith("custommodule/", Ic));
         if (!tables.ContainsKey(table)) Console.WriteLine($"BxServer: no table '{table}', answering no rows");
@@ -245,6 +246,37 @@ public class Backend
         if (string.IsNullOrWhiteSpace(Str(item["id"]))) item["id"] = number;
         rows.Add(item);
         return item;
+    }
+
+    // PUT products (object or array): a change with a batch moves that batch (batches table); one
+    // with a gtin adds that barcode of the unit to the product's "units"; any other
+    // updates the product row (its location). An unknown product or batch is refused.
+    Reply ChangeProducts(JsonNode body)
+    {
+        var items = body is JsonArray a ? a.OfType<JsonObject>().ToList() : body is JsonObject o ? new List<JsonObject> { o } : new();
+        var done = new List<JsonObject>();
+        foreach (var item in items)
+        {
+            var product = Table("products").FirstOrDefault(r => Eq(Str(r["productno"]), Str(item["productno"])));
+            if (product == null) return Fail($"Unknown product: {Str(item["productno"])}");
+            var batchno = Str(item["batchno"]);
+            if (!string.IsNullOrWhiteSpace(batchno) || !string.IsNullOrWhiteSpace(Str(item["batchid"])))
+            {
+                var batch = Table("batches").FirstOrDefault(b => Eq(Str(b["productno"]), Str(product["productno"])) && (Eq(Str(b["batchno"]), batchno) || Eq(Str(b["batchid"]), Str(item["batchid"]))));
+                if (batch == null) return Fail($"Unknown batch: {batchno}");
+                batch["location"] = item["location"]?.DeepClone();
+                done.Add(batch);
+            }
+            else if (item["gtin"] != null)
+            {
+                var units = product["units"] as JsonArray ?? (JsonArray)(product["units"] = new JsonArray());
+                if (!units.OfType<JsonObject>().Any(u => Eq(Str(u["gtin"]), Str(item["gtin"]))))
+                    units.Add(new JsonObject { ["gtin"] = item["gtin"].DeepClone(), ["unit"] = item["unit"]?.DeepClone(), ["unitname"] = item["unitname"]?.DeepClone(), ["factor"] = item["unitfactor"]?.DeepClone() });
+                done.Add(product);
+            }
+            else done.Add(Upsert(Table("products"), (JsonObject)item.DeepClone()));
+        }
+        return Ok(Clone(done));
     }
 
     Reply Login(string company, bool pairing, JsonNode body)

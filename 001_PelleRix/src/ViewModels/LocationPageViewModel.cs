@@ -12,7 +12,7 @@ using Xamarin.Forms;
 
 namespace PelleRix.ViewModels
 {
-    public class LocationPageViewModel : BxViewModel
+    public class LocationPageViewModel : BxViewModel, INavigationAware, IConfirmNavigation
     {
         private readonly INavigationService navigationService;
         private readonly IDialogService dialogService;
