@@ -12,7 +12,7 @@ using Xamarin.Forms;
 
 namespace PelleRix.ViewModels
 {
-    public class LocationPageViewModel : BxViewModel, INavigationAware, IConfirmNavigation
+    public class LocationPageViewModel : BxViewModel, INavigationAware
     {
         private readonly INavigationService navigationService;
         private readonly IDialogService dialogService;
