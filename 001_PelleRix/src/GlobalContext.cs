@@ -72,8 +72,10 @@ namespace PelleRix
         public Action<int> StartStatusTimerAction { get; set; }
         public Action SendStatus { get; set; }
         public Action UpdateApp { get; set; }
-        public bool SelectEmployeeAfterScreenLock { get; set; }
-        public bool EmployeeTimedOut { get; set; }
+        /// <summary>The profile setting employees:SelectEmployeeAfterScreenLock: the employee is chosen again after the screen is unlocked.</summary>
+        public bool SelectEmployeeAfterScreenLock => new ConfigService().GetSetting("employees", "SelectEmployeeAfterScreenLock") == "true";
+        /// <summary>True when employees:Timeout names minutes and the last user activity is older than that.</summary>
+        public bool EmployeeTimedOut => Int32.TryParse(new ConfigService().GetSetting("employees", "Timeout"), out int minutes) && minutes > 0 && (DateTime.Now - LastActivityDate).TotalMinutes > minutes;
         public DateTime LastActivityDate { get; set; } = DateTime.Now;
 
         public Action<string> SetSerialno { get; set; }

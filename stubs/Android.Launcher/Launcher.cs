@@ -1,7 +1,8 @@
 // Stand-in for the handheld and its launcher: sets the device's values from its model, starts the
 // app's [Activity(MainLauncher = true)] class and runs the main Looper on its own thread, the main
-// thread. Each command (page, set, tap, scan, key, answer, back) runs there; once the app is idle it
-// answers the screen: the page, its view model's values, lists and commands, any dialog and toasts.
+// thread. Each command (page, set, tap, scan, key, answer, back, lock, unlock) runs there; once the
+// app is idle it answers the screen: the page, its view model's values, lists and commands, any
+// dialog and toasts.
 // Tests start it in-process: new Launcher(model, dataFolder, baseUrl), Send(command), Screen.
 using System;
 using System.Collections;
@@ -157,8 +158,14 @@ namespace Android.Launcher
                     Interact();
                     Back();
                     break;
+                case "lock":
+                    AndroidHost.Pause(AndroidHost.Current ?? throw new InvalidOperationException("no activity is running"));
+                    break;
+                case "unlock":
+                    AndroidHost.Resume(AndroidHost.Current ?? throw new InvalidOperationException("no activity is running"));
+                    break;
                 default:
-                    errors.Add($"unknown command '{verb}': page | set <Property> <value> | tap <Command> [parameter] | scan <barcode> [symbology] | key <KeyCode> | answer <button text> | back | quit");
+                    errors.Add($"unknown command '{verb}': page | set <Property> <value> | tap <Command> [parameter] | scan <barcode> [symbology] | key <KeyCode> | answer <button text> | back | lock | unlock | quit");
                     break;
             }
         }

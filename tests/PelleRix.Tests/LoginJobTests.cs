@@ -88,6 +88,43 @@ namespace PelleRix.Tests
             }
         }
 
+        /// <summary>
+        /// An unlocked screen opens UserSettingsPage (fromLock) when employees:SelectEmployeeAfterScreenLock
+        /// is on, or when the last activity is older than employees:Timeout minutes; there the current
+        /// employee (from the downloaded data) is chosen and its PIN leads back to MenuPage.
+        /// </summary>
+        [Fact]
+        public void AfterAScreenLockOrATimeoutTheEmployeeIsChosenAgain()
+        {
+            using var launcher = server.StartLoggedIn();
+            launcher.Send("tap DataCommand");
+            launcher.Send("answer YES");
+            launcher.Send("answer OK");
+            var employees = GlobalContext.Instance.Config["employees"];
+            launcher.Send("lock");
+            launcher.Send("unlock");
+            Assert.StartsWith("page: MenuPage", launcher.Screen);
+
+            employees["SelectEmployeeAfterScreenLock"] = "true";
+            launcher.Send("lock");
+            launcher.Send("unlock");
+            Assert.StartsWith("page: UserSettingsPage /MenuPage/UserSettingsPage", launcher.Screen);
+            launcher.Send("set SearchText Bob");
+            launcher.Send("set DialogInput 2222");
+            Assert.Contains("Employee = Bob Berg", launcher.Screen);
+
+            employees["SelectEmployeeAfterScreenLock"] = "false";
+            employees["autoRefresh"] = "true";
+            employees["Timeout"] = "1";
+            GlobalContext.Instance.LastActivityDate = System.DateTime.Now.AddMinutes(-2);
+            launcher.Send("lock");
+            launcher.Send("unlock");
+            Assert.StartsWith("page: UserSettingsPage", launcher.Screen);
+            Assert.Contains("DialogVisible = True", launcher.Screen);
+            launcher.Send("set DialogInput 2222");
+            Assert.StartsWith("page: MenuPage", launcher.Screen);
+        }
+
         /// <summary>F2 registers the device by its serial, and once it is activated it logs in as itself.</summary>
         [Fact]
         public async Task F2PairsTheDeviceAndLogsItIn()
