@@ -170,6 +170,9 @@ namespace PelleRix
             // Pages: delivery/transport
             containerRegistry.RegisterForNavigation<TransportMenuPage>("TransportMenuPage");
             containerRegistry.RegisterForNavigation<SignaturePage>("SignaturePage");
+            containerRegistry.RegisterForNavigation<DeliveryPage>("DeliveryPage");
+            containerRegistry.RegisterForNavigation<DeliveryOrderListPage>("DeliveryOrderListPage");
+            containerRegistry.RegisterForNavigation<DeliveryLinesPage>("DeliveryLinesPage");
 
             // Pages: product/location
             containerRegistry.RegisterForNavigation<ProductChangeGTINPage>("ProductChangeGTINPage");

@@ -5,6 +5,11 @@ using Xamarin.Forms.Internals;
 
 namespace PelleRix.Views {
     public partial class DeliveryLinesPage : BxContentPage {
+        private BxGrid GridMain;
+        private Label QuantityHeader, Quantity, UnitHeader, Unit, LocationHeader, Location, BatchnoHeader, Batchno, ImageHeader;
+        private BxIconLabel ImageButton;
+        private CollectionView DeliveryLinesCollectionView;
+
         /// <summary>
         /// Rows 5 and 7 hold the one-unit separators, row 6 the list, and row 8 the 59-high
         /// toolbar. The overlay and indicator span all nine rows and are added last, so they draw
@@ -75,7 +80,7 @@ namespace PelleRix.Views {
             Grid.SetRow(ImageButton, 3);
             Grid.SetColumn(ImageButton, 1);
             Grid.SetColumnSpan(ImageButton, 3);
-            ImageButton.SetValue(Layout.PaddingProperty, new Thickness(0, 2, 5, 2));
+            ImageButton.SetValue(Xamarin.Forms.Layout.PaddingProperty, new Thickness(0, 2, 5, 2));
             ImageButton.Icon = "far-ellipsis-v";
             ImageButton.SetBinding(BxIconLabel.CommandProperty, "ImageCommand");
             ImageButton.SetValue(BxIconLabel.ShowIconProperty, true);
@@ -84,7 +89,7 @@ namespace PelleRix.Views {
             var columnHeaderGrid = new BxGrid();
             Grid.SetRow(columnHeaderGrid, 4);
             Grid.SetColumnSpan(columnHeaderGrid, 4);
-            columnHeaderGrid.SetValue(Layout.PaddingProperty, new Thickness(5, 0, 5, 0));
+            columnHeaderGrid.SetValue(Xamarin.Forms.Layout.PaddingProperty, new Thickness(5, 0, 5, 0));
             columnHeaderGrid.SetBinding(BxGrid.ExtraColumnsProperty, "ExtraColumnHeaders");
             columnHeaderGrid.RowDefinitions.Add(new RowDefinition { Height = GridLength.Auto });
             AddBoundColumn(columnHeaderGrid, "LocationColumnWidth");
@@ -113,11 +118,6 @@ namespace PelleRix.Views {
             Grid.SetColumnSpan(DeliveryLinesCollectionView, 4);
             DeliveryLinesCollectionView.SetBinding(ItemsView.ItemsSourceProperty, "Lines");
             DeliveryLinesCollectionView.SetBinding(SelectableItemsView.SelectedItemProperty, new Binding("SelectedLine", BindingMode.TwoWay));
-            var lineTemplateLoader = new fx();
-            var lineTemplate = new DataTemplate(lineTemplateLoader.LoadDataTemplate);
-            lineTemplateLoader.parentValues = new object[] { lineTemplate, DeliveryLinesCollectionView, GridMain, this };
-            lineTemplateLoader.root = this;
-            DeliveryLinesCollectionView.ItemTemplate = lineTemplate;
             GridMain.Children.Add(DeliveryLinesCollectionView);
 
             GridMain.Children.Add(CreateSeparator(7));

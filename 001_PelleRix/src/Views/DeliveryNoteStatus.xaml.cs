@@ -1,5 +1,3 @@
-using PelleRix.Core;
-using PelleRix.Core.Constants;
 using PelleRix.ViewModels;
 using Prism.Navigation;
 using Xamarin.Forms;

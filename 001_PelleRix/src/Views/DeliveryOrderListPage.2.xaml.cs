@@ -1,6 +1,7 @@
 using PelleRix.Controls;
 using Prism.Mvvm;
 using Xamarin.Forms;
+using Xamarin.Forms.Internals;
 
 namespace PelleRix.Views {
 
@@ -8,6 +9,9 @@ namespace PelleRix.Views {
     /// DeliveryOrderListPage
     /// </summary>
     public partial class DeliveryOrderListPage : BxContentPage {
+        private BxGrid GridMain;
+        private CollectionView DeliveryOrderCollectionView;
+
         /// <summary>
         /// Builds the page in code: seven-row grid, header, list, locked-by row, buttons, overlay.
         /// </summary>
@@ -91,7 +95,7 @@ namespace PelleRix.Views {
             this.DeliveryOrderCollectionView.SetBinding(ItemsView.ItemsSourceProperty, new Binding("Orders"));
             this.DeliveryOrderCollectionView.SetBinding(SelectableItemsView.SelectedItemProperty, new Binding("SelectedOrder", BindingMode.TwoWay));
             this.DeliveryOrderCollectionView.SelectionMode = SelectionMode.Single;
-            var templateLoader = new OrderTemplateLoader {
+            var templateLoader = new fz {
                 parentValues = new object[] { orderTemplate, this.DeliveryOrderCollectionView, this.GridMain, this },
                 root = this,
             };
@@ -162,6 +166,12 @@ namespace PelleRix.Views {
             spinner.SetBinding(VisualElement.IsVisibleProperty, new Binding("IsLoading"));
             spinner.SetBinding(ActivityIndicator.IsRunningProperty, new Binding("IsLoading"));
             this.GridMain.Children.Add(spinner);
+
+            // The row template finds the list by its name.
+            INameScope nameScope = new NameScope();
+            NameScope.SetNameScope(this, nameScope);
+            nameScope.RegisterName("GridMain", this.GridMain);
+            nameScope.RegisterName("DeliveryOrderCollectionView", this.DeliveryOrderCollectionView);
 
             this.Content = this.GridMain;
         }

@@ -5,6 +5,9 @@ using PelleRix.Controls;
 namespace PelleRix.Views {
     public partial class DeliveryOrderListPage : BxContentPage {
         private sealed partial class fz {
+            internal object[] parentValues;
+            internal DeliveryOrderListPage root;
+
             internal object LoadDataTemplate() {
                 object collectionView = FindByName("DeliveryOrderCollectionView");
                 IValueConverter stringToColorConverter = FindResource("StringToColorConverter") as IValueConverter;
@@ -86,7 +89,7 @@ namespace PelleRix.Views {
             private object FindResource(string key) {
                 if (parentValues != null) {
                     foreach (object value in parentValues) {
-                        if (value is IResourcesProvider provider && provider.IsResourcesCreated && provider.Resources.TryGetValue(key, out object resource))
+                        if (value is VisualElement element && element.Resources != null && element.Resources.TryGetValue(key, out object resource))
                             return resource;
                     }
                 }

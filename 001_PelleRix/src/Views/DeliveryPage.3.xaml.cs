@@ -3,7 +3,7 @@ using Xamarin.Forms;
 
 namespace PelleRix.Views
 {
-    public partial class DeliveryPage : PelleRix.Views.BxContentPage
+    public partial class DeliveryPage : BxContentPage
     {
         private object LoadDataTemplate()
         {

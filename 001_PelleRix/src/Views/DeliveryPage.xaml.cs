@@ -1,5 +1,4 @@
 using PelleRix.Controls;
-using PelleRix.Services;
 using PelleRix.ViewModels;
 using Prism.Mvvm;
 using System;
@@ -113,7 +112,7 @@ namespace PelleRix.Views
             DeliveryCollectionView = new CollectionView
             {
                 SelectionMode = SelectionMode.Single,
-                ItemTemplate = new DataTemplate(LoadDeliveryItemTemplate)
+                ItemTemplate = new DataTemplate(LoadDataTemplate)
             };
             Grid.SetRow(DeliveryCollectionView, 8);
             Grid.SetColumnSpan(DeliveryCollectionView, 4);
