@@ -117,6 +117,7 @@ public class Backend
         var (table, id) = Resolve(Aliases.GetValueOrDefault(name, name), service);
         if (write && table == "products" && req.Method == "PUT") return ChangeProducts(body);
         if (write && table == "orders") NewCustomers(body);
+        if (write && table == "delivery") Deliver(body);
         if (write) return Write(Table(table), body, table.Equals("pickinglist", Ic) || table.StartsWith("custommodule/", Ic));
         if (!tables.ContainsKey(table)) Console.WriteLine($"BxServer: no table '{table}', answering no rows");
         // A picked list that was sent is done: it is no longer handed out.
@@ -213,6 +214,19 @@ public class Backend
         var stored = items.Select(item => Upsert(rows, (JsonObject)item.DeepClone())).ToList();
         foreach (var row in stored.Where(r => heads && !string.IsNullOrWhiteSpace(Str(r["pickinglist"])))) row["bxsent"] = true;
         return Ok(Clone(stored));
+    }
+
+    // A delivery (POST delivery) delivers its orders: their locks go and they leave the list; the
+    // delivery is stored beside them (with its signature and images), not handed out as an order.
+    void Deliver(JsonNode body)
+    {
+        if (body is not JsonObject delivery) return;
+        foreach (var orderno in (delivery["orders"] as JsonArray ?? new JsonArray()).OfType<JsonObject>().Select(o => Str(o["orderno"])))
+        {
+            SetLock("delivery", orderno, null);
+            foreach (var row in HeadRows("delivery", orderno)) row["bxsent"] = true;
+        }
+        delivery["bxsent"] = true;
     }
 
     // A sales order may bring a customer made on the device ("customer" and no customer number):

@@ -11,7 +11,9 @@ namespace PelleRix.Tests
         public List<string> Alerts { get; } = new List<string>();
         public NavigationParameters Returned { get; set; }
 
-        public Task NavigateAsync(string name, NavigationParameters parameters = null) => Task.CompletedTask;
+        public List<(string Name, NavigationParameters Parameters)> Navigated { get; } = new List<(string, NavigationParameters)>();
+
+        public Task NavigateAsync(string name, NavigationParameters parameters = null) { Navigated.Add((name, parameters)); return Task.CompletedTask; }
         public Task<bool> GoBackAsync(NavigationParameters parameters = null) { Returned = parameters; return Task.FromResult(true); }
         public string GetNavigationUriPath() => "/MenuPage";
         public string GetSerialno() => "TEST-0001";
