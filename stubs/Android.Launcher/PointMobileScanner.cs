@@ -2,7 +2,8 @@
 // classes device.sdk.ScanManager and device.common.DecodeResult through the JNI stand-in
 // (JNIEnv.Play). A pull of the scan trigger, while the trigger is enabled and the result goes out as
 // a broadcast, broadcasts device.common.USERMSG; aDecodeGetResult then fills the DecodeResult that
-// the app passes with the barcode (its toString) and the symbology (its symName).
+// the app passes with the barcode (its toString) and the symbology (its symName). It also plays
+// device.sdk.Information, whose serial number is the device's (the launcher's --serial).
 using System;
 using System.Collections.Generic;
 using Android.Content;
@@ -58,6 +59,8 @@ namespace Android.Launcher
                 }
                 return null;
             });
+            JNIEnv.Play("device/sdk/Information", (information, member, argument) =>
+                member == "getSerialNumber" ? Android.Host.AndroidHost.Serial : null);
             Scanners.Connect((barcode, symbology) =>
             {
                 if (triggerEnabled && resultType == BroadcastOutput)

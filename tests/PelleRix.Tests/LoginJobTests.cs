@@ -125,11 +125,16 @@ namespace PelleRix.Tests
             Assert.StartsWith("page: MenuPage", launcher.Screen);
         }
 
-        /// <summary>F2 registers the device by its serial, and once it is activated it logs in as itself.</summary>
-        [Fact]
-        public async Task F2PairsTheDeviceAndLogsItIn()
+        /// <summary>
+        /// F2 registers the device by the serial its vendor's SDK reads (Honeywell's DeviceManager, Point
+        /// Mobile's Information), and once it is activated it logs in as itself.
+        /// </summary>
+        [Theory]
+        [InlineData("EDA51", "TEST-PAIR-1")]
+        [InlineData("PM80", "TEST-PAIR-2")]
+        public async Task F2PairsTheDeviceAndLogsItIn(string model, string serial)
         {
-            using var launcher = new Launcher("EDA51", Directory.CreateTempSubdirectory("pellerix-").FullName, server.BaseUrl, "TEST-PAIR-1");
+            using var launcher = new Launcher(model, Directory.CreateTempSubdirectory("pellerix-").FullName, server.BaseUrl, serial);
             launcher.Send("set CompanyCode C1");
             launcher.Send("key F2");
             Assert.Contains("dialog: Pairing: The device is registered.", launcher.Screen);
@@ -137,7 +142,7 @@ namespace PelleRix.Tests
 
             Assert.StartsWith("page: MenuPage", launcher.Screen);
             using var http = new HttpClient();
-            Assert.Contains("\"username\":\"TEST-PAIR-1\"", await http.GetStringAsync(server.BaseUrl + "_admin/tables/login"));
+            Assert.Contains($"\"username\":\"{serial}\"", await http.GetStringAsync(server.BaseUrl + "_admin/tables/login"));
         }
 
         /// <summary>A login barcode (c:, u:, p:) fills the three fields and logs in.</summary>
