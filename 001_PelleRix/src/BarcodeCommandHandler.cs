@@ -217,7 +217,7 @@ namespace PelleRix
                 }
             }
 
-            PrintLine?.Invoke(noOfCopies, printer, reportname, printQuantity, printERPQuantity);
+            PrintLine?.Invoke(noOfCopies, reportname, printer, printQuantity, printERPQuantity);
         }
 
         /// <summary>
@@ -257,7 +257,7 @@ namespace PelleRix
                 }
             }
 
-            PrintAll?.Invoke(noOfCopies, printer, reportname, printQuantity, printERPQuantity);
+            PrintAll?.Invoke(noOfCopies, reportname, printer, printQuantity, printERPQuantity);
         }
 
         /// <summary>
@@ -288,7 +288,7 @@ namespace PelleRix
                 }
             }
 
-            PrintAllHeads?.Invoke(noOfCopies, printer, reportname);
+            PrintAllHeads?.Invoke(noOfCopies, reportname, printer);
         }
 
         /// <summary>
@@ -318,7 +318,7 @@ namespace PelleRix
                 }
             }
 
-            PrintUnprinted?.Invoke(noOfCopies, printer, reportname);
+            PrintUnprinted?.Invoke(noOfCopies, reportname, printer);
         }
 
         private void RunLogin(List<string> parameters)

@@ -263,9 +263,17 @@ namespace Android.Launcher
 
         static IEnumerable<(string Text, Xamarin.Forms.View View)> Tappables() =>
             VisibleDescendants(CurrentPage).OfType<Xamarin.Forms.View>().Where(view => view.GestureRecognizers.OfType<TapGestureRecognizer>().Any())
-                .Select(view => ((view.GetType().GetProperty("Text")?.GetValue(view) as string)
-                    ?? VisibleDescendants(view).OfType<Label>().Select(label => label.Text).FirstOrDefault(text => !string.IsNullOrEmpty(text)), view))
+                .Select(view => (Shown(view), view))
                 .Where(tappable => !string.IsNullOrEmpty(tappable.Item1));
+
+        /// <summary>
+        /// The text the element shows; an empty one (a combobox with nothing chosen yet) goes by the
+        /// caption just before it.
+        /// </summary>
+        static string Shown(Xamarin.Forms.View view) => new[] { view.GetType().GetProperty("Text")?.GetValue(view) as string }
+            .Concat(VisibleDescendants(view).OfType<Label>().Select(label => label.Text))
+            .Append(view.Parent is Layout<Xamarin.Forms.View> parent && parent.Children.IndexOf(view) is var index && index > 0 && parent.Children[index - 1] is Label caption ? caption.Text : null)
+            .FirstOrDefault(text => !string.IsNullOrEmpty(text));
 
         static IEnumerable<Element> VisibleDescendants(Element element) =>
             element == null || element is VisualElement { IsVisible: false } ? Enumerable.Empty<Element>() :

@@ -426,7 +426,8 @@ public class Backend
     Reply Evis(string action, JsonNode body)
     {
         var serialno = Str(body?["serialno"]);
-        var pack = Table("evispacks").FirstOrDefault(p => Eq(Str(p["gtin"]), Str(body?["gtin"])) && Eq(Str(p["serialno"]), serialno));
+        // A GTIN-13 is the GTIN-14 without its leading zero: either form finds the pack.
+        var pack = Table("evispacks").FirstOrDefault(p => Eq(Str(p["gtin"])?.TrimStart('0'), Str(body?["gtin"])?.TrimStart('0')) && Eq(Str(p["serialno"]), serialno));
         if (pack == null) return Fail($"Unknown pack: {Str(body?["gtin"])} {serialno}");
         var status = Str(pack["status"]);
         if (!Eq(action, "Verify"))

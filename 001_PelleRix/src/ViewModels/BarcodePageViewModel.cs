@@ -4,7 +4,7 @@ using ZXing;
 
 namespace PelleRix.ViewModels
 {
-    public class BarcodePageViewModel : BxViewModel
+    public class BarcodePageViewModel : BxViewModel, INavigationAware
     {
         readonly INavigationService navigationService;
         readonly IDialogService dialogService;

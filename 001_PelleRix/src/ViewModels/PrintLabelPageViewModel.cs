@@ -15,7 +15,7 @@ namespace PelleRix.ViewModels
     /// View model for the label print screen. It holds the product or products, the chosen layout,
     /// printer and quantity, and the queue controls.
     /// </summary>
-    public class PrintLabelPageViewModel : BxViewModel, IConfirmNavigation
+    public class PrintLabelPageViewModel : BxViewModel, INavigationAware, IConfirmNavigation
     {
         private readonly INavigationService navigationService;
         private readonly IDialogService dialogService;
