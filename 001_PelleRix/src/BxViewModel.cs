@@ -1094,6 +1094,25 @@ namespace PelleRix
         }
 
         /// <summary>
+        /// A flag of the routine's config: a blank setting keeps defaultValue, and any other value
+        /// than "true" turns it off.
+        /// </summary>
+        public bool GetShowSetting(string setting, bool defaultValue)
+        {
+            var value = configService.GetSetting(Routine, setting);
+            return string.IsNullOrWhiteSpace(value) ? defaultValue : value == "true";
+        }
+
+        /// <summary>
+        /// A column width of the routine's config, an invariant decimal; defaultWidth when it is
+        /// not set or does not parse.
+        /// </summary>
+        public GridLength GetWidthSetting(string setting, double defaultWidth)
+        {
+            return (double.TryParse(configService.GetSetting(Routine, setting), NumberStyles.AllowDecimalPoint, CultureInfo.InvariantCulture, out double width) ? width : defaultWidth).GetGridLength();
+        }
+
+        /// <summary>
         /// The search method name is matched without spaces and ignoring case. Unknown values
         /// search offline only.
         /// </summary>

@@ -394,36 +394,30 @@ namespace PelleRix.ViewModels
         /// </summary>
         public override void ApplyConfig()
         {
-            bool Setting(string name, bool defaultValue)
-            {
-                var value = configService.GetSetting(Routine, name);
-                return string.IsNullOrWhiteSpace(value) ? defaultValue : value == "true";
-            }
-
-            ShowOrderno = Setting("ShowOrderno", true);
-            ShowSuppliername = Setting("ShowSuppliername", true);
-            ShowProductno = Setting("ShowProductno", true);
-            ShowProductname = Setting("ShowProductname", true);
-            ShowGTIN = Setting("ShowGTIN", true);
-            ShowPrice = Setting("ShowPrice", true);
-            ShowLocation = Setting("ShowInfoLocation", true);
-            ShowWarehouse = Setting("ShowWarehouse", true);
-            ShowReceivingInformation = Setting("ShowReceivingInformation", false);
-            ShowReceivingLineInformation = Setting("ShowReceivingLineInformation", false);
-            LineStatusSelection = Setting("LineStatusSelection", false);
-            ShowImageButton = Setting("ShowImageButton", false);
-            ShowBackButton = Setting("ShowBackButton", true);
-            ShowNewGTINButton = Setting("AddGtin", false);
-            ShowNewLocationButton = Setting("ChangeLocation", false);
-            ShowPrintAllButton = Setting("PrintAll", true);
-            Units = Setting("Units", false);
-            InfoBatchLookup = Setting("InfoBatchLookup", false);
-            ShowBatchnoSetting = Setting("ShowInfoBatchno", true);
-            ShowBatchidSetting = Setting("ShowInfoBatchid", true);
-            ShowBatchQuantitySetting = Setting("ShowInfoBatchQuantity", true);
-            ShowBatchLocationSetting = Setting("ShowInfoBatchLocation", true);
-            ShowBatchWarehouseSetting = Setting("ShowInfoBatchWarehouse", true);
-            ShowBatchExpiryDateSetting = Setting("ShowInfoBatchExpiryDate", false);
+            ShowOrderno = GetShowSetting("ShowOrderno", true);
+            ShowSuppliername = GetShowSetting("ShowSuppliername", true);
+            ShowProductno = GetShowSetting("ShowProductno", true);
+            ShowProductname = GetShowSetting("ShowProductname", true);
+            ShowGTIN = GetShowSetting("ShowGTIN", true);
+            ShowPrice = GetShowSetting("ShowPrice", true);
+            ShowLocation = GetShowSetting("ShowInfoLocation", true);
+            ShowWarehouse = GetShowSetting("ShowWarehouse", true);
+            ShowReceivingInformation = GetShowSetting("ShowReceivingInformation", false);
+            ShowReceivingLineInformation = GetShowSetting("ShowReceivingLineInformation", false);
+            LineStatusSelection = GetShowSetting("LineStatusSelection", false);
+            ShowImageButton = GetShowSetting("ShowImageButton", false);
+            ShowBackButton = GetShowSetting("ShowBackButton", true);
+            ShowNewGTINButton = GetShowSetting("AddGtin", false);
+            ShowNewLocationButton = GetShowSetting("ChangeLocation", false);
+            ShowPrintAllButton = GetShowSetting("PrintAll", true);
+            Units = GetShowSetting("Units", false);
+            InfoBatchLookup = GetShowSetting("InfoBatchLookup", false);
+            ShowBatchnoSetting = GetShowSetting("ShowInfoBatchno", true);
+            ShowBatchidSetting = GetShowSetting("ShowInfoBatchid", true);
+            ShowBatchQuantitySetting = GetShowSetting("ShowInfoBatchQuantity", true);
+            ShowBatchLocationSetting = GetShowSetting("ShowInfoBatchLocation", true);
+            ShowBatchWarehouseSetting = GetShowSetting("ShowInfoBatchWarehouse", true);
+            ShowBatchExpiryDateSetting = GetShowSetting("ShowInfoBatchExpiryDate", false);
             ShowBatchInfo();
 
             InfoHeaderWidth = double.TryParse(configService.GetSetting(Routine, "InfoHeaderWidth"), NumberStyles.AllowDecimalPoint, CultureInfo.InvariantCulture, out var infoHeaderWidth) ? infoHeaderWidth : 90;

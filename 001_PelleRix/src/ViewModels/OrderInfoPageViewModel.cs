@@ -594,12 +594,6 @@ namespace PelleRix.ViewModels
             CustomerSearchMethod = configService.GetSetting(Routine, "CustomerSearchMethod");
         }
 
-        private bool GetShowSetting(string setting, bool defaultValue)
-        {
-            var value = configService.GetSetting(Routine, setting);
-            return string.IsNullOrWhiteSpace(value) ? defaultValue : value == "true";
-        }
-
         public override void OnNavigatedTo(NavigationParameters parameters)
         {
             base.OnNavigatedTo(parameters);

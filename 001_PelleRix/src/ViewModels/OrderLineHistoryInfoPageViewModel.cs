@@ -193,24 +193,18 @@ namespace PelleRix.ViewModels
         /// </summary>
         public override void ApplyConfig()
         {
-            ShowOrderno = GetShowSetting("ShowLineHistoryInfoOrderno");
-            ShowDate = GetShowSetting("ShowLineHistoryInfoDate");
-            ShowProductno = GetShowSetting("ShowLineHistoryInfoProductno");
-            ShowProductname = GetShowSetting("ShowLineHistoryInfoProductname");
-            ShowGTIN = GetShowSetting("ShowLineHistoryInfoGTIN");
-            ShowPrice = GetShowSetting("ShowLineHistoryInfoPrice");
-            ShowDiscount = GetShowSetting("ShowLineHistoryInfoDiscount");
-            ShowStockQuantity = GetShowSetting("ShowLineHistoryInfoStockQuantity");
-            ShowWarehouse = GetShowSetting("ShowLineHistoryInfoWarehouse");
-            ShowComment = GetShowSetting("ShowLineHistoryInfoComment");
-            ShowBackButton = GetShowSetting("ShowLineHistoryInfoBackButton");
+            ShowOrderno = GetShowSetting("ShowLineHistoryInfoOrderno", true);
+            ShowDate = GetShowSetting("ShowLineHistoryInfoDate", true);
+            ShowProductno = GetShowSetting("ShowLineHistoryInfoProductno", true);
+            ShowProductname = GetShowSetting("ShowLineHistoryInfoProductname", true);
+            ShowGTIN = GetShowSetting("ShowLineHistoryInfoGTIN", true);
+            ShowPrice = GetShowSetting("ShowLineHistoryInfoPrice", true);
+            ShowDiscount = GetShowSetting("ShowLineHistoryInfoDiscount", true);
+            ShowStockQuantity = GetShowSetting("ShowLineHistoryInfoStockQuantity", true);
+            ShowWarehouse = GetShowSetting("ShowLineHistoryInfoWarehouse", true);
+            ShowComment = GetShowSetting("ShowLineHistoryInfoComment", true);
+            ShowBackButton = GetShowSetting("ShowLineHistoryInfoBackButton", true);
             HeaderWidth = double.TryParse(configService.GetSetting(Routine, "LineHistoryInfoHeaderWidth"), NumberStyles.AllowDecimalPoint, CultureInfo.InvariantCulture, out double width) ? width : 80;
-        }
-
-        private bool GetShowSetting(string setting)
-        {
-            var value = configService.GetSetting(Routine, setting);
-            return string.IsNullOrWhiteSpace(value) || value == "true";
         }
 
         public override void TranslateText()

@@ -749,17 +749,6 @@ namespace PelleRix.ViewModels
             ProductSearchMethod = configService.GetSetting(Routine, "ProductSearchMethod");
         }
 
-        private bool GetShowSetting(string setting, bool defaultValue)
-        {
-            var value = configService.GetSetting(Routine, setting);
-            return string.IsNullOrWhiteSpace(value) ? defaultValue : value == "true";
-        }
-
-        private GridLength GetWidthSetting(string setting, double defaultWidth)
-        {
-            return (double.TryParse(configService.GetSetting(Routine, setting), NumberStyles.AllowDecimalPoint, CultureInfo.InvariantCulture, out double width) ? width : defaultWidth).GetGridLength();
-        }
-
         public void OnScanned(ScannerData scannerData)
         {
             try

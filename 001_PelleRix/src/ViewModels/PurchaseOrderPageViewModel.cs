@@ -1279,138 +1279,39 @@ namespace PelleRix.ViewModels
         }
 
         /// <summary>
-        /// Defaults are restored first, so a routine switch does not inherit the previous routine's
-        /// flags. A setting overrides a default only when present, and any value but "true" means
-        /// false.
+        /// Every flag and width is read with its default, so a routine switch does not inherit
+        /// the previous routine's flags. A setting overrides a default only when present, and any
+        /// value but "true" means false.
         /// </summary>
         public override void ApplyConfig()
         {
-            SetDefaultConfig();
-            string showProductno = configService.GetSetting(Routine, "ShowProductno");
-            if (!string.IsNullOrWhiteSpace(showProductno))
-            {
-                ShowProductno = showProductno == "true";
-            }
-            string showProductname = configService.GetSetting(Routine, "ShowProductname");
-            if (!string.IsNullOrWhiteSpace(showProductname))
-            {
-                ShowProductname = showProductname == "true";
-            }
+            ShowProductno = GetShowSetting("ShowProductno", true);
+            ShowProductname = GetShowSetting("ShowProductname", true);
             // Both number and name on are shown as the one ProductInfo line.
             ShowProductInfo = ShowProductno && ShowProductname;
             if (ShowProductInfo)
             {
                 ShowProductno = ShowProductname = false;
             }
-            string showQuantity = configService.GetSetting(Routine, "ShowQuantity");
-            if (!string.IsNullOrWhiteSpace(showQuantity))
-            {
-                ShowQuantity = showQuantity == "true";
-            }
-            string showPrice = configService.GetSetting(Routine, "ShowPrice");
-            if (!string.IsNullOrWhiteSpace(showPrice))
-            {
-                ShowPrice = showPrice == "true";
-            }
-            string showLocation = configService.GetSetting(Routine, "ShowLocation");
-            if (!string.IsNullOrWhiteSpace(showLocation))
-            {
-                ShowLocation = showLocation == "true";
-            }
-            string showUnit = configService.GetSetting(Routine, "ShowUnit");
-            if (!string.IsNullOrWhiteSpace(showUnit))
-            {
-                ShowUnit = showUnit == "true";
-            }
-            string units = configService.GetSetting(Routine, "Units");
-            if (!string.IsNullOrWhiteSpace(units))
-            {
-                Units = units == "true";
-            }
-            string showTotalPrice = configService.GetSetting(Routine, "ShowTotalPrice");
-            if (!string.IsNullOrWhiteSpace(showTotalPrice))
-            {
-                ShowTotalPrice = showTotalPrice == "true";
-            }
-            string showBackButton = configService.GetSetting(Routine, "ShowBackButton");
-            if (!string.IsNullOrWhiteSpace(showBackButton))
-            {
-                ShowBackButton = showBackButton == "true";
-            }
-            string showDeleteLineButton = configService.GetSetting(Routine, "ShowDeleteLineButton");
-            if (!string.IsNullOrWhiteSpace(showDeleteLineButton))
-            {
-                ShowDeleteLineButton = showDeleteLineButton == "true";
-            }
-            string showHeadInfoButton = configService.GetSetting(Routine, "ShowHeadInfoButton");
-            if (!string.IsNullOrWhiteSpace(showHeadInfoButton))
-            {
-                ShowHeadInfoButton = showHeadInfoButton == "true";
-            }
+            ShowQuantity = GetShowSetting("ShowQuantity", true);
+            ShowPrice = GetShowSetting("ShowPrice", true);
+            ShowLocation = GetShowSetting("ShowLocation", true);
+            ShowUnit = GetShowSetting("ShowUnit", true);
+            Units = GetShowSetting("Units", true);
+            ShowTotalPrice = GetShowSetting("ShowTotalPrice", true);
+            ShowBackButton = GetShowSetting("ShowBackButton", true);
+            ShowDeleteLineButton = GetShowSetting("ShowDeleteLineButton", true);
             // Without an order head there is no header page to open.
-            if (configService.GetSetting(Routine, "OrderHead").EqualsIgnoreCase("off"))
-            {
-                ShowHeadInfoButton = false;
-            }
-            string showMoreButton = configService.GetSetting(Routine, "ShowMoreButton");
-            if (!string.IsNullOrWhiteSpace(showMoreButton))
-            {
-                ShowMoreButton = showMoreButton == "true";
-            }
-            string showPrintLineButton = configService.GetSetting(Routine, "ShowPrintLineButton");
-            if (!string.IsNullOrWhiteSpace(showPrintLineButton))
-            {
-                ShowPrintLineButton = showPrintLineButton == "true";
-            }
-            string showSendButton = configService.GetSetting(Routine, "ShowSendButton");
-            if (!string.IsNullOrWhiteSpace(showSendButton))
-            {
-                ShowSendButton = showSendButton == "true";
-            }
-            if (double.TryParse(configService.GetSetting(Routine, "ProductnoColumnWidth"), NumberStyles.AllowDecimalPoint, CultureInfo.InvariantCulture, out double width))
-            {
-                ProductnoColumnWidth = Extensions.GetGridLength(width);
-            }
-            if (double.TryParse(configService.GetSetting(Routine, "ProductnameColumnWidth"), NumberStyles.AllowDecimalPoint, CultureInfo.InvariantCulture, out width))
-            {
-                ProductnameColumnWidth = Extensions.GetGridLength(width);
-            }
-            if (double.TryParse(configService.GetSetting(Routine, "QuantityColumnWidth"), NumberStyles.AllowDecimalPoint, CultureInfo.InvariantCulture, out width))
-            {
-                QuantityColumnWidth = Extensions.GetGridLength(width);
-            }
-            if (double.TryParse(configService.GetSetting(Routine, "UnitColumnWidth"), NumberStyles.AllowDecimalPoint, CultureInfo.InvariantCulture, out width))
-            {
-                UnitColumnWidth = Extensions.GetGridLength(width);
-            }
-            if (double.TryParse(configService.GetSetting(Routine, "HeaderWidth"), NumberStyles.AllowDecimalPoint, CultureInfo.InvariantCulture, out width))
-            {
-                HeaderWidth = width;
-            }
+            ShowHeadInfoButton = GetShowSetting("ShowHeadInfoButton", true) && !configService.GetSetting(Routine, "OrderHead").EqualsIgnoreCase("off");
+            ShowMoreButton = GetShowSetting("ShowMoreButton", true);
+            ShowPrintLineButton = GetShowSetting("ShowPrintLineButton", true);
+            ShowSendButton = GetShowSetting("ShowSendButton", true);
+            ProductnoColumnWidth = GetWidthSetting("ProductnoColumnWidth", 20);
+            ProductnameColumnWidth = GetWidthSetting("ProductnameColumnWidth", 55);
+            QuantityColumnWidth = GetWidthSetting("QuantityColumnWidth", 10);
+            UnitColumnWidth = GetWidthSetting("UnitColumnWidth", 15);
+            HeaderWidth = double.TryParse(configService.GetSetting(Routine, "HeaderWidth"), NumberStyles.AllowDecimalPoint, CultureInfo.InvariantCulture, out double width) ? width : 50;
             ProductSearchMethod = configService.GetSetting(Routine, "ProductSearchMethod");
-        }
-
-        public void SetDefaultConfig()
-        {
-            ShowProductno = true;
-            ShowProductname = true;
-            ShowQuantity = true;
-            ShowPrice = true;
-            ShowLocation = true;
-            ShowUnit = true;
-            Units = true;
-            ShowTotalPrice = true;
-            ShowBackButton = true;
-            ShowDeleteLineButton = true;
-            ShowHeadInfoButton = true;
-            ShowMoreButton = true;
-            ShowPrintLineButton = true;
-            ShowSendButton = true;
-            ProductnoColumnWidth = Extensions.GetGridLength(20);
-            ProductnameColumnWidth = Extensions.GetGridLength(55);
-            QuantityColumnWidth = Extensions.GetGridLength(10);
-            UnitColumnWidth = Extensions.GetGridLength(15);
-            HeaderWidth = 50;
         }
 
         /// <summary>
