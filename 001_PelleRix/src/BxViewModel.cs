@@ -535,6 +535,23 @@ namespace PelleRix
         }
 
         /// <summary>
+        /// Writes the order to its draft file in folder, the one the order menu lists. The file
+        /// name is made once and kept in the order, so every save overwrites the same draft.
+        /// </summary>
+        public void WriteOrderFile(IDictionary<string, object> order, string folder)
+        {
+            if (!order.ContainsKey("filename"))
+            {
+                order["filename"] = $"{Guid.NewGuid()}.json";
+            }
+            if (!fileService.DirectoryExists(folder))
+            {
+                fileService.CreateDirectory(folder);
+            }
+            fileService.WriteFile(folder + "/" + order.Get("filename"), JsonConvert.SerializeObject(order));
+        }
+
+        /// <summary>
         /// bxstartedtime is set once, on the first change with a positive quantity. bxchangedtime
         /// is updated on every call.
         /// </summary>

@@ -1,4 +1,3 @@
-using Newtonsoft.Json;
 using PelleRix.Exceptions;
 using Prism.Navigation;
 using System;
@@ -200,24 +199,13 @@ namespace PelleRix.ViewModels
             }
         }
 
+        public void UpdateOrderFile() => WriteOrderFile(Order, OrderFolder);
+
         /// <summary>
         /// The draft folder is the one OrderMenuPage lists: "SalesOrders" for the sales order
         /// routine, the routine name with an "s" for any other.
         /// </summary>
-        public void UpdateOrderFile()
-        {
-            string dirName = Routine.EqualsIgnoreCase("salesorder") ? "SalesOrders" : Routine + "s";
-            string filename;
-            if (Order.ContainsKey("filename"))
-                filename = Order.Get("filename");
-            else
-                Order["filename"] = filename = string.Format("{0}.json", Guid.NewGuid());
-
-            if (!fileService.DirectoryExists(dirName))
-                fileService.CreateDirectory(dirName);
-
-            fileService.WriteFile(dirName + "/" + filename, JsonConvert.SerializeObject(Order));
-        }
+        private string OrderFolder => Routine.EqualsIgnoreCase("salesorder") ? "SalesOrders" : Routine + "s";
 
         private void Navigate(string page, NavigationParameters parameters)
         {
@@ -359,7 +347,7 @@ namespace PelleRix.ViewModels
         {
             try
             {
-                string path = (Routine.EqualsIgnoreCase("salesorder") ? "SalesOrders" : Routine + "s") + "/" + Order.Get("filename");
+                string path = OrderFolder + "/" + Order.Get("filename");
                 if (Order.ContainsKey("filename") && fileService.FileExists(path))
                     fileService.DeleteFile(path);
 

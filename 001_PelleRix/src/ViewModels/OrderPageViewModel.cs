@@ -1,4 +1,3 @@
-using Newtonsoft.Json;
 using PelleRix.Exceptions;
 using Prism.Commands;
 using Prism.Navigation;
@@ -295,19 +294,14 @@ namespace PelleRix.ViewModels
         }
 
         /// <summary>
-        /// The folder is the one OrderMenuPage lists; the file name is made once per order and
-        /// kept in it, so every save overwrites the same draft.
+        /// The lines and the total go into the order before its draft is written.
         /// </summary>
         public void UpdateOrderFile()
         {
             Order["lines"] = Lines;
             Order["totalprice"] = GetTotalPrice();
             TotalPrice = Order.Get("totalprice");
-            if (!Order.ContainsKey("filename"))
-                Order["filename"] = $"{Guid.NewGuid()}.json";
-            if (!fileService.DirectoryExists(OrderFolder))
-                fileService.CreateDirectory(OrderFolder);
-            fileService.WriteFile(OrderFolder + "/" + Order.Get("filename"), JsonConvert.SerializeObject(Order));
+            WriteOrderFile(Order, OrderFolder);
         }
 
         private string OrderFolder => Routine.EqualsIgnoreCase("salesorder") ? "SalesOrders" : Routine + "s";

@@ -1,4 +1,3 @@
-using Newtonsoft.Json;
 using Prism.Commands;
 using Prism.Navigation;
 using System;
@@ -1026,7 +1025,7 @@ namespace PelleRix.ViewModels
 
         /// <summary>
         /// The lines and the total go into the order before it is written, so the file holds what
-        /// the menu lists and sends. The file name is made once and kept in the order.
+        /// the menu lists and sends.
         /// </summary>
         public void UpdateOrderFile()
         {
@@ -1034,24 +1033,12 @@ namespace PelleRix.ViewModels
             {
                 return;
             }
-            string folder = Routine.EqualsIgnoreCase("purchaseorder") ? "PurchaseOrders" : Routine + "s";
-            string filename;
-            if (Order.ContainsKey("filename"))
-            {
-                filename = Order.Get("filename");
-            }
-            else
-            {
-                Order["filename"] = filename = $"{Guid.NewGuid()}.json";
-            }
-            if (!fileService.DirectoryExists(folder))
-            {
-                fileService.CreateDirectory(folder);
-            }
             Order["lines"] = Lines;
             SetTotalPrice();
-            fileService.WriteFile(folder + "/" + filename, JsonConvert.SerializeObject(Order));
+            WriteOrderFile(Order, OrderFolder);
         }
+
+        private string OrderFolder => Routine.EqualsIgnoreCase("purchaseorder") ? "PurchaseOrders" : Routine + "s";
 
         /// <summary>
         /// Quantity times price over the lines, rounded to 2 decimals.
@@ -1234,7 +1221,7 @@ namespace PelleRix.ViewModels
                 }
                 string orderno = response.Data?.ToDictionaryList().FirstOrDefault()?.Get("orderno");
 
-                string path = (Routine.EqualsIgnoreCase("purchaseorder") ? "PurchaseOrders" : Routine + "s") + "/" + Order.Get("filename");
+                string path = OrderFolder + "/" + Order.Get("filename");
                 if (fileService.FileExists(path))
                 {
                     fileService.DeleteFile(path);
