@@ -15,7 +15,7 @@ using Xamarin.Forms;
 
 namespace PelleRix.ViewModels
 {
-    public class GoodsreceiptPageViewModel : BxViewModel, INavigationAware, IConfirmNavigation
+    public class GoodsreceiptPageViewModel : BxViewModel, INavigationAware
     {
         private readonly INavigationService navigationService;
         private readonly ITimeService timeService;

@@ -10,7 +10,7 @@ using Xamarin.Forms;
 
 namespace PelleRix.ViewModels
 {
-	public class PackageListPageViewModel : BxViewModel, INavigatingAware, INavigatedAware, IConfirmNavigation
+	public class PackageListPageViewModel : BxViewModel, INavigatingAware
 	{
 		private readonly INavigationService navigationService;
 		private readonly ITimeService timeService;

@@ -16,7 +16,7 @@ namespace PelleRix.ViewModels
     /// Lists the batches of one pick line. When DownloadBatches is set, they come from the line's
     /// "pickableBatches"; otherwise from a server search.
     /// </summary>
-    public class PickingBatchListPageViewModel : BxViewModel, INavigationAware, IConfirmNavigation
+    public class PickingBatchListPageViewModel : BxViewModel, INavigationAware
     {
         private readonly INavigationService navigationService;
         private readonly ITimeService timeService;

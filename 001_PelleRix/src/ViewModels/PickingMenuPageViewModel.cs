@@ -17,7 +17,7 @@ namespace PelleRix.ViewModels
     /// "pickinglist". With any other routine, such as "transfer", they go in "transfers/" and
     /// "custommodule/transfer". Parked file names keep the "Pickinglist_" prefix for every routine.
     /// </summary>
-    public class PickingMenuPageViewModel : BxViewModel, INavigationAware, IConfirmNavigation
+    public class PickingMenuPageViewModel : BxViewModel, INavigationAware
     {
         private readonly INavigationService navigationService;
         private readonly ITimeService timeService;

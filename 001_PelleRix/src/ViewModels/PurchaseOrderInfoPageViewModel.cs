@@ -15,7 +15,7 @@ namespace PelleRix.ViewModels
 	/// Header screen of a purchase order. Every change is written to a local JSON draft, and abort
 	/// deletes that draft.
 	/// </summary>
-	public class PurchaseOrderInfoPageViewModel : BxViewModel, INavigationAware, IConfirmNavigation
+	public class PurchaseOrderInfoPageViewModel : BxViewModel, INavigationAware
 	{
 		INavigationService navigationService;
 		ITimeService timeService;

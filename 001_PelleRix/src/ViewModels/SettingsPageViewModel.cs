@@ -10,7 +10,7 @@ using System.Threading.Tasks;
 
 namespace PelleRix.ViewModels
 {
-    public class SettingsPageViewModel : BxViewModel, INavigationAware, IConfirmNavigation
+    public class SettingsPageViewModel : BxViewModel, INavigationAware
     {
         /// <summary>
         /// The default header column width, used until a valid "HeaderWidth" setting replaces it.

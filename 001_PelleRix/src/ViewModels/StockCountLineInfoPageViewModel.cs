@@ -14,7 +14,7 @@ using ZXing;
 
 namespace PelleRix.ViewModels
 {
-    public class StockCountLineInfoPageViewModel : BxViewModel, INavigationAware, IConfirmNavigation
+    public class StockCountLineInfoPageViewModel : BxViewModel, INavigationAware
     {
         private readonly INavigationService navigationService;
         private readonly ITimeService timeService;
