@@ -535,6 +535,14 @@ namespace PelleRix
         }
 
         /// <summary>
+        /// The error alert, shown on the main thread.
+        /// </summary>
+        public void ShowError(Exception ex)
+        {
+            deviceService.RunOnMainThread(() => dialogService.DisplayAlert(Text("Error"), Text(ex.Message), Text("OK"), configService.GetSetting("system", "sounds") != "false"));
+        }
+
+        /// <summary>
         /// Writes the order to its draft file in folder, the one the order menu lists. The file
         /// name is made once and kept in the order, so every save overwrites the same draft.
         /// </summary>

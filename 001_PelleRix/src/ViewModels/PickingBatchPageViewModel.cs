@@ -101,11 +101,6 @@ namespace PelleRix.ViewModels
         #endregion
 
         #region Methods
-        private void ShowError(Exception ex)
-        {
-            deviceService.RunOnMainThread(() => dialogService.DisplayAlert(Text("Error"), Text(ex.Message), Text("OK"), configService.GetSetting("system", "sounds") != "false"));
-        }
-
         /// <summary>
         /// A scanned batchno (or the whole code when the scan holds none) is added to; a code of the
         /// line's own product without a batchno only asks for the batch. Nothing typed lists the

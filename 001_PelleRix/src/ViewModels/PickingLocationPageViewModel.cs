@@ -104,11 +104,6 @@ namespace PelleRix.ViewModels
         #endregion
 
         #region Methods
-        private void ShowError(Exception ex)
-        {
-            deviceService.RunOnMainThread(() => dialogService.DisplayAlert(Text("Error"), Text(ex.Message), Text("OK"), configService.GetSetting("system", "sounds") != "false"));
-        }
-
         private void NavigateToLocationListPage()
         {
             deviceService.RunOnMainThread(() => navigationService.NavigateAsync("PickingLocationListPage", new NavigationParameters { { "line", Line } }));
