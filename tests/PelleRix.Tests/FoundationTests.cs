@@ -1,17 +1,7 @@
 using System;
 using System.Collections.Generic;
-using System.IO;
-using System.Linq;
-using System.Net;
-using System.Net.Http;
-using System.Text;
-using System.Threading;
-using System.Threading.Tasks;
 using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;
-using PelleRix;
-using PelleRix.Exceptions;
-using Plugin.Connectivity;
 using Xunit;
 
 namespace PelleRix.Tests
@@ -76,99 +66,6 @@ namespace PelleRix.Tests
             Assert.Null(decoder.Decode("1012345678901"));
             Assert.Null(decoder.Decode("01057012345678", "", 0));
             Assert.Null(decoder.Decode("0105701234567892", "", 20));
-        }
-    }
-
-    [Collection("App")]
-    public class LoginServiceTests
-    {
-        [Fact]
-        public async Task LoginFillsTheSessionAndWritesTheFilesTheStartReads()
-        {
-            var handler = new Backend("{\"success\":true,\"data\":[{\"bxSID\":\"sid-1\",\"companyCode\":\"C1\",\"userId\":7,\"fullName\":\"Demo User\",\"warehouse\":\"W1\"}]}");
-            var files = new MemoryFiles();
-            var service = NewLoginService(handler, files);
-
-            await service.Login(new UserLoginCredentials { CompanyCode = "C1", Username = "demo", Password = "pw", FirstLogin = true });
-
-            Assert.Equal(HttpMethod.Post, handler.Request.Method);
-            Assert.Equal("http://backend.test/C1/1.0/login", handler.Request.RequestUri.ToString());
-            Assert.False(handler.Request.Headers.Contains("Cookie"));
-            Assert.Equal("demo", JObject.Parse(handler.Body)["Username"]);
-            Assert.Equal("sid-1", CurrentSession.Instance.LoginSettings.BxSID);
-            Assert.Equal(7, CurrentSession.Instance.LoginSettings.UserId);
-            Assert.Equal("pw", JsonConvert.DeserializeObject<UserLoginCredentials>(files.ReadFile("BxCredentials.json")).Password);
-            Assert.Equal("Demo User", JsonConvert.DeserializeObject<LoginModel>(files.ReadFile("BxLoginModel.json")).FullName);
-        }
-
-        [Fact]
-        public async Task AFailedLoginShowsTheBackendErrorAndWritesNothing()
-        {
-            var files = new MemoryFiles();
-            var service = NewLoginService(new Backend("{\"success\":false,\"error\":\"Wrong password\"}"), files);
-
-            var error = await Assert.ThrowsAsync<BxException>(() => service.Login(new UserLoginCredentials { CompanyCode = "C1", Username = "demo", Password = "x" }));
-
-            Assert.Equal("Wrong password", error.Message);
-            Assert.False(files.FileExists("BxCredentials.json"));
-        }
-
-        [Fact]
-        public async Task PairingPostsWithThePairingParameterAndReturnsThePassword()
-        {
-            var handler = new Backend("{\"success\":true,\"data\":[{\"password\":\"devpass\"}]}");
-            var files = new MemoryFiles();
-
-            var rows = await NewLoginService(handler, files).Login(new UserLoginCredentials { CompanyCode = "C1", Serialno = "DEV-1" }, true);
-
-            Assert.Equal("http://backend.test/C1/1.0/login/?pairing=true", handler.Request.RequestUri.ToString());
-            Assert.Equal("devpass", rows[0].Get("password"));
-            Assert.False(files.FileExists("BxLoginModel.json"));
-        }
-
-        private static LoginService NewLoginService(Backend backend, MemoryFiles files)
-        {
-            var apiCallService = new ApiCallService(CrossConnectivity.Current, new ErrorReportService(), new Clients(backend));
-            return new LoginService(apiCallService, new UrlServiceFactory(), files);
-        }
-
-        private class Backend : HttpMessageHandler
-        {
-            private readonly string answer;
-            public HttpRequestMessage Request;
-            public string Body;
-
-            public Backend(string answer) => this.answer = answer;
-
-            protected override async Task<HttpResponseMessage> SendAsync(HttpRequestMessage request, CancellationToken cancellationToken)
-            {
-                Request = request;
-                Body = request.Content == null ? null : await request.Content.ReadAsStringAsync();
-                return new HttpResponseMessage(HttpStatusCode.OK) { Content = new StringContent(answer, Encoding.UTF8, "application/json") };
-            }
-        }
-
-        private class Clients : IHttpClientFactory
-        {
-            private readonly HttpMessageHandler handler;
-            public Clients(HttpMessageHandler handler) => this.handler = handler;
-            public HttpClient Create() => new HttpClient(handler) { BaseAddress = new Uri("http://backend.test/") };
-        }
-
-        internal class MemoryFiles : IFileService
-        {
-            private readonly Dictionary<string, string> files = new Dictionary<string, string>();
-            public void WriteFile(string filename, string content) => files[filename] = content;
-            public string ReadFile(string filename) => files[filename];
-            public bool FileExists(string filename) => files.ContainsKey(filename);
-            public void DeleteFile(string filename) => files.Remove(filename);
-            public string GetFullPath(string filename) => throw new NotSupportedException();
-            public Task WriteStream(string filename, Stream stream) => throw new NotSupportedException();
-            public void UnzipFile(string filename) => throw new NotSupportedException();
-            public List<string> GetFiles(string foldername, string regex = "") => throw new NotSupportedException();
-            public bool DirectoryExists(string directory) => throw new NotSupportedException();
-            public void CreateDirectory(string directory) => throw new NotSupportedException();
-            public void MoveFile(string sourceFilename, string destFilename) => throw new NotSupportedException();
         }
     }
 }

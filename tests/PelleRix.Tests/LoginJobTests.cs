@@ -1,3 +1,4 @@
+using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
@@ -37,6 +38,7 @@ namespace PelleRix.Tests
                 launcher.Send("set Password wrong");
                 Assert.StartsWith("page: LoginPage", launcher.Screen);
                 Assert.Contains("dialog: Error: Wrong username or password", launcher.Screen);
+                Assert.False(File.Exists(Path.Combine(data, "BxCredentials.json")));
             }
 
             using (var launcher = server.StartLoggedIn(dataFolder: data))
@@ -166,29 +168,33 @@ namespace PelleRix.Tests
         [InlineData("BxCredentials.json,BxLoginModel.json,BxConfig.json=not json", "PelleRix:///LoginPage")]
         public void MainPageRoutesByTheStoredFiles(string stored, string target)
         {
-            var files = new LoginServiceTests.MemoryFiles();
+            var files = new MemoryFiles();
             foreach (var file in stored.Split(','))
             {
                 var parts = file.Split('=');
                 files.WriteFile(parts[0], parts.Length > 1 ? parts[1] : parts[0] == "BxConfig.json" ? "{\"general\":{\"StatusInterval\":\"30\"}}" : "{\"CompanyCode\":\"C1\",\"BxSID\":\"old\"}");
             }
-            var navigation = new RecordingNavigation();
+            var navigation = new FakeDevice();
 
             new MainPageViewModel(navigation, files).OnNavigatedTo(new NavigationParameters());
 
-            Assert.Equal(target, navigation.Targets.Single());
+            Assert.Equal(target, navigation.Navigated.Single().Name);
         }
 
-        private class RecordingNavigation : INavigationService
+        private class MemoryFiles : IFileService
         {
-            public List<string> Targets = new List<string>();
-            public Task NavigateAsync(string name, NavigationParameters parameters = null)
-            {
-                Targets.Add(name);
-                return Task.CompletedTask;
-            }
-            public Task<bool> GoBackAsync(NavigationParameters parameters = null) => Task.FromResult(false);
-            public string GetNavigationUriPath() => "";
+            private readonly Dictionary<string, string> files = new Dictionary<string, string>();
+            public void WriteFile(string filename, string content) => files[filename] = content;
+            public string ReadFile(string filename) => files[filename];
+            public bool FileExists(string filename) => files.ContainsKey(filename);
+            public void DeleteFile(string filename) => files.Remove(filename);
+            public string GetFullPath(string filename) => throw new NotSupportedException();
+            public Task WriteStream(string filename, Stream stream) => throw new NotSupportedException();
+            public void UnzipFile(string filename) => throw new NotSupportedException();
+            public List<string> GetFiles(string foldername, string regex = "") => throw new NotSupportedException();
+            public bool DirectoryExists(string directory) => throw new NotSupportedException();
+            public void CreateDirectory(string directory) => throw new NotSupportedException();
+            public void MoveFile(string sourceFilename, string destFilename) => throw new NotSupportedException();
         }
     }
 }
