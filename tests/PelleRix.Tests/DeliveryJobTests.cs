@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Net.Http;
-using System.Reflection;
 using System.Threading;
 using System.Threading.Tasks;
 using Newtonsoft.Json.Linq;
@@ -208,7 +207,7 @@ namespace PelleRix.Tests
                     { "delivery", settings.ToDictionary(s => s.Name, s => s.Value, StringComparer.OrdinalIgnoreCase) }
                 };
                 CurrentSession.Instance.LoginSettings = new LoginModel { Employee = "E1", Employeename = "Ann Hansen", FullName = "Demo User" };
-                api = Fake<IApiCallManager>(
+                api = PurchaseOrderJobTests.Recorder.Create<IApiCallManager>(
                     ("Post", a =>
                     {
                         Posted.Add(((string)a[0], JObject.FromObject(a[2])));
@@ -219,14 +218,7 @@ namespace PelleRix.Tests
                         LinesAskedFor.Add(((string)a[0], (string)a[4]));
                         return Task.FromResult(new List<IDictionary<string, object>> { new Dictionary<string, object> { { "productno", "P1001" } } });
                     }));
-                files = Fake<IFileService>(("FileExists", a => Files.Contains((string)a[0])), ("DeleteFile", a => Files.Remove((string)a[0])));
-            }
-
-            private static T Fake<T>(params (string Method, Func<object[], object> Answer)[] answers)
-            {
-                var fake = DispatchProxy.Create<T, PurchaseOrderJobTests.Recorder>();
-                ((PurchaseOrderJobTests.Recorder)(object)fake).Answers = answers.ToDictionary(a => a.Method, a => a.Answer);
-                return fake;
+                files = PurchaseOrderJobTests.Recorder.Create<IFileService>(("FileExists", a => Files.Contains((string)a[0])), ("DeleteFile", a => Files.Remove((string)a[0])));
             }
 
             public DeliveryPageViewModel DeliveryPage() =>

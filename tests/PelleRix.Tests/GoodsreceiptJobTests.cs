@@ -83,15 +83,15 @@ namespace PelleRix.Tests
         public async Task BatchQuantityPastTheReceivingQuantityIsRefusedUnlessTheLineAllowsIt()
         {
             GlobalContext.Instance.Config = new Dictionary<string, IDictionary<string, string>>();
-            var dialogs = new Dialogs();
-            var page = new GoodsreceiptBatchPageViewModel(new Navigation(), new TimeService(), new TranslationService(), new ConfigService(), new Device(), dialogs, null, null, null, null, null, null, null, null);
+            var dialogs = new FakeDevice { Answer = false };
+            var page = new GoodsreceiptBatchPageViewModel(dialogs, new TimeService(), new TranslationService(), new ConfigService(), dialogs, dialogs, null, null, null, null, null, null, null, null);
             page.Line = new ObservableDictionary<string, object> { { "receivingQuantity", 10.0 } };
             page.Items.Add(new ObservableDictionary<string, object> { { "quantity", 8.0 } });
             page.SelectedItem = new ObservableDictionary<string, object> { { "quantity", 2.0 } };
             page.Items.Add(page.SelectedItem);
 
             Assert.True(await page.HandleExceedQuantity(5, 2));
-            Assert.Equal("Quantity exceeded: Cannot exceed quantity 10", Assert.Single(dialogs.Shown));
+            Assert.Equal("Quantity exceeded: Cannot exceed quantity 10", Assert.Single(dialogs.Alerts));
             Assert.Equal("2", page.Quantity);
             Assert.False(await page.HandleExceedQuantity(2, 2));
 
@@ -111,57 +111,19 @@ namespace PelleRix.Tests
         public void ValidationPageChecksEachFieldByItsRuleAndLeavesWhenAllAreValidated()
         {
             CurrentSession.Instance.CurrentRoutine = "receivelist";
-            var navigation = new Navigation();
-            var page = new ValidationPageViewModel(navigation, new TranslationService(), new TimeService(), new Dialogs(), new ConfigService(), new Device(), null, null, null, null, null, null);
+            var device = new FakeDevice();
+            var page = new ValidationPageViewModel(device, new TranslationService(), new TimeService(), device, new ConfigService(), device, null, null, null, null, null, null);
             var line = new ObservableDictionary<string, object> { { "productno", "P1004" }, { "validate_batchno", "LOT-77" }, { "validateMin_weight", "2.5" } };
             page.OnNavigatingTo(new NavigationParameters { { "line", line }, { "scannerData", new ScannerData { Batchno = "LOT-77" } } });
 
             Assert.Equal(new[] { true, false }, page.Items.Select(i => i.Get<bool>("validated")));
             page.OnScanned(new ScannerData { Extra = new Dictionary<string, object> { { "weight", "1.9" } } });
             Assert.True(page.DialogVisible);
-            Assert.Empty(navigation.Back);
+            Assert.Equal(0, device.BackCount);
 
             page.OnScanned(new ScannerData { Extra = new Dictionary<string, object> { { "weight", "2.5" } } });
             Assert.Equal(new[] { "22BB22", "22BB22" }, page.Items.Select(i => i.Get("colorcode")));
-            Assert.Single(navigation.Back);
-        }
-
-        private class Dialogs : IDialogService
-        {
-            public List<string> Shown { get; } = new List<string>();
-            public bool Answer { get; set; }
-
-            public Task DisplayAlert(string title, string message, string cancelButton, bool sound = false)
-            {
-                Shown.Add($"{title}: {message}");
-                return Task.CompletedTask;
-            }
-
-            public Task<bool> DisplayAlert(string title, string message, string acceptButton, string cancelButton, bool sound = false) => Task.FromResult(Answer);
-            public Task DisplayWarning(string title, string message, string cancelButton, bool sound = false) => DisplayAlert(title, message, cancelButton);
-            public Task<bool> DisplayWarning(string title, string message, string acceptButton, string cancelButton, bool sound = false) => Task.FromResult(Answer);
-            public void PlayNotificationSound() { }
-        }
-
-        private class Device : IDeviceService
-        {
-            public string GetSerialno() => "TEST";
-            public Task OpenUri(Uri uri) => Task.CompletedTask;
-            public void RunOnMainThread(Action action) => action();
-        }
-
-        private class Navigation : INavigationService
-        {
-            public List<NavigationParameters> Back { get; } = new List<NavigationParameters>();
-            public Task NavigateAsync(string name, NavigationParameters parameters = null) => Task.CompletedTask;
-
-            public Task<bool> GoBackAsync(NavigationParameters parameters = null)
-            {
-                Back.Add(parameters);
-                return Task.FromResult(true);
-            }
-
-            public string GetNavigationUriPath() => "/";
+            Assert.Equal(1, device.BackCount);
         }
     }
 }

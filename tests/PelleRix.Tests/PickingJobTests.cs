@@ -1,11 +1,8 @@
 using System;
 using System.Collections.Generic;
 using System.Collections.ObjectModel;
-using System.IO;
 using System.Linq;
 using System.Net.Http;
-using System.Threading.Tasks;
-using Android.Launcher;
 using Newtonsoft.Json.Linq;
 using PelleRix.ViewModels;
 using Prism.Navigation;
@@ -29,10 +26,7 @@ namespace PelleRix.Tests
         [Fact]
         public void PickingListIsPickedByScanAndSentWithItsPackages()
         {
-            using var launcher = new Launcher("CK65", Directory.CreateTempSubdirectory("pellerix-").FullName, server.BaseUrl, "PICK-01");
-            launcher.Send("set CompanyCode C1");
-            launcher.Send("set Username demo");
-            Assert.Contains("page: MenuPage", launcher.Send("set Password demo"));
+            using var launcher = server.StartLoggedIn("CK65");
             Assert.Contains("page: PickingMenuPage", launcher.Send("key 12"));
 
             Assert.Contains("page: PickingOrderPage", launcher.Send("set SearchText PL1001"));
@@ -136,24 +130,6 @@ namespace PelleRix.Tests
                 null, null, null, null, null, null);
             page.OnNavigatingTo(new NavigationParameters { { "lines", new ObservableCollection<ObservableDictionary<string, object>> { line } }, { "index", 0 } });
             return page;
-        }
-
-        private class FakeDevice : INavigationService, IDeviceService, IDialogService
-        {
-            public List<string> Alerts { get; } = new List<string>();
-            public NavigationParameters Returned { get; set; }
-
-            public Task NavigateAsync(string name, NavigationParameters parameters = null) => Task.CompletedTask;
-            public Task<bool> GoBackAsync(NavigationParameters parameters = null) { Returned = parameters; return Task.FromResult(true); }
-            public string GetNavigationUriPath() => "/PickingOrderPage";
-            public string GetSerialno() => "PICK-01";
-            public Task OpenUri(Uri uri) => Task.CompletedTask;
-            public void RunOnMainThread(Action action) => action();
-            public Task DisplayAlert(string title, string message, string cancelButton, bool sound = false) { Alerts.Add(title + ": " + message); return Task.CompletedTask; }
-            public Task<bool> DisplayAlert(string title, string message, string acceptButton, string cancelButton, bool sound = false) { Alerts.Add(title + ": " + message); return Task.FromResult(true); }
-            public Task DisplayWarning(string title, string message, string cancelButton, bool sound = false) => DisplayAlert(title, message, cancelButton, sound);
-            public Task<bool> DisplayWarning(string title, string message, string acceptButton, string cancelButton, bool sound = false) => DisplayAlert(title, message, acceptButton, cancelButton, sound);
-            public void PlayNotificationSound() { }
         }
     }
 }

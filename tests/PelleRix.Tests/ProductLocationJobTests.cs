@@ -171,12 +171,7 @@ namespace PelleRix.Tests
             var device = new FakeDevice();
             var page = new ProductPageViewModel(device, device, null, null, null, device, new TimeService(), new TranslationService(), new ConfigService(),
                 null, null, null, null, null);
-            var batches = new List<IDictionary<string, object>>
-            {
-                new Dictionary<string, object> { { "batchno", "B-2026-01" }, { "batchid", "501" }, { "location", "A-01-02" } },
-                new Dictionary<string, object> { { "batchno", "B-2025-11" }, { "batchid", "502" }, { "location", "A-01-02" } },
-                new Dictionary<string, object> { { "batchno", "B-2026-07" }, { "batchid", "503" }, { "location", "B-02-03" } },
-            };
+            var batches = StockTransferJobTests.Batches();
 
             Assert.Equal(new[] { "503" }, page.FilterBatches(batches, new ScannerData { Batchno = "b-2026-07" }).Select(b => b.Get("batchid")));
             Assert.Equal(new[] { "502" }, page.FilterBatches(batches, new ScannerData { Serialno = "B-2025-11" }).Select(b => b.Get("batchid")));

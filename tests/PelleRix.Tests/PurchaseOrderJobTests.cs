@@ -175,8 +175,7 @@ namespace PelleRix.Tests
 
             public T Fake<T>(params (string Method, Func<object[], object> Answer)[] answers)
             {
-                var fake = DispatchProxy.Create<T, Recorder>();
-                ((Recorder)(object)fake).Answers = answers.ToDictionary(a => a.Method, a => a.Answer);
+                var fake = Recorder.Create<T>(answers);
                 services[typeof(T)] = fake;
                 return fake;
             }
@@ -195,6 +194,13 @@ namespace PelleRix.Tests
         public class Recorder : DispatchProxy
         {
             public Dictionary<string, Func<object[], object>> Answers { get; set; }
+
+            public static T Create<T>(params (string Method, Func<object[], object> Answer)[] answers)
+            {
+                var fake = DispatchProxy.Create<T, Recorder>();
+                ((Recorder)(object)fake).Answers = answers.ToDictionary(a => a.Method, a => a.Answer);
+                return fake;
+            }
 
             protected override object Invoke(MethodInfo method, object[] args)
             {

@@ -24,7 +24,7 @@ namespace PelleRix.Tests
         public void MainActivityStartsTheAppOnLoginPageAndTheDevicesScanReachesScannerService(string model)
         {
             using var launcher = new Launcher(model, Directory.CreateTempSubdirectory("pellerix-").FullName, server.BaseUrl);
-            // LoginPage is the start's target; until its view is registered, navigation to it fails by name.
+            // LoginPage is the start's target.
             Assert.Contains("LoginPage", launcher.Screen);
 
             var scans = new List<ScannerData>();

@@ -1,10 +1,7 @@
 using System;
 using System.Collections.Generic;
-using System.IO;
 using System.Linq;
 using System.Net.Http;
-using System.Threading.Tasks;
-using Android.Launcher;
 using Newtonsoft.Json.Linq;
 using PelleRix.ViewModels;
 using Prism.Navigation;
@@ -27,11 +24,7 @@ namespace PelleRix.Tests
         [Fact]
         public void CountsAWarehouseByScanAndByHandAndSendsTheLines()
         {
-            using var launcher = new Launcher("EDA51K", Directory.CreateTempSubdirectory("pellerix-").FullName, server.BaseUrl, "SC-0007");
-            launcher.Send("set CompanyCode C1");
-            launcher.Send("set Username demo");
-            Assert.Contains("page: MenuPage", launcher.Send("set Password demo"));
-
+            using var launcher = server.StartLoggedIn("EDA51K");
             Assert.Contains("page: StockCountWarehousePage", launcher.Send("key 8"));
             launcher.Send("set Warehouse W1");
             Assert.Contains("Receive stockcountproducts?", launcher.Send("tap ConfirmCommand"));
@@ -72,12 +65,7 @@ namespace PelleRix.Tests
         public void BatchListAnswersTheMatchingBatchUnderTheKeyOfItsCaller()
         {
             var device = new FakeDevice();
-            var batches = new List<IDictionary<string, object>>
-            {
-                new Dictionary<string, object> { { "productno", "P1002" }, { "batchno", "B-2026-01" }, { "batchid", "501" }, { "location", "A-01-02" } },
-                new Dictionary<string, object> { { "productno", "P1002" }, { "batchno", "B-2025-11" }, { "batchid", "502" }, { "location", "A-01-02" } },
-                new Dictionary<string, object> { { "productno", "P1002" }, { "batchno", "B-2026-07" }, { "batchid", "503" }, { "location", "B-02-03" } },
-            };
+            var batches = StockTransferJobTests.Batches();
             var page = BatchPage(device, new NavigationParameters { { "product", new Dictionary<string, object> { { "productno", "P1002" } } }, { "batches", batches } });
 
             page.Search(new ScannerData { GTIN = "B-2026" }, true);

@@ -123,7 +123,8 @@ namespace PelleRix.Tests
             Assert.Contains("Cannot exceed stockquantity", device.Alerts.Single());
         }
 
-        private static List<IDictionary<string, object>> Batches() => new List<IDictionary<string, object>>
+        /// <summary>P1002's three batches, two at A-01-02; the batch list tests of stock count and product lookup use them too.</summary>
+        internal static List<IDictionary<string, object>> Batches() => new List<IDictionary<string, object>>
         {
             new Dictionary<string, object> { { "productno", "P1002" }, { "batchno", "B-2026-01" }, { "batchid", "501" }, { "location", "A-01-02" } },
             new Dictionary<string, object> { { "productno", "P1002" }, { "batchno", "B-2025-11" }, { "batchid", "502" }, { "location", "A-01-02" } },
