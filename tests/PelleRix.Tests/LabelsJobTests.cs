@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Net.Http;
-using System.Reflection;
 using System.Threading.Tasks;
 using Newtonsoft.Json.Linq;
 using PelleRix.Exceptions;
@@ -153,11 +152,6 @@ namespace PelleRix.Tests
             Assert.Empty(navigated);
         }
 
-        private static T Fake<T>(params (string Method, Func<object[], object> Answer)[] answers)
-        {
-            var fake = DispatchProxy.Create<T, PurchaseOrderJobTests.Recorder>();
-            ((PurchaseOrderJobTests.Recorder)(object)fake).Answers = answers.ToDictionary(a => a.Method, a => a.Answer);
-            return fake;
-        }
+        private static T Fake<T>(params (string Method, Func<object[], object> Answer)[] answers) => PurchaseOrderJobTests.Recorder.Create<T>(answers);
     }
 }
