@@ -510,7 +510,7 @@ namespace Android.Launcher
             Scanners.Connect((barcode, symbology) =>
             {
                 var intent = new Intent(action);
-                if (dataKey != null) intent.PutExtra(dataKey, barcode);
+                intent.PutExtra(dataKey, barcode);
                 if (symbologyKey != null) intent.PutExtra(symbologyKey, symbology);
                 Android.App.Application.Context.SendBroadcast(intent);
                 return true;

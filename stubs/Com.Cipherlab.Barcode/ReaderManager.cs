@@ -76,14 +76,14 @@ namespace Com.Cipherlab.Barcode
 
 namespace Com.Cipherlab.Barcode.Decoder
 {
-    public enum TransmitCodeIDType { None, AimCodeId, UserDefined }
+    public enum TransmitCodeIDType { None }
 
     /// <summary>Keys typed into the focused field (the reader's default) or none.</summary>
-    public enum KeyboardEmulationType { InputMethod, KeyboardEmulation, None }
+    public enum KeyboardEmulationType { InputMethod, None }
 
-    public enum OutputEnterChar { None, Return, Tab, Space }
+    public enum OutputEnterChar { None }
 
-    public enum OutputEnterWay { Disable, SuffixData, PrefixData }
+    public enum OutputEnterWay { Disable }
 }
 
 namespace Com.Cipherlab.Barcode.Decoderparams

@@ -1,6 +1,6 @@
 // Stand-in for Datalogic's device SDK: BarcodeManager is the stand-in device's decoder. A pull of
-// the scan trigger calls OnRead on each read listener added; ScannerProperties edits and stores the
-// decoder's settings; SYSTEM gives the device's facts.
+// the scan trigger calls OnRead on each read listener added; it reads every barcode as it is, so
+// the settings that ScannerProperties edits change nothing; SYSTEM gives the device's facts.
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -38,8 +38,6 @@ namespace Com.Datalogic.Decode
             Scanners.Connect(Scan);
         }
 
-        internal Dictionary<string, object> Settings { get; } = new Dictionary<string, object>();
-
         public int AddReadListener(IReadListener listener)
         {
             if (!listeners.Contains(listener)) listeners.Add(listener);
@@ -76,85 +74,54 @@ namespace Com.Datalogic.Decode
 
 namespace Com.Datalogic.Decode.Configuration
 {
-    public enum LengthControlMode { None, OneFixed, TwoFixed, Range }
+    public enum LengthControlMode { Range }
 
-    public enum BeamMode { TriggerOn, ReleaseScan }
+    public enum BeamMode { ReleaseScan }
 
-    /// <summary>One setting of the decoder, named by its group and property.</summary>
+    /// <summary>One setting of the decoder.</summary>
     public class Property<T>
     {
-        readonly Dictionary<string, object> values;
-        readonly string name;
-
-        internal Property(Dictionary<string, object> values, string name)
-        {
-            this.values = values;
-            this.name = name;
-        }
-
-        public T Get() => values.TryGetValue(name, out var value) ? (T)value : default;
-
-        public void Set(T value) => values[name] = value;
+        public void Set(T value) { }
     }
 
-    /// <summary>A property group: its properties are made on first use.</summary>
+    /// <summary>A property group of the decoder's settings.</summary>
     public class PropertyGroup
     {
-        readonly Dictionary<string, object> values;
-        readonly string group;
-
-        internal PropertyGroup(Dictionary<string, object> values, string group)
-        {
-            this.values = values;
-            this.group = group;
-        }
-
-        public Property<bool> Enable => Bool(nameof(Enable));
-        public Property<bool> SendChecksum => Bool(nameof(SendChecksum));
-        public Property<bool> EnableChecksum => Bool(nameof(EnableChecksum));
-        public Property<bool> ConvertToEan13 => Bool(nameof(ConvertToEan13));
-        public Property<bool> PicklistEnable => Bool(nameof(PicklistEnable));
-        public Property<bool> TargetModeEnable => Bool(nameof(TargetModeEnable));
-        public Property<BeamMode> TargetMode => new Property<BeamMode>(values, group + "." + nameof(TargetMode));
-        public Property<LengthControlMode> LengthMode => new Property<LengthControlMode>(values, group + "." + nameof(LengthMode));
-        public Property<int> Length1 => new Property<int>(values, group + "." + nameof(Length1));
-        public Property<int> Length2 => new Property<int>(values, group + "." + nameof(Length2));
-        public Property<string> LabelPrefix => new Property<string>(values, group + "." + nameof(LabelPrefix));
-        public Property<string> LabelSuffix => new Property<string>(values, group + "." + nameof(LabelSuffix));
-
-        Property<bool> Bool(string name) => new Property<bool>(values, group + "." + name);
+        public Property<bool> Enable { get; } = new Property<bool>();
+        public Property<bool> SendChecksum { get; } = new Property<bool>();
+        public Property<bool> EnableChecksum { get; } = new Property<bool>();
+        public Property<bool> ConvertToEan13 { get; } = new Property<bool>();
+        public Property<bool> PicklistEnable { get; } = new Property<bool>();
+        public Property<bool> TargetModeEnable { get; } = new Property<bool>();
+        public Property<BeamMode> TargetMode { get; } = new Property<BeamMode>();
+        public Property<LengthControlMode> LengthMode { get; } = new Property<LengthControlMode>();
+        public Property<int> Length1 { get; } = new Property<int>();
+        public Property<int> Length2 { get; } = new Property<int>();
+        public Property<string> LabelPrefix { get; } = new Property<string>();
+        public Property<string> LabelSuffix { get; } = new Property<string>();
     }
 
-    /// <summary>An edit of the decoder's settings, written back by Store.</summary>
+    /// <summary>An edit of the decoder's settings, which the stand-in's decoder doesn't need.</summary>
     public class ScannerProperties
     {
-        readonly Dictionary<string, object> values;
+        ScannerProperties() { }
 
-        ScannerProperties(Dictionary<string, object> values) => this.values = values;
+        public static ScannerProperties Edit(Decode.BarcodeManager manager) => new ScannerProperties();
 
-        public static ScannerProperties Edit(Decode.BarcodeManager manager) =>
-            new ScannerProperties(new Dictionary<string, object>(manager.Settings));
+        public int Store(Decode.BarcodeManager manager, bool save) => 0;
 
-        public int Store(Decode.BarcodeManager manager, bool save)
-        {
-            foreach (var value in values) manager.Settings[value.Key] = value.Value;
-            return 0;
-        }
-
-        public PropertyGroup KeyboardWedge => Group(nameof(KeyboardWedge));
-        public PropertyGroup Format => Group(nameof(Format));
-        public PropertyGroup Code128 => Group(nameof(Code128));
-        public PropertyGroup QrCode => Group(nameof(QrCode));
-        public PropertyGroup Datamatrix => Group(nameof(Datamatrix));
-        public PropertyGroup UpcA => Group(nameof(UpcA));
-        public PropertyGroup Ean13 => Group(nameof(Ean13));
-        public PropertyGroup Ean8 => Group(nameof(Ean8));
-        public PropertyGroup Aztec => Group(nameof(Aztec));
-        public PropertyGroup Interleaved25 => Group(nameof(Interleaved25));
-        public PropertyGroup Pdf417 => Group(nameof(Pdf417));
-        public PropertyGroup ScannerOptions => Group(nameof(ScannerOptions));
-
-        PropertyGroup Group(string name) => new PropertyGroup(values, name);
+        public PropertyGroup KeyboardWedge { get; } = new PropertyGroup();
+        public PropertyGroup Format { get; } = new PropertyGroup();
+        public PropertyGroup Code128 { get; } = new PropertyGroup();
+        public PropertyGroup QrCode { get; } = new PropertyGroup();
+        public PropertyGroup Datamatrix { get; } = new PropertyGroup();
+        public PropertyGroup UpcA { get; } = new PropertyGroup();
+        public PropertyGroup Ean13 { get; } = new PropertyGroup();
+        public PropertyGroup Ean8 { get; } = new PropertyGroup();
+        public PropertyGroup Aztec { get; } = new PropertyGroup();
+        public PropertyGroup Interleaved25 { get; } = new PropertyGroup();
+        public PropertyGroup Pdf417 { get; } = new PropertyGroup();
+        public PropertyGroup ScannerOptions { get; } = new PropertyGroup();
     }
 }
 

@@ -1,7 +1,7 @@
 // Stand-in for the Capture handhelds' scanner utility: the scanner service of the stand-in device.
 // While it is open and its output mode is Broadcast, a pull of the scan trigger broadcasts the
-// configured action with the data and the symbology name.
-using System.Collections.Generic;
+// configured action with the data and the symbology name. Its decoder reads every barcode as it
+// is, so decoder parameters and the release-scan switches change nothing.
 using Android.Content;
 using ScanTrigger;
 
@@ -9,19 +9,16 @@ namespace Com.Dorvivex.Scanner.Utility
 {
     public class ScannerEumn
     {
-        public enum OutputMode { Keyboard, Broadcast, Clipboard }
+        public enum OutputMode { Keyboard, Broadcast }
     }
 
     public class ScannerUtility
     {
-        readonly Dictionary<int, int> parameters = new Dictionary<int, int>();
         Context context;
         bool open;
         string action = "com.scanner.broadcast";
         string dataKey = "barcodeStringData";
         ScannerEumn.OutputMode outputMode;
-        bool releaseScan;
-        bool scanOnRelease;
 
         ScannerUtility() { }
 
@@ -46,11 +43,11 @@ namespace Com.Dorvivex.Scanner.Utility
 
         public void Close(Context context) => open = false;
 
-        public void SetParam_zebra(Context context, int parameter, int value) => parameters[parameter] = value;
+        public void SetParam_zebra(Context context, int parameter, int value) { }
 
-        public void SetReleaseScan(Context context, bool enable) => releaseScan = enable;
+        public void SetReleaseScan(Context context, bool enable) { }
 
-        public void EnableScanOnRelease(Context context, bool enable) => scanOnRelease = enable;
+        public void EnableScanOnRelease(Context context, bool enable) { }
 
         bool Scan(string barcode, string symbology)
         {

@@ -1,6 +1,6 @@
 // Stand-in for Honeywell's AIDC SDK: the reader is the stand-in device's scanner. A pull of the scan
-// trigger raises BarcodeDataReady while the reader is open and enabled; DeviceManager gives the
-// device's serial number.
+// trigger raises BarcodeDataReady while the reader is open and enabled; it reads every barcode as
+// it is, so its settings change nothing. DeviceManager gives the device's serial number.
 using System;
 using System.Collections.Generic;
 using System.Threading.Tasks;
@@ -10,7 +10,6 @@ namespace Honeywell.AIDC.CrossPlatform
 {
     public class BarcodeReader
     {
-        readonly Dictionary<string, object> settings = new Dictionary<string, object>();
         readonly Func<string, string, bool> scanner;
         bool enabled;
 
@@ -54,7 +53,6 @@ namespace Honeywell.AIDC.CrossPlatform
         public Task<Result> SetAsync(Dictionary<string, object> settings)
         {
             if (!IsReaderOpened) return Task.FromResult(new Result(Result.Codes.READER_NOT_OPENED, "Reader not opened"));
-            foreach (var setting in settings) this.settings[setting.Key] = setting.Value;
             return Task.FromResult(new Result(Result.Codes.SUCCESS, ""));
         }
 

@@ -77,7 +77,6 @@ namespace Android.Content {
 		internal readonly Type component;
 		readonly Dictionary<string, object> extras = new Dictionary<string, object> ();
 
-		public Intent () { }
 		public Intent (string action) { Action = action; }
 		public Intent (Context packageContext, Type type) { component = type; }
 
@@ -112,12 +111,9 @@ namespace Android.Content {
 		void OnShow (IDialogInterface dialog);
 	}
 
-	public enum DialogButtonType { Neutral = -3, Negative = -2, Positive = -1 }
+	public enum DialogButtonType { Negative = -2, Positive = -1 }
 
-	public class DialogClickEventArgs : EventArgs {
-		public DialogClickEventArgs (int which) { Which = which; }
-		public int Which { get; }
-	}
+	public class DialogClickEventArgs : EventArgs { }
 }
 
 namespace Android.Content.PM {
@@ -129,7 +125,7 @@ namespace Android.Content.PM {
 	public enum ScreenOrientation { Unspecified = -1, Portrait = 1, FullUser = 13 }
 
 	[Flags]
-	public enum PackageInfoFlags { None = 0 }
+	public enum PackageInfoFlags { }
 
 	public class PackageManager : Java.Lang.Object {
 		public const string FeatureCamera = "android.hardware.camera";

@@ -69,10 +69,6 @@ namespace Android.Host {
 			bool wasCurrent = activity == Current;
 			activities.Remove (activity);
 			activity.PerformDestroy ();
-			// With the last activity the app's windows go: a dialog left open closes with it.
-			if (activities.Count == 0)
-				lock (dialogs)
-					dialogs.Clear ();
 			if (wasCurrent && Current != null && !Current.finishing)
 				Resume (Current);
 			// With its last activity the app's windows go, its dialogs among them.
@@ -102,7 +98,7 @@ namespace Android.Host {
 				return false;
 			var button = dialog.buttons [i];
 			dialog.Dismiss ();
-			button.handler?.Invoke (dialog, new DialogClickEventArgs ((int) button.which));
+			button.handler?.Invoke (dialog, new DialogClickEventArgs ());
 			return true;
 		}
 

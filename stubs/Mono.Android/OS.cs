@@ -23,10 +23,9 @@ namespace Android.OS {
 	public interface IParcelableCreator : IJavaObject { }
 
 	[Flags]
-	public enum ParcelableWriteFlags { None = 0, ReturnValue = 1 }
+	public enum ParcelableWriteFlags { }
 
 	public class Binder : Java.Lang.Object, IBinder {
-		public Binder () { }
 		protected Binder (IntPtr javaReference, JniHandleOwnership transfer) : base (javaReference, transfer) { }
 	}
 

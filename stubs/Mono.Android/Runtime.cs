@@ -5,7 +5,7 @@ using System;
 using System.Collections.Generic;
 
 namespace Android.Runtime {
-	public enum JniHandleOwnership { DoNotTransfer = 0, TransferLocalRef = 1, TransferGlobalRef = 2 }
+	public enum JniHandleOwnership { DoNotTransfer = 0, TransferLocalRef = 1 }
 
 	public interface IJavaObject : IDisposable {
 		IntPtr Handle { get; }
@@ -13,11 +13,8 @@ namespace Android.Runtime {
 
 	[AttributeUsage (AttributeTargets.All, AllowMultiple = false)]
 	public sealed class RegisterAttribute : Attribute {
-		public RegisterAttribute (string name) { Name = name; }
-		public RegisterAttribute (string name, string signature, string connector) : this (name) { Signature = signature; Connector = connector; }
-		public string Name { get; }
-		public string Signature { get; set; }
-		public string Connector { get; set; }
+		public RegisterAttribute (string name) { }
+		public RegisterAttribute (string name, string signature, string connector) { }
 		public bool DoNotGenerateAcw { get; set; }
 	}
 
@@ -29,11 +26,9 @@ namespace Android.Runtime {
 		public JValue (bool value) { this.value = value ? 1 : 0; }
 		public JValue (sbyte value) { this.value = value; }
 		public JValue (char value) { this.value = value; }
-		public JValue (short value) { this.value = value; }
 		public JValue (int value) { this.value = value; }
 		public JValue (long value) { this.value = value; }
 		public JValue (float value) { this.value = BitConverter.DoubleToInt64Bits (value); }
-		public JValue (double value) { this.value = BitConverter.DoubleToInt64Bits (value); }
 		public JValue (IntPtr value) { this.value = (long) value; }
 		public JValue (IJavaObject value) { this.value = value == null ? 0 : (long) value.Handle; }
 		internal IntPtr Value => (IntPtr) value;
@@ -79,7 +74,6 @@ namespace Android.Runtime {
 
 	public class JavaDictionary<K, V> {
 		public static IDictionary<K, V> FromJniHandle (IntPtr handle, JniHandleOwnership transfer) => null;
-		public static IntPtr ToLocalJniHandle (IDictionary<K, V> items) => IntPtr.Zero;
 	}
 
 	public class JavaArray<T> {
@@ -158,13 +152,9 @@ namespace Android.Runtime {
 		public static string GetString (IntPtr value, JniHandleOwnership transfer) => Peer (value) as string;
 		public static IntPtr ToLocalJniHandle (IJavaObject value) => value == null ? IntPtr.Zero : value.Handle;
 
-		public static IntPtr StartCreateInstance (IntPtr jclass, IntPtr constructorId, JValue* args) => NewPeer (jclass, null);
 		public static IntPtr StartCreateInstance (IntPtr jclass, IntPtr constructorId, params JValue[] args) => NewPeer (jclass, null);
-		public static IntPtr StartCreateInstance (Type type, string signature, JValue* args) => IntPtr.Zero;
 		public static IntPtr StartCreateInstance (Type type, string signature, params JValue[] args) => IntPtr.Zero;
-		public static void FinishCreateInstance (IntPtr instance, string signature, JValue* args) { }
 		public static void FinishCreateInstance (IntPtr instance, string signature, params JValue[] args) { }
-		public static void FinishCreateInstance (IntPtr instance, IntPtr jclass, IntPtr constructorId, JValue* args) { }
 		public static void FinishCreateInstance (IntPtr instance, IntPtr jclass, IntPtr constructorId, params JValue[] args) { }
 
 		public static bool CallBooleanMethod (IntPtr jobject, IntPtr method) => false;
@@ -172,41 +162,32 @@ namespace Android.Runtime {
 		public static bool CallBooleanMethod (IntPtr jobject, IntPtr method, params JValue[] args) => false;
 		public static char CallCharMethod (IntPtr jobject, IntPtr method) => default;
 		public static char CallCharMethod (IntPtr jobject, IntPtr method, JValue* args) => default;
-		public static char CallCharMethod (IntPtr jobject, IntPtr method, params JValue[] args) => default;
 		public static int CallIntMethod (IntPtr jobject, IntPtr method) => 0;
 		public static int CallIntMethod (IntPtr jobject, IntPtr method, JValue* args) => 0;
 		public static int CallIntMethod (IntPtr jobject, IntPtr method, params JValue[] args) => 0;
 		public static long CallLongMethod (IntPtr jobject, IntPtr method) => 0;
 		public static long CallLongMethod (IntPtr jobject, IntPtr method, JValue* args) => 0;
-		public static long CallLongMethod (IntPtr jobject, IntPtr method, params JValue[] args) => 0;
 		public static IntPtr CallObjectMethod (IntPtr jobject, IntPtr method) => Answer (jobject, method, IntPtr.Zero);
 		public static IntPtr CallObjectMethod (IntPtr jobject, IntPtr method, JValue* args) => Answer (jobject, method, args == null ? IntPtr.Zero : args [0].Value);
-		public static IntPtr CallObjectMethod (IntPtr jobject, IntPtr method, params JValue[] args) => Answer (jobject, method, args?.Length > 0 ? args [0].Value : IntPtr.Zero);
 		public static void CallVoidMethod (IntPtr jobject, IntPtr method) => Answer (jobject, method, IntPtr.Zero);
 		public static void CallVoidMethod (IntPtr jobject, IntPtr method, JValue* args) => Answer (jobject, method, args == null ? IntPtr.Zero : args [0].Value);
-		public static void CallVoidMethod (IntPtr jobject, IntPtr method, params JValue[] args) => Answer (jobject, method, args?.Length > 0 ? args [0].Value : IntPtr.Zero);
 		public static IntPtr CallStaticObjectMethod (IntPtr jclass, IntPtr method) => IntPtr.Zero;
 		public static IntPtr CallStaticObjectMethod (IntPtr jclass, IntPtr method, JValue* args) => IntPtr.Zero;
-		public static IntPtr CallStaticObjectMethod (IntPtr jclass, IntPtr method, params JValue[] args) => IntPtr.Zero;
 
 		public static bool CallNonvirtualBooleanMethod (IntPtr jobject, IntPtr jclass, IntPtr method) => false;
 		public static bool CallNonvirtualBooleanMethod (IntPtr jobject, IntPtr jclass, IntPtr method, JValue* args) => false;
 		public static bool CallNonvirtualBooleanMethod (IntPtr jobject, IntPtr jclass, IntPtr method, params JValue[] args) => false;
 		public static char CallNonvirtualCharMethod (IntPtr jobject, IntPtr jclass, IntPtr method) => default;
 		public static char CallNonvirtualCharMethod (IntPtr jobject, IntPtr jclass, IntPtr method, JValue* args) => default;
-		public static char CallNonvirtualCharMethod (IntPtr jobject, IntPtr jclass, IntPtr method, params JValue[] args) => default;
 		public static int CallNonvirtualIntMethod (IntPtr jobject, IntPtr jclass, IntPtr method) => 0;
 		public static int CallNonvirtualIntMethod (IntPtr jobject, IntPtr jclass, IntPtr method, JValue* args) => 0;
 		public static int CallNonvirtualIntMethod (IntPtr jobject, IntPtr jclass, IntPtr method, params JValue[] args) => 0;
 		public static long CallNonvirtualLongMethod (IntPtr jobject, IntPtr jclass, IntPtr method) => 0;
 		public static long CallNonvirtualLongMethod (IntPtr jobject, IntPtr jclass, IntPtr method, JValue* args) => 0;
-		public static long CallNonvirtualLongMethod (IntPtr jobject, IntPtr jclass, IntPtr method, params JValue[] args) => 0;
 		public static IntPtr CallNonvirtualObjectMethod (IntPtr jobject, IntPtr jclass, IntPtr method) => IntPtr.Zero;
 		public static IntPtr CallNonvirtualObjectMethod (IntPtr jobject, IntPtr jclass, IntPtr method, JValue* args) => IntPtr.Zero;
-		public static IntPtr CallNonvirtualObjectMethod (IntPtr jobject, IntPtr jclass, IntPtr method, params JValue[] args) => IntPtr.Zero;
 		public static void CallNonvirtualVoidMethod (IntPtr jobject, IntPtr jclass, IntPtr method) { }
 		public static void CallNonvirtualVoidMethod (IntPtr jobject, IntPtr jclass, IntPtr method, JValue* args) { }
-		public static void CallNonvirtualVoidMethod (IntPtr jobject, IntPtr jclass, IntPtr method, params JValue[] args) { }
 
 		public static IntPtr GetObjectField (IntPtr jobject, IntPtr field) => Answer (jobject, field, IntPtr.Zero);
 		public static int GetIntField (IntPtr jobject, IntPtr field) => 0;
@@ -215,7 +196,6 @@ namespace Android.Runtime {
 		public static void SetField (IntPtr jobject, IntPtr field, IntPtr value) { }
 
 		public static Array GetArray (IntPtr array, JniHandleOwnership transfer, Type elementType) => null;
-		public static T[] GetArray<T> (IntPtr array) => null;
 		public static IntPtr NewArray<T> (T[] array) => IntPtr.Zero;
 		public static void CopyArray<T> (IntPtr src, T[] dest) { }
 		public static void CopyArray<T> (T[] src, IntPtr dest) { }

@@ -1,5 +1,5 @@
 // Stands in for the Android platform (Mono.Android): Android.Views. There is no screen: views hold
-// their focus and listeners, and no layout or touch ever happens.
+// their focus and focus listener, and no layout, touch or key reaches a view.
 using System;
 using Android.Content;
 using Android.OS;
@@ -7,8 +7,7 @@ using Android.Runtime;
 
 namespace Android.Views {
 	public enum Keycode {
-		Unknown = 0, Back = 4, DpadUp = 19, DpadDown = 20, DpadLeft = 21, DpadRight = 22, VolumeDown = 25,
-		Comma = 55, Period = 56, Enter = 66, F1 = 131, F2 = 132, F3 = 133, F4 = 134, F5 = 135, F9 = 139,
+		Back = 4, VolumeDown = 25, Comma = 55, Period = 56, Enter = 66, F2 = 132, F4 = 134,
 		NumpadComma = 159, NumpadEnter = 160,
 	}
 
@@ -112,10 +111,10 @@ namespace Android.Views {
 
 namespace Android.Views.InputMethods {
 	[Flags]
-	public enum ShowFlags { Implicit = 1, Forced = 2 }
+	public enum ShowFlags { Forced = 2 }
 
 	[Flags]
-	public enum HideSoftInputFlags { None = 0, ImplicitOnly = 1, NotAlways = 2 }
+	public enum HideSoftInputFlags { NotAlways = 2 }
 
 	public enum ImeAction { Search = 3, Done = 6 }
 

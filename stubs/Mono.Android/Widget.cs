@@ -8,7 +8,7 @@ using Android.Views;
 using Android.Views.InputMethods;
 
 namespace Android.Widget {
-	public enum ToastLength { Short = 0, Long = 1 }
+	public enum ToastLength { Short = 0 }
 
 	public class Toast : Java.Lang.Object {
 		readonly string text;

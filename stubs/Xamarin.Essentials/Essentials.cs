@@ -73,8 +73,6 @@ namespace Xamarin.Essentials
 
         public override int GetHashCode() => name?.GetHashCode() ?? 0;
 
-        public override string ToString() => name ?? "";
-
         public static bool operator ==(DevicePlatform left, DevicePlatform right) => left.Equals(right);
 
         public static bool operator !=(DevicePlatform left, DevicePlatform right) => !left.Equals(right);

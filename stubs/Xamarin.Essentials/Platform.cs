@@ -1,4 +1,4 @@
-// Stand-in for Xamarin.Essentials' Android entry points: the activity that the members act for.
+// Stand-in for Xamarin.Essentials' Android entry points: the stand-in's members act for no activity.
 using Android.App;
 using Android.Content.PM;
 using Android.OS;
@@ -7,9 +7,7 @@ namespace Xamarin.Essentials
 {
     public static class Platform
     {
-        public static Activity CurrentActivity { get; private set; }
-
-        public static void Init(Activity activity, Bundle bundle) => CurrentActivity = activity;
+        public static void Init(Activity activity, Bundle bundle) { }
 
         /// <summary>The stand-in's members ask for no permission, so no request waits for this.</summary>
         public static void OnRequestPermissionsResult(int requestCode, string[] permissions, Permission[] grantResults) { }

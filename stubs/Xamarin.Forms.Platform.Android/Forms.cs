@@ -20,15 +20,10 @@ namespace Xamarin.Forms
     {
         static readonly List<string> flags = new List<string>();
 
-        public static bool IsInitialized { get; private set; }
-
-        public static Context Context { get; private set; }
-
         public static void SetFlags(params string[] flags) => Forms.flags.AddRange(flags);
 
         public static void Init(Context activity, Bundle bundle)
         {
-            Context = activity;
             Device.PlatformServices = new AndroidPlatformServices();
             Device.Info = new AndroidDeviceInfo();
             Device.SetIdiom(TargetIdiom.Phone);
@@ -36,7 +31,6 @@ namespace Xamarin.Forms
             DependencyService.Register<ISystemResourcesProvider, SystemResourcesProvider>();
             // Renderers and [assembly: Dependency] services of every loaded assembly, as on Android.
             Registrar.RegisterAll(new[] { typeof(ExportRendererAttribute) });
-            IsInitialized = true;
         }
 
         class AndroidPlatformServices : IPlatformServices

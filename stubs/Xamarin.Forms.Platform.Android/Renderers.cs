@@ -1,6 +1,6 @@
-// Stand-in for Xamarin.Forms.Platform.Android's renderer bases: a renderer is a native view that
-// holds its Forms element and native control. The headless platform draws nothing and creates no
-// renderer, so no control is ever made.
+// Stand-in for Xamarin.Forms.Platform.Android's renderer bases: a renderer is a native view for a
+// Forms element. The headless platform draws nothing and creates no renderer, so no element is ever
+// handed to one and no native control is made.
 using System;
 using Android.Content;
 using Android.Views;
@@ -10,12 +10,6 @@ namespace Xamarin.Forms.Platform.Android
 {
     public class ElementChangedEventArgs<TElement> : EventArgs where TElement : Element
     {
-        public ElementChangedEventArgs(TElement oldElement, TElement newElement)
-        {
-            OldElement = oldElement;
-            NewElement = newElement;
-        }
-
         public TElement OldElement { get; }
 
         public TElement NewElement { get; }
@@ -25,18 +19,7 @@ namespace Xamarin.Forms.Platform.Android
     {
         protected VisualElementRenderer(Context context) : base(context) { }
 
-        public TElement Element { get; private set; }
-
-        public event EventHandler<ElementChangedEventArgs<TElement>> ElementChanged;
-
-        public void SetElement(TElement element)
-        {
-            var oldElement = Element;
-            Element = element;
-            OnElementChanged(new ElementChangedEventArgs<TElement>(oldElement, element));
-        }
-
-        protected virtual void OnElementChanged(ElementChangedEventArgs<TElement> e) => ElementChanged?.Invoke(this, e);
+        protected virtual void OnElementChanged(ElementChangedEventArgs<TElement> e) { }
     }
 
     public abstract class ViewRenderer<TView, TNativeView> : VisualElementRenderer<TView>
@@ -44,9 +27,7 @@ namespace Xamarin.Forms.Platform.Android
     {
         protected ViewRenderer(Context context) : base(context) { }
 
-        public TNativeView Control { get; private set; }
-
-        protected void SetNativeControl(TNativeView control) => Control = control;
+        public TNativeView Control { get; }
     }
 
     public class EntryRenderer : ViewRenderer<Entry, EditText>
