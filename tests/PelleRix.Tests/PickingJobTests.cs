@@ -115,6 +115,7 @@ namespace PelleRix.Tests
             page.Weight = "4,5";
             Assert.Equal(new[] { 1, 2, 3 }, order.GetDictList("packagelist").Select(p => p.Get<int>("id")));
             Assert.Equal(4.5, order.GetDictList("packagelist")[2].Get<double>("weight"));
+            Assert.Equal(("6.5", 6.5), (page.TotalWeight, order.Get<double>("weight")));
 
             page.SetPackageCount("x");
             Assert.Equal("3", page.Packages);

@@ -83,6 +83,26 @@ namespace PelleRix.Tests
             Assert.Equal("B-2026-01", ((IDictionary<string, object>)device.Returned["selectedBrowsedBatch"]).Get("batchno"));
         }
 
+        /// <summary>
+        /// The list chosen on StockCountListPage is the one the count is sent under: its id and name.
+        /// </summary>
+        [Fact]
+        public void ChosenListGivesTheIdAndNameSent()
+        {
+            var device = new FakeDevice();
+            var files = new Dictionary<string, string>();
+            var fileService = PurchaseOrderJobTests.Recorder.Create<IFileService>(("WriteFile", a => files[(string)a[0]] = (string)a[1]),
+                ("FileExists", a => files.ContainsKey((string)a[0])), ("ReadFile", a => files[(string)a[0]]));
+            var list = new StockCountListPageViewModel(device, new TimeService(), new TranslationService(), device, null, device, new ConfigService(),
+                null, null, null, fileService, null, null, null);
+            list.SelectedItem = new ObservableDictionary<string, object> { { "importId", "IC02" }, { "name", "Outlet count" } };
+            list.SaveSelectedListFile();
+
+            var count = new StockCountPageViewModel(device, new TimeService(), new TranslationService(), new ConfigService(), device, null, device,
+                null, null, fileService, null, null, null, device, null, null, null);
+            Assert.Equal(("IC02", "Outlet count"), count.GetImportIdAndName());
+        }
+
         private static StockCountBatchPageViewModel BatchPage(FakeDevice device, NavigationParameters parameters)
         {
             var page = new StockCountBatchPageViewModel(device, new TimeService(), new TranslationService(), new ConfigService(), device, device,

@@ -35,43 +35,50 @@ namespace PelleRix.ViewModels
         private double _infoHeaderWidth = 90;
         public double InfoHeaderWidth { get => _infoHeaderWidth; set => SetProperty(ref _infoHeaderWidth, value); }
 
-        private string _orderno, _ordernoHeader;
+        private string _orderno;
+        private string _ordernoHeader;
         public string Orderno { get => _orderno; set => SetProperty(ref _orderno, value); }
         public string OrdernoHeader { get => _ordernoHeader; set => SetProperty(ref _ordernoHeader, value); }
         private bool _showOrderno = true;
         public bool ShowOrderno { get => _showOrderno; set => SetProperty(ref _showOrderno, value); }
 
-        private string _suppliername, _suppliernameHeader;
+        private string _suppliername;
+        private string _suppliernameHeader;
         public string Suppliername { get => _suppliername; set => SetProperty(ref _suppliername, value); }
         public string SuppliernameHeader { get => _suppliernameHeader; set => SetProperty(ref _suppliernameHeader, value); }
         private bool _showSuppliername = true;
         public bool ShowSuppliername { get => _showSuppliername; set => SetProperty(ref _showSuppliername, value); }
 
-        private string _productno, _productnoHeader;
+        private string _productno;
+        private string _productnoHeader;
         public string Productno { get => _productno; set => SetProperty(ref _productno, value); }
         public string ProductnoHeader { get => _productnoHeader; set => SetProperty(ref _productnoHeader, value); }
         private bool _showProductno = true;
         public bool ShowProductno { get => _showProductno; set => SetProperty(ref _showProductno, value); }
 
-        private string _productname, _productnameHeader;
+        private string _productname;
+        private string _productnameHeader;
         public string Productname { get => _productname; set => SetProperty(ref _productname, value); }
         public string ProductnameHeader { get => _productnameHeader; set => SetProperty(ref _productnameHeader, value); }
         private bool _showProductname = true;
         public bool ShowProductname { get => _showProductname; set => SetProperty(ref _showProductname, value); }
 
-        private string _price, _priceHeader;
+        private string _price;
+        private string _priceHeader;
         public string Price { get => _price; set => SetProperty(ref _price, value); }
         public string PriceHeader { get => _priceHeader; set => SetProperty(ref _priceHeader, value); }
         private bool _showPrice = true;
         public bool ShowPrice { get => _showPrice; set => SetProperty(ref _showPrice, value); }
 
-        private string _gtin, _gtinHeader;
+        private string _gtin;
+        private string _gtinHeader;
         public string GTIN { get => _gtin; set => SetProperty(ref _gtin, value); }
         public string GTINHeader { get => _gtinHeader; set => SetProperty(ref _gtinHeader, value); }
         private bool _showGTIN = true;
         public bool ShowGTIN { get => _showGTIN; set => SetProperty(ref _showGTIN, value); }
 
-        private string _location, _locationHeader;
+        private string _location;
+        private string _locationHeader;
         public string Location { get => _location; set => SetProperty(ref _location, value); }
         public string LocationHeader { get => _locationHeader; set => SetProperty(ref _locationHeader, value); }
         private bool _showLocation = true;
@@ -79,13 +86,15 @@ namespace PelleRix.ViewModels
         private bool _showInventoryLocations;
         public bool ShowInventoryLocations { get => _showInventoryLocations; set => SetProperty(ref _showInventoryLocations, value); }
 
-        private string _warehouse, _warehouseHeader;
+        private string _warehouse;
+        private string _warehouseHeader;
         public string Warehouse { get => _warehouse; set => SetProperty(ref _warehouse, value); }
         public string WarehouseHeader { get => _warehouseHeader; set => SetProperty(ref _warehouseHeader, value); }
         private bool _showWarehouse = true;
         public bool ShowWarehouse { get => _showWarehouse; set => SetProperty(ref _showWarehouse, value); }
 
-        private string _receivingInformation, _receivingInformationHeader;
+        private string _receivingInformation;
+        private string _receivingInformationHeader;
         /// <summary>
         /// The block shows exactly when the text is non-blank, whatever the setting said.
         /// </summary>
@@ -98,7 +107,8 @@ namespace PelleRix.ViewModels
         private bool _showReceivingInformation;
         public bool ShowReceivingInformation { get => _showReceivingInformation; set => SetProperty(ref _showReceivingInformation, value); }
 
-        private string _receivingLineInformation, _receivingLineInformationHeader;
+        private string _receivingLineInformation;
+        private string _receivingLineInformationHeader;
         public string ReceivingLineInformation
         {
             get => _receivingLineInformation;
@@ -108,7 +118,8 @@ namespace PelleRix.ViewModels
         private bool _showReceivingLineInformation;
         public bool ShowReceivingLineInformation { get => _showReceivingLineInformation; set => SetProperty(ref _showReceivingLineInformation, value); }
 
-        private string _lineStatus, _lineStatusHeader;
+        private string _lineStatus;
+        private string _lineStatusHeader;
         public string LineStatus { get => _lineStatus; set => SetProperty(ref _lineStatus, value); }
         public string LineStatusHeader { get => _lineStatusHeader; set => SetProperty(ref _lineStatusHeader, value); }
         private bool _lineStatusSelection;
@@ -119,8 +130,18 @@ namespace PelleRix.ViewModels
         private bool _showImageButton;
         public bool ShowImageButton { get => _showImageButton; set => SetProperty(ref _showImageButton, value); }
 
-        private string _batchno, _batchnoHeader, _batchid, _batchidHeader, _batchQuantity, _batchQuantityHeader;
-        private string _batchLocation, _batchLocationHeader, _batchWarehouse, _batchWarehouseHeader, _batchExpiryDate, _batchExpiryDateHeader;
+        private string _batchno;
+        private string _batchnoHeader;
+        private string _batchid;
+        private string _batchidHeader;
+        private string _batchQuantity;
+        private string _batchQuantityHeader;
+        private string _batchLocation;
+        private string _batchLocationHeader;
+        private string _batchWarehouse;
+        private string _batchWarehouseHeader;
+        private string _batchExpiryDate;
+        private string _batchExpiryDateHeader;
         public string Batchno { get => _batchno; set => SetProperty(ref _batchno, value); }
         public string BatchnoHeader { get => _batchnoHeader; set => SetProperty(ref _batchnoHeader, value); }
         public string Batchid { get => _batchid; set => SetProperty(ref _batchid, value); }
@@ -134,7 +155,13 @@ namespace PelleRix.ViewModels
         public string BatchExpiryDate { get => _batchExpiryDate; set => SetProperty(ref _batchExpiryDate, value); }
         public string BatchExpiryDateHeader { get => _batchExpiryDateHeader; set => SetProperty(ref _batchExpiryDateHeader, value); }
 
-        private bool _showBatchno, _showBatchid, _showBatchQuantity, _showBatchLocation, _showBatchWarehouse, _showBatchExpiryDate, _showBatchDivider;
+        private bool _showBatchno;
+        private bool _showBatchid;
+        private bool _showBatchQuantity;
+        private bool _showBatchLocation;
+        private bool _showBatchWarehouse;
+        private bool _showBatchExpiryDate;
+        private bool _showBatchDivider;
         public bool ShowBatchno { get => _showBatchno; set => SetProperty(ref _showBatchno, value); }
         public bool ShowBatchid { get => _showBatchid; set => SetProperty(ref _showBatchid, value); }
         public bool ShowBatchQuantity { get => _showBatchQuantity; set => SetProperty(ref _showBatchQuantity, value); }
@@ -155,13 +182,19 @@ namespace PelleRix.ViewModels
         public bool ShowBatchWarehouseSetting { get; set; } = true;
         public bool ShowBatchExpiryDateSetting { get; set; }
 
-        private string _backButtonText, _newGTINButtonText, _newLocationButtonText, _printAllButtonText;
+        private string _backButtonText;
+        private string _newGTINButtonText;
+        private string _newLocationButtonText;
+        private string _printAllButtonText;
         public string BackButtonText { get => _backButtonText; set => SetProperty(ref _backButtonText, value); }
         public string NewGTINButtonText { get => _newGTINButtonText; set => SetProperty(ref _newGTINButtonText, value); }
         public string NewLocationButtonText { get => _newLocationButtonText; set => SetProperty(ref _newLocationButtonText, value); }
         public string PrintAllButtonText { get => _printAllButtonText; set => SetProperty(ref _printAllButtonText, value); }
 
-        private bool _showBackButton = true, _showNewGTINButton, _showNewLocationButton, _showPrintAllButton = true;
+        private bool _showBackButton = true;
+        private bool _showNewGTINButton;
+        private bool _showNewLocationButton;
+        private bool _showPrintAllButton = true;
         public bool ShowBackButton { get => _showBackButton; set => SetProperty(ref _showBackButton, value); }
         public bool ShowNewGTINButton { get => _showNewGTINButton; set => SetProperty(ref _showNewGTINButton, value); }
         public bool ShowNewLocationButton { get => _showNewLocationButton; set => SetProperty(ref _showNewLocationButton, value); }

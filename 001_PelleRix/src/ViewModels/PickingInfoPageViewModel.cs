@@ -52,6 +52,11 @@ namespace PelleRix.ViewModels
         /// </summary>
         public string SelectedLineStatus { get; set; }
 
+        /// <summary>
+        /// The signature that SignaturePage handed back, handed on to the pick list in GoBack.
+        /// </summary>
+        public string TakenSignature { get; set; }
+
         public double InfoHeaderWidth
         {
             get { return _infoHeaderWidth; }
@@ -955,13 +960,16 @@ namespace PelleRix.ViewModels
         {
             try
             {
-                // The chosen status is returned to the previous page only if one was picked here.
-                // A blank value means a plain back navigation.
-                if (!string.IsNullOrWhiteSpace(SelectedLineStatus))
+                // The chosen status is returned to the previous page only if one was picked here,
+                // and so is a signature taken here. Neither means a plain back navigation.
+                if (!string.IsNullOrWhiteSpace(SelectedLineStatus) || TakenSignature != null)
                 {
                     var nav = new NavigationParameters();
 
-                    nav.Add("changedLineStatus", SelectedLineStatus);
+                    if (!string.IsNullOrWhiteSpace(SelectedLineStatus))
+                        nav.Add("changedLineStatus", SelectedLineStatus);
+                    if (TakenSignature != null)
+                        nav.Add("signature", TakenSignature);
 
                     // Redirect to navigation service on main thread
                     deviceService.RunOnMainThread(new System.Action(() => { navigationService.GoBackAsync(nav); }));
@@ -1016,8 +1024,8 @@ namespace PelleRix.ViewModels
                 TranslateText();
                 if (parameters != null)
                 {
-                    // Only one of orderline, changedLocation, changedGTIN, selectedLineStatus or
-                    // selectedComboBoxItem is handled per navigation, in this priority. The order,
+                    // Only one of orderline, changedLocation, changedGTIN, selectedLineStatus,
+                    // selectedComboBoxItem or signature is handled per navigation, in this priority. The order,
                     // lines and selectedBatch checks below are independent and can combine with
                     // any of them.
                     if (parameters.ContainsKey("orderline"))
@@ -1063,6 +1071,10 @@ namespace PelleRix.ViewModels
                     else if (parameters.ContainsKey("selectedComboBoxItem"))
                     {
                         ComboBox_ItemSelected(parameters);
+                    }
+                    else if (parameters.ContainsKey("signature"))
+                    {
+                        TakenSignature = parameters.GetValue<string>("signature");
                     }
 
                     if (parameters.ContainsKey("order"))

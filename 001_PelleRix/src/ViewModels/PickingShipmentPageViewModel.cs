@@ -30,14 +30,54 @@ namespace PelleRix.ViewModels
         private readonly IErrorReportService errorReportService;
 
         #region Variables
-        private string _deliveryMethodHeader, _deliveryMethod, _deliveryServicesHeader, _deliveryServices, _packagesHeader, _packages,
-            _totalWeightHeader, _totalWeight, _packageTypeHeader, _packageType, _packageNameHeader, _packageName, _contentHeader, _content,
-            _weightHeader, _weight, _heightHeader, _height, _lengthHeader, _length, _widthHeader, _width, _loadMeterHeader, _loadMeter,
-            _volumeHeader, _volume, _backButtonText, _addressButtonText, _receiveButtonText, _sendButtonText;
-        private bool _showDeliveryMethod, _showDeliveryServices, _showPackages = true, _showTotalWeight = true, _showPackageType = true,
-            _showPackageName = true, _showContent = true, _showWeight = true, _showHeight = true, _showLength = true, _showWidth = true,
-            _showLoadMeter, _showVolume, _showBackButton = true, _showAddressButton = true, _showReceiveButton = true, _showSendButton = true,
-            _packagesEnabled = true;
+        private string _deliveryMethodHeader;
+        private string _deliveryMethod;
+        private string _deliveryServicesHeader;
+        private string _deliveryServices;
+        private string _packagesHeader;
+        private string _packages;
+        private string _totalWeightHeader;
+        private string _totalWeight;
+        private string _packageTypeHeader;
+        private string _packageType;
+        private string _packageNameHeader;
+        private string _packageName;
+        private string _contentHeader;
+        private string _content;
+        private string _weightHeader;
+        private string _weight;
+        private string _heightHeader;
+        private string _height;
+        private string _lengthHeader;
+        private string _length;
+        private string _widthHeader;
+        private string _width;
+        private string _loadMeterHeader;
+        private string _loadMeter;
+        private string _volumeHeader;
+        private string _volume;
+        private string _backButtonText;
+        private string _addressButtonText;
+        private string _receiveButtonText;
+        private string _sendButtonText;
+        private bool _showDeliveryMethod;
+        private bool _showDeliveryServices;
+        private bool _showPackages = true;
+        private bool _showTotalWeight = true;
+        private bool _showPackageType = true;
+        private bool _showPackageName = true;
+        private bool _showContent = true;
+        private bool _showWeight = true;
+        private bool _showHeight = true;
+        private bool _showLength = true;
+        private bool _showWidth = true;
+        private bool _showLoadMeter;
+        private bool _showVolume;
+        private bool _showBackButton = true;
+        private bool _showAddressButton = true;
+        private bool _showReceiveButton = true;
+        private bool _showSendButton = true;
+        private bool _packagesEnabled = true;
         private int _currentIndex;
         private GridLength _shipmentHeaderWidth = 120d.GetGridLength(true);
         private ObservableCollection<ObservableDictionary<string, object>> _items = new ObservableCollection<ObservableDictionary<string, object>>();
@@ -164,8 +204,19 @@ namespace PelleRix.ViewModels
         private void SetOnPackage(string key, object value)
         {
             var package = CurrentPackage;
-            if (package != null && !showingPackage)
-                package[key] = value;
+            if (package == null || showingPackage)
+                return;
+            package[key] = value;
+            if (key == "weight")
+                SumPackageWeights();
+        }
+
+        /// <summary>The order's total weight follows its packages' weights, once any has one.</summary>
+        private void SumPackageWeights()
+        {
+            var weight = Math.Round(Items.Sum(p => p.Get<double>("weight", true)), 2);
+            if (weight > 0)
+                TotalWeight = ToText(weight);
         }
 
         /// <summary>
@@ -182,6 +233,7 @@ namespace PelleRix.ViewModels
                 Items.Add(new ObservableDictionary<string, object>(StringComparer.OrdinalIgnoreCase) { { "id", Items.Count + 1 }, { "name", "" } });
             while (Items.Count > packages)
                 Items.RemoveAt(Items.Count - 1);
+            SumPackageWeights();
             SavePackages();
             ShowPackage(Math.Min(CurrentIndex, Items.Count - 1));
         }
@@ -244,11 +296,11 @@ namespace PelleRix.ViewModels
             return rows;
         }
 
-        private void SelectDeliveryMethodFromList()
+        private async void SelectDeliveryMethodFromList()
         {
             try
             {
-                DeliveryMethods = GetTable("DeliveryMethod", dataService.GetDeliveryMethods).Result;
+                DeliveryMethods = await GetTable("DeliveryMethod", dataService.GetDeliveryMethods);
                 Navigate("ListViewPage", new NavigationParameters
                 {
                     { "items", DeliveryMethods.ToListItemList("deliverymethod", "deliverymethodname") },

@@ -397,8 +397,8 @@ namespace PelleRix.ViewModels
             // "abcSelectedList.json".
             var fileName = Routine.EqualsIgnoreCase("stockcount") ? "StockCountSelectedList.json" : Routine + "SelectedList.json";
             var parameters = new Dictionary<string, object> {
-                {"importid", SelectedItem.Get("importId") },
-                {"importname", SelectedItem.Get("name")}
+                {"importId", SelectedItem.Get("importId") },
+                {"importName", SelectedItem.Get("name")}
             };
             var json = JsonConvert.SerializeObject(parameters);
             fileService.WriteFile(fileName, json);

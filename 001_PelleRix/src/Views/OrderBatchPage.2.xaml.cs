@@ -51,21 +51,39 @@ namespace PelleRix.Views
 				grid.GestureRecognizers.Add(tap);
 				grid.RowDefinitions.Add(new RowDefinition { Height = GridLength.Auto });
 				grid.RowDefinitions.Add(new RowDefinition { Height = new GridLength(1d) });
-				var columns = new[] { ("BatchnoColumnWidth", "[batchno]", (IValueConverter)null), ("LocationColumnWidth", "[location]", null), ("QuantityColumnWidth", "[quantity]", new DoubleToStringConverter()) };
-				for (int i = 0; i < columns.Length; i++)
-				{
-					var column = new ColumnDefinition();
-					column.SetBinding(ColumnDefinition.WidthProperty, new Binding(columns[i].Item1, BindingMode.TwoWay));
-					column.SetBinding(BindableObject.BindingContextProperty, new Binding("BindingContext", source: list));
-					grid.ColumnDefinitions.Add(column);
-					var label = new Label { FontSize = 17d };
-					label.SetBinding(Label.TextProperty, new Binding(columns[i].Item2, converter: columns[i].Item3));
-					label.SetBinding(VisualElement.IsVisibleProperty, new Binding("BindingContext." + columns[i].Item1, converter: new GridLengthToBoolConverter(), source: list));
-					if (columns[i].Item3 != null)
-						label.HorizontalOptions = LayoutOptions.End;
-					Grid.SetColumn(label, i);
-					grid.Children.Add(label);
-				}
+				var gridLengthToBoolConverter = (IValueConverter)root.Resources["GridLengthToBoolConverter"];
+				var doubleToStringConverter = (IValueConverter)root.Resources["DoubleToStringConverter"];
+
+				var batchnoColumn = new ColumnDefinition();
+				batchnoColumn.SetBinding(ColumnDefinition.WidthProperty, new Binding("BatchnoColumnWidth", BindingMode.TwoWay));
+				batchnoColumn.SetBinding(BindableObject.BindingContextProperty, new Binding("BindingContext", source: list));
+				grid.ColumnDefinitions.Add(batchnoColumn);
+				var batchno = new Label { FontSize = 17d };
+				batchno.SetBinding(Label.TextProperty, "[batchno]");
+				batchno.SetBinding(VisualElement.IsVisibleProperty, new Binding("BindingContext.BatchnoColumnWidth", converter: gridLengthToBoolConverter, source: list));
+				Grid.SetColumn(batchno, 0);
+				grid.Children.Add(batchno);
+
+				var locationColumn = new ColumnDefinition();
+				locationColumn.SetBinding(ColumnDefinition.WidthProperty, new Binding("LocationColumnWidth", BindingMode.TwoWay));
+				locationColumn.SetBinding(BindableObject.BindingContextProperty, new Binding("BindingContext", source: list));
+				grid.ColumnDefinitions.Add(locationColumn);
+				var location = new Label { FontSize = 17d };
+				location.SetBinding(Label.TextProperty, "[location]");
+				location.SetBinding(VisualElement.IsVisibleProperty, new Binding("BindingContext.LocationColumnWidth", converter: gridLengthToBoolConverter, source: list));
+				Grid.SetColumn(location, 1);
+				grid.Children.Add(location);
+
+				var quantityColumn = new ColumnDefinition();
+				quantityColumn.SetBinding(ColumnDefinition.WidthProperty, new Binding("QuantityColumnWidth", BindingMode.TwoWay));
+				quantityColumn.SetBinding(BindableObject.BindingContextProperty, new Binding("BindingContext", source: list));
+				grid.ColumnDefinitions.Add(quantityColumn);
+				var quantity = new Label { FontSize = 17d, HorizontalOptions = LayoutOptions.End };
+				quantity.SetBinding(Label.TextProperty, new Binding("[quantity]", converter: doubleToStringConverter));
+				quantity.SetBinding(VisualElement.IsVisibleProperty, new Binding("BindingContext.QuantityColumnWidth", converter: gridLengthToBoolConverter, source: list));
+				Grid.SetColumn(quantity, 2);
+				grid.Children.Add(quantity);
+
 				var separator = new BoxView { HeightRequest = 1d, BackgroundColor = Color.FromHex("#bdbdbd"), Margin = new Thickness(-5d, 0d, -5d, 0d), VerticalOptions = LayoutOptions.End };
 				Grid.SetRow(separator, 1);
 				Grid.SetColumnSpan(separator, 3);

@@ -7,14 +7,16 @@ using Xamarin.Forms.Xaml;
 
 namespace PelleRix.Views
 {
+    /// <summary>
+    /// Page built in code; the bindings rely on an autowired Prism view model exposing the
+    /// bound property names.
+    /// </summary>
     public partial class ProductListPage : BxContentPage
     {
         private BxGrid GridMain;
         private CollectionView ProductCollectionView;
 
         /// <summary>
-        /// Page built in code; the bindings rely on an autowired Prism view model exposing the
-        /// bound property names.
         /// Overlay and spinner span all five rows and are added last, so they sit above and block
         /// the list and toolbar.
         /// </summary>
