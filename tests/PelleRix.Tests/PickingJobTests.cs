@@ -18,10 +18,10 @@ namespace PelleRix.Tests
         public PickingJobTests(BxServerFixture server) => this.server = server;
 
         /// <summary>
-        /// J5/J6 from MainActivity: PL1001 is found, locked and opened, picked by scan (a GTIN twice,
-        /// a GS1 code with its batch on the batch page), an unknown code is refused, two packages are
-        /// set on the shipment page and the order is sent; it leaves the list, and PL1005, locked by
-        /// another user, is refused.
+        /// J5/J6 from MainActivity: PL1001 is found, locked and opened, picked by scan and by its
+        /// quantity entry (more than ordered is refused), a GS1 code with its batch on the batch page,
+        /// an unknown code is refused, SEND opens the shipment page, where two packages are set, and
+        /// the order is sent; it leaves the list, and PL1005, locked by another user, is refused.
         /// </summary>
         [Fact]
         public void PickingListIsPickedByScanAndSentWithItsPackages()
@@ -32,7 +32,9 @@ namespace PelleRix.Tests
             Assert.Contains("page: PickingOrderPage", launcher.Send("set SearchText PL1001"));
             launcher.Send("answer OK");
             launcher.Send("scan 7310000000010 EAN13");
-            var screen = launcher.Send("scan 7310000000010 EAN13");
+            Assert.Contains("Cannot exceed quantity 5", launcher.Send("set Quantity 7"));
+            launcher.Send("answer OK");
+            var screen = launcher.Send("set Quantity 2");
             Assert.Contains("[productno, P1001]", screen);
             Assert.Contains("[quantity, 2]", screen);
             screen = launcher.Send("scan 010731000000003410B-2026-01 GS1-128");
@@ -42,7 +44,7 @@ namespace PelleRix.Tests
             Assert.Contains("Could not find product that matches the search: 7399999999994", launcher.Send("scan 7399999999994 EAN13"));
             launcher.Send("answer OK");
 
-            Assert.Contains("page: PickingShipmentPage", launcher.Send("tap SendCommand"));
+            Assert.Contains("page: PickingShipmentPage", launcher.Send("tap SEND"));
             launcher.Send("set Packages 2");
             launcher.Send("set Weight 3.5");
             Assert.Contains("Send pickinglist?", launcher.Send("tap SendCommand"));
