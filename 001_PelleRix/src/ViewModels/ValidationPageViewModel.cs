@@ -1,8 +1,11 @@
+using Prism.Commands;
 using Prism.Navigation;
 using System;
 using System.Collections.Generic;
 using System.Collections.ObjectModel;
+using System.Globalization;
 using System.Linq;
+using Xamarin.Forms;
 
 namespace PelleRix.ViewModels
 {
@@ -10,7 +13,9 @@ namespace PelleRix.ViewModels
     /// View model for checking a line's validate_* fields by scan. NavigateToValidationPage hands
     /// in the line (and the scan and batch that led here); each field to validate is a row that
     /// turns green when a scan matches it, and the page goes back once every row is validated.
-    /// Input rules store the scanned value on the line or batch, as ValidateInputFields does.
+    /// Input rules store the scanned value on the line or batch, as ValidateInputFields does. A value
+    /// typed into the validation entry is checked against the selected row, else the first one not
+    /// validated.
     /// </summary>
     public class ValidationPageViewModel : BxViewModel, INavigationAware, IConfirmNavigation
     {
@@ -28,6 +33,48 @@ namespace PelleRix.ViewModels
 
         private bool _showProductname;
         public bool ShowProductname { get => _showProductname; set => SetProperty(ref _showProductname, value); }
+
+        private string _productInfo;
+        public string ProductInfo { get => _productInfo; set => SetProperty(ref _productInfo, value); }
+
+        private bool _showProductInfo;
+        public bool ShowProductInfo { get => _showProductInfo; set => SetProperty(ref _showProductInfo, value); }
+
+        private bool _showValidationEntry = true;
+        public bool ShowValidationEntry { get => _showValidationEntry; set => SetProperty(ref _showValidationEntry, value); }
+
+        private string _validationEntryHeader;
+        public string ValidationEntryHeader { get => _validationEntryHeader; set => SetProperty(ref _validationEntryHeader, value); }
+
+        private string _validationEntryText = "";
+        public string ValidationEntryText { get => _validationEntryText; set => SetProperty(ref _validationEntryText, value); }
+
+        private bool _validationEntryFocused;
+        public bool ValidationEntryFocused { get => _validationEntryFocused; set => SetProperty(ref _validationEntryFocused, value); }
+
+        /// <summary>Set by the entry: while it has focus, Enter completes the entry, not the page.</summary>
+        public bool ValidationEntryHasFocus { get; set; }
+
+        private double _validationOverviewHeaderWidth = 90;
+        public double ValidationOverviewHeaderWidth { get => _validationOverviewHeaderWidth; set => SetProperty(ref _validationOverviewHeaderWidth, value); }
+
+        private string _validationColumnHeader;
+        public string ValidationColumnHeader { get => _validationColumnHeader; set => SetProperty(ref _validationColumnHeader, value); }
+
+        private GridLength _validationColumnWidth = 50d.GetGridLength();
+        public GridLength ValidationColumnWidth { get => _validationColumnWidth; set => SetProperty(ref _validationColumnWidth, value); }
+
+        private string _validationIconColumnHeader;
+        public string ValidationIconColumnHeader { get => _validationIconColumnHeader; set => SetProperty(ref _validationIconColumnHeader, value); }
+
+        private GridLength _validationIconColumnWidth = 10d.GetGridLength();
+        public GridLength ValidationIconColumnWidth { get => _validationIconColumnWidth; set => SetProperty(ref _validationIconColumnWidth, value); }
+
+        private string _valueColumnHeader;
+        public string ValueColumnHeader { get => _valueColumnHeader; set => SetProperty(ref _valueColumnHeader, value); }
+
+        private GridLength _valueColumnWidth = 40d.GetGridLength();
+        public GridLength ValueColumnWidth { get => _valueColumnWidth; set => SetProperty(ref _valueColumnWidth, value); }
 
         private ObservableCollection<ObservableDictionary<string, object>> _items = new ObservableCollection<ObservableDictionary<string, object>>();
         public ObservableCollection<ObservableDictionary<string, object>> Items { get => _items; set => SetProperty(ref _items, value); }
@@ -77,6 +124,8 @@ namespace PelleRix.ViewModels
 
         public BxCommand ConfirmCommand { get { return new BxCommand(timeService, Confirm); } }
         public BxCommand DialogOkCommand { get { return new BxCommand(timeService, () => DialogVisible = false); } }
+        public DelegateCommand<bool?> ValidationEntryUnfocusedCommand => new DelegateCommand<bool?>(completed => ValidateTyped(ValidationEntryText));
+        public DelegateCommand<ObservableDictionary<string, object>> ItemTappedCommand => new DelegateCommand<ObservableDictionary<string, object>>(item => SelectedItem = item);
 
         /// <summary>
         /// One row per value to validate; the key keeps its prefix (validate_, validateMin_, ...)
@@ -122,30 +171,64 @@ namespace PelleRix.ViewModels
             var validatedCount = 0;
             foreach (var item in Items.Where(i => !i.Get<bool>("validated")).ToList())
             {
-                var key = item.Get("key");
-                var rule = key.Split('_')[0];
-                var field = new Dictionary<string, object> { { key.Split('_').Last(), Line.Get(key) } };
-                bool validated;
-                if (rule.EqualsIgnoreCase("validate"))
-                    validated = ValidateExactFields(Line, scannerData, field);
-                else if (rule.EqualsIgnoreCase("validateMin"))
-                    validated = ValidateMinDoubles(scannerData, field);
-                else if (rule.EqualsIgnoreCase("validateMax"))
-                    validated = ValidateMaxDoubles(scannerData, field);
-                else if (rule.EqualsIgnoreCase("validateMinDate"))
-                    validated = ValidateMinDates(scannerData, field);
-                else if (rule.EqualsIgnoreCase("validateMaxDate"))
-                    validated = ValidateMaxDates(scannerData, field);
-                else
-                    validated = ValidateInputFields(Line, Batch, scannerData, new Dictionary<string, object> { { key, Line.Get(key) } });
-
-                if (validated)
-                {
-                    SetValidated(item, true);
+                if (ValidateItem(item, scannerData))
                     validatedCount++;
-                }
             }
             return validatedCount;
+        }
+
+        /// <summary>
+        /// Checks the scan against one row by its own rule; a match validates the row.
+        /// </summary>
+        public bool ValidateItem(ObservableDictionary<string, object> item, ScannerData scannerData)
+        {
+            var key = item.Get("key");
+            var rule = key.Split('_')[0];
+            var field = new Dictionary<string, object> { { key.Split('_').Last(), Line.Get(key) } };
+            bool validated;
+            if (rule.EqualsIgnoreCase("validate"))
+                validated = ValidateExactFields(Line, scannerData, field);
+            else if (rule.EqualsIgnoreCase("validateMin"))
+                validated = ValidateMinDoubles(scannerData, field);
+            else if (rule.EqualsIgnoreCase("validateMax"))
+                validated = ValidateMaxDoubles(scannerData, field);
+            else if (rule.EqualsIgnoreCase("validateMinDate"))
+                validated = ValidateMinDates(scannerData, field);
+            else if (rule.EqualsIgnoreCase("validateMaxDate"))
+                validated = ValidateMaxDates(scannerData, field);
+            else
+                validated = ValidateInputFields(Line, Batch, scannerData, new Dictionary<string, object> { { key, Line.Get(key) } });
+
+            if (validated)
+                SetValidated(item, true);
+            return validated;
+        }
+
+        /// <summary>
+        /// A typed value stands for the field of the selected row (else of the first row not
+        /// validated), as a scan holding that field would.
+        /// </summary>
+        public void ValidateTyped(string text)
+        {
+            var item = SelectedItem != null && !SelectedItem.Get<bool>("validated") ? SelectedItem : Items.FirstOrDefault(i => !i.Get<bool>("validated"));
+            if (string.IsNullOrWhiteSpace(text) || item == null)
+                return;
+            var field = item.Get("key").Split('_').Last();
+            var scannerData = new ScannerData { GTIN = text, RawBarcode = text, Extra = new Dictionary<string, object>(StringComparer.OrdinalIgnoreCase) { { field, text } } };
+            if (new[] { "batchno", "serialno" }.ContainsIgnoreCase(field))
+                scannerData.Batchno = scannerData.Serialno = text;
+            if (DateTime.TryParse(text, CultureInfo.CurrentCulture, DateTimeStyles.None, out var date))
+                scannerData.ExpiryDate = date;
+            ValidationEntryText = "";
+            if (!ValidateItem(item, scannerData))
+            {
+                ShowDialog(Text("Value does not match") + ": " + text);
+                dialogService.PlayNotificationSound();
+            }
+            else if (AllValidated())
+                GoBack();
+            else
+                SelectedItem = Items.FirstOrDefault(i => !i.Get<bool>("validated"));
         }
 
         public bool AllValidated()
@@ -211,6 +294,7 @@ namespace PelleRix.ViewModels
             {
                 if (!string.IsNullOrWhiteSpace(CurrentSession.Instance.CurrentRoutine))
                     Routine = CurrentSession.Instance.CurrentRoutine;
+                ApplyConfig();
                 TranslateText();
                 if (parameters.ContainsKey("line"))
                 {
@@ -219,6 +303,7 @@ namespace PelleRix.ViewModels
                     Batch = batch;
                     Productno = Line.Get("productno");
                     Productname = Line.Get("productname");
+                    ProductInfo = GetProductInfo(Productno, Productname);
                     SetItems(GetValuesToValidate(Line, Batch));
                     // The scan that led here may already satisfy some of the rows.
                     if (parameters.TryGetValue<ScannerData>("scannerData", out var scannerData) && scannerData != null)
@@ -232,8 +317,16 @@ namespace PelleRix.ViewModels
             }
         }
 
+        public override void ApplyConfig()
+        {
+            ShowValidationEntry = configService.GetSetting(Routine, "ShowValidationEntry") != "false";
+        }
+
         public override void TranslateText()
         {
+            ValidationEntryHeader = Text("Value") + ":";
+            ValidationColumnHeader = Text("Validation");
+            ValueColumnHeader = Text("Value");
             ConfirmButtonText = Text("OK");
             DialogOkButtonText = Text("OK");
         }
@@ -247,7 +340,7 @@ namespace PelleRix.ViewModels
 
         public bool? KeyDown(KeyCode keyCode)
         {
-            if (keyCode == KeyCode.Back || keyCode == KeyCode.Enter)
+            if (keyCode == KeyCode.Back || keyCode == KeyCode.Enter && !ValidationEntryHasFocus)
             {
                 if ((DateTime.Now - LastKeyDown).TotalMilliseconds > 300)
                 {
