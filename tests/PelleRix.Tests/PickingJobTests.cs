@@ -67,7 +67,7 @@ namespace PelleRix.Tests
         }
 
         [Fact]
-        public void BatchPageAddsScannedBatchesToItsLineAndTakesASerialOnce()
+        public void BatchPageAddsScannedBatchesToItsLineTakesASerialOnceAndNoMoreThanOrdered()
         {
             var device = new FakeDevice();
             var line = new ObservableDictionary<string, object>(StringComparer.OrdinalIgnoreCase)
@@ -88,13 +88,16 @@ namespace PelleRix.Tests
 
             var serialLine = new ObservableDictionary<string, object>(StringComparer.OrdinalIgnoreCase)
             {
-                { "productno", "P1003" }, { "UseSerialno", "1" }, { "pickingQuantity", 2d }, { "quantity", 0d }
+                { "productno", "P1003" }, { "UseSerialno", "1" }, { "pickingQuantity", 1d }, { "quantity", 0d }
             };
             page = BatchPage(device, serialLine);
             page.Search(new ScannerData { Serialno = "SN1", Quantity = 5 }, true);
             page.Search(new ScannerData { Serialno = "SN1" }, true);
             Assert.Contains("Serialno already picked: SN1", device.Alerts.Last());
-            Assert.Equal(1.0, serialLine.Get<double>("quantity"));
+            // A second serial on a line ordered 1 is more than ordered.
+            page.Search(new ScannerData { Serialno = "SN2" }, true);
+            Assert.Equal("Quantity exceeded: Cannot exceed quantity 1", device.Alerts.Last());
+            Assert.Equal(new[] { "SN1" }, serialLine.GetDictList("batches").Select(b => b.Get("batchno")));
         }
 
         [Fact]

@@ -6,6 +6,7 @@ using System.Collections.Generic;
 using System.Collections.ObjectModel;
 using System.Globalization;
 using System.Linq;
+using System.Threading.Tasks;
 using Xamarin.Forms;
 
 namespace PelleRix.ViewModels
@@ -16,8 +17,12 @@ namespace PelleRix.ViewModels
     /// a typed batchno adds to that batch's quantity; with nothing typed the pickable batches are
     /// listed on PickingBatchListPage ("selectedBatch" comes back). The batches are kept on the line
     /// itself (its "batches", the line quantity their sum); going back hands "quantityChanged".
+    /// The line is picked no further than its picking quantity (ExceedQuantity), as the goods
+    /// receipt batch page receives. The selected batch shows its batchno, expiry date, location,
+    /// price and unit factor, the typed ones are taken; LINE prints its label and the package
+    /// button puts it in a package.
     /// </summary>
-    public class PickingBatchPageViewModel : BxViewModel, INavigationAware, IConfirmNavigation
+    public class PickingBatchPageViewModel : PickingLineSplitViewModel, INavigationAware, IConfirmNavigation
     {
         private readonly INavigationService navigationService;
         private readonly ITimeService timeService;
@@ -27,12 +32,54 @@ namespace PelleRix.ViewModels
         private readonly IErrorReportService errorReportService;
 
         #region Variables
-        private string _productno = "", _productname = "", _productInfo = "", _searchBarPlaceholder, _searchText = "", _totalQuantityHeader,
-            _totalQuantity, _quantityHeader, _quantity = "", _quantityPlaceholder, _batchnoHeader, _batchno = "", _batchnoColumnHeader,
-            _locationColumnHeader, _quantityColumnHeader, _backButtonText, _confirmButtonText, _deleteLineButtonText;
-        private bool _showProductno, _showProductname, _showProductInfo = true, _searchFocused, _quantityFocused, _quantityEnabled = true,
-            _showBackButton = true, _showDeleteLineButton = true, _showTotalQuantity = true, _showBatchQuantity = true, _showBatchno = true;
-        private GridLength _batchnoColumnWidth = 50d.GetGridLength(), _locationColumnWidth = 25d.GetGridLength(), _quantityColumnWidth = 25d.GetGridLength();
+        private string _productno = "";
+        private string _productname = "";
+        private string _productInfo = "";
+        private string _searchBarPlaceholder;
+        private string _searchText = "";
+        private string _totalQuantityHeader;
+        private string _totalQuantity;
+        private string _quantityHeader;
+        private string _quantity = "";
+        private string _quantityPlaceholder;
+        private string _batchnoHeader;
+        private string _batchno = "";
+        private string _batchnoColumnHeader;
+        private string _locationColumnHeader;
+        private string _quantityColumnHeader;
+        private string _backButtonText;
+        private string _confirmButtonText;
+        private string _deleteLineButtonText;
+        private string _batchExpiryDateHeader;
+        private string _batchExpiryDate;
+        private string _batchLocationHeader;
+        private string _batchLocation;
+        private string _priceHeader;
+        private string _price;
+        private string _unitFactorHeader;
+        private string _unitFactor;
+        private string _printLineButtonText;
+        private bool _showProductno;
+        private bool _showProductname;
+        private bool _showProductInfo = true;
+        private bool _searchFocused;
+        private bool _quantityFocused;
+        private bool _quantityEnabled = true;
+        private bool _showBackButton = true;
+        private bool _showDeleteLineButton = true;
+        private bool _showTotalQuantity = true;
+        private bool _showBatchQuantity = true;
+        private bool _showBatchno = true;
+        private bool _batchnoFocused;
+        private bool _showBatchExpiryDate;
+        private bool _showBatchLocation;
+        private bool _showBatchPrice;
+        private bool _showUnitFactor;
+        private bool _showPrintLineButton = true;
+        private Color _deleteLineButtonColor = Color.FromHex("d2d3d6");
+        private GridLength _batchnoColumnWidth = 50d.GetGridLength();
+        private GridLength _locationColumnWidth = 25d.GetGridLength();
+        private GridLength _quantityColumnWidth = 25d.GetGridLength();
         private ObservableDictionary<string, object> _selectedItem;
         private ObservableCollection<ObservableDictionary<string, object>> _items = new ObservableCollection<ObservableDictionary<string, object>>();
         #endregion
@@ -61,6 +108,20 @@ namespace PelleRix.ViewModels
         public bool ShowBatchQuantity { get => _showBatchQuantity; set => SetProperty(ref _showBatchQuantity, value); }
         public string BatchnoHeader { get => _batchnoHeader; set => SetProperty(ref _batchnoHeader, value); }
         public string Batchno { get => _batchno; set => SetProperty(ref _batchno, value); }
+        public bool BatchnoFocused { get => _batchnoFocused; set => SetProperty(ref _batchnoFocused, value); }
+        public string BatchExpiryDateHeader { get => _batchExpiryDateHeader; set => SetProperty(ref _batchExpiryDateHeader, value); }
+        public string BatchExpiryDate { get => _batchExpiryDate; set => SetProperty(ref _batchExpiryDate, value); }
+        public bool ShowBatchExpiryDate { get => _showBatchExpiryDate; set => SetProperty(ref _showBatchExpiryDate, value); }
+        public string BatchLocationHeader { get => _batchLocationHeader; set => SetProperty(ref _batchLocationHeader, value); }
+        public string BatchLocation { get => _batchLocation; set => SetProperty(ref _batchLocation, value); }
+        public bool ShowBatchLocation { get => _showBatchLocation; set => SetProperty(ref _showBatchLocation, value); }
+        public bool BatchLocationEnabled => false;
+        public string PriceHeader { get => _priceHeader; set => SetProperty(ref _priceHeader, value); }
+        public string Price { get => _price; set => SetProperty(ref _price, value); }
+        public bool ShowBatchPrice { get => _showBatchPrice; set => SetProperty(ref _showBatchPrice, value); }
+        public string UnitFactorHeader { get => _unitFactorHeader; set => SetProperty(ref _unitFactorHeader, value); }
+        public string UnitFactor { get => _unitFactor; set => SetProperty(ref _unitFactor, value); }
+        public bool ShowUnitFactor { get => _showUnitFactor; set => SetProperty(ref _showUnitFactor, value); }
         public bool ShowBatchno { get => _showBatchno; set => SetProperty(ref _showBatchno, value); }
         public string BatchnoColumnHeader { get => _batchnoColumnHeader; set => SetProperty(ref _batchnoColumnHeader, value); }
         public GridLength BatchnoColumnWidth { get => _batchnoColumnWidth; set => SetProperty(ref _batchnoColumnWidth, value); }
@@ -74,12 +135,15 @@ namespace PelleRix.ViewModels
         public string ConfirmButtonText { get => _confirmButtonText; set => SetProperty(ref _confirmButtonText, value); }
         public string DeleteLineButtonText { get => _deleteLineButtonText; set => SetProperty(ref _deleteLineButtonText, value); }
         public bool ShowDeleteLineButton { get => _showDeleteLineButton; set => SetProperty(ref _showDeleteLineButton, value); }
-        public ObservableDictionary<string, object> SelectedItem { get => _selectedItem; set { SetProperty(ref _selectedItem, value); Batchno = value?.Get("batchno"); Quantity = value?.Get("quantity") ?? ""; } }
+        public Color DeleteLineButtonColor { get => _deleteLineButtonColor; set => SetProperty(ref _deleteLineButtonColor, value); }
+        public string PrintLineButtonText { get => _printLineButtonText; set => SetProperty(ref _printLineButtonText, value); }
+        public bool ShowPrintLineButton { get => _showPrintLineButton; set => SetProperty(ref _showPrintLineButton, value); }
+        public ObservableDictionary<string, object> SelectedItem { get => _selectedItem; set { SetProperty(ref _selectedItem, value); ShowBatch(value); } }
         public ObservableCollection<ObservableDictionary<string, object>> Items { get => _items; set => SetProperty(ref _items, value); }
         #endregion
 
         public PickingBatchPageViewModel(INavigationService navigationService, ITranslationService translationService, ITimeService timeService, IDialogService dialogService, IConfigService configService, IDeviceService deviceService, IApiCallManager apiCallManager, IBxRepository bxRepository, IDataService dataService, IFileService fileService, IToastService toastService, IErrorReportService errorReportService) :
-            base(navigationService, apiCallManager, bxRepository, configService, deviceService, dialogService, translationService, dataService, fileService, toastService, errorReportService)
+            base(navigationService, timeService, apiCallManager, bxRepository, configService, deviceService, dialogService, translationService, dataService, fileService, toastService, errorReportService)
         {
             this.navigationService = navigationService;
             this.timeService = timeService;
@@ -94,6 +158,10 @@ namespace PelleRix.ViewModels
         #region Commands
         public BxCommand AddBatchCommand => new BxCommand(timeService, () => Search(new ScannerData { GTIN = SearchText?.Trim() }, false));
         public BxCommand QuantityUnfocusedCommand => new BxCommand(timeService, QuantityUnfocused);
+        public DelegateCommand<bool?> BatchnoUnfocusedCommand => new DelegateCommand<bool?>(BatchnoUnfocused);
+        public BxCommand PriceUnfocusedCommand => new BxCommand(timeService, () => SetOnSelectedBatch("price", Price));
+        public BxCommand UnitFactorUnfocusedCommand => new BxCommand(timeService, () => SetOnSelectedBatch("unitfactor", UnitFactor));
+        public BxCommand PrintLineCommand => new BxCommand(timeService, PrintLine);
         public BxCommand DeleteLineCommand => new BxCommand(timeService, DeleteBatch);
         public BxCommand ConfirmCommand => new BxCommand(timeService, Confirm);
         public BxCommand GoBackCommand => new BxCommand(timeService, Confirm);
@@ -106,7 +174,7 @@ namespace PelleRix.ViewModels
         /// line's own product without a batchno only asks for the batch. Nothing typed lists the
         /// pickable batches.
         /// </summary>
-        public void Search(ScannerData scannerData, bool scanned)
+        public async void Search(ScannerData scannerData, bool scanned)
         {
             try
             {
@@ -121,7 +189,7 @@ namespace PelleRix.ViewModels
                 if (isProductCode)
                     throw new BxException(UseSerialno ? Text("Scan the serialno") : Text("Scan the batchno"));
 
-                AddToBatch(batchno, GetBatchIncrement(scannerData, Line, null, Line.Get<double>("quantity"), Line.Get<double>("pickingQuantity"), FindBatch(batchno)), null);
+                await AddToBatch(batchno, GetBatchIncrement(scannerData, Line, null, Line.Get<double>("quantity"), Line.Get<double>("pickingQuantity"), FindBatch(batchno)), null);
                 SearchText = "";
             }
             catch (Exception ex)
@@ -135,14 +203,19 @@ namespace PelleRix.ViewModels
 
         /// <summary>
         /// Adds increment to the line's batch with that batchno, which is made when the line has
-        /// none (a serial number only once); the line's quantity is the sum of its batches.
+        /// none (a serial number only once); the line's quantity is the sum of its batches. A new
+        /// batch goes in the current package.
         /// </summary>
-        public void AddToBatch(string batchno, double increment, IDictionary<string, object> pickableBatch)
+        public async Task AddToBatch(string batchno, double increment, IDictionary<string, object> pickableBatch)
         {
             var batches = Line.GetDictList("batches");
             var batch = FindBatch(batchno);
             if (batch != null && UseSerialno && batch.Get<double>("quantity") > 0)
                 throw new BxException(Text("Serialno already picked") + ": " + batchno);
+            if (UseSerialno)
+                increment = 1;
+            if (await HandleExceedQuantity(increment))
+                return;
             if (batch == null)
             {
                 // A batch made for package assignment before any batchno was known is taken over.
@@ -157,11 +230,37 @@ namespace PelleRix.ViewModels
                 batch["location"] = pickableBatch?.Get("location") ?? Line.Get("location");
                 if (pickableBatch?.ContainsKeyIgnoreCase("batchid") == true)
                     batch["batchid"] = pickableBatch.Get("batchid");
+                if (pickableBatch?.ContainsKeyIgnoreCase("expirydate") == true)
+                    batch["expirydate"] = pickableBatch.Get("expirydate");
             }
-            batch["quantity"] = batch.Get<double>("quantity") + (UseSerialno ? 1 : increment);
+            batch["quantity"] = batch.Get<double>("quantity") + increment;
+            if (PackageAssignment && batch.GetDictList("packagelist") == null)
+                SetPackage(batch, GetPackageFromOrder(CurrentPackageId)?.Get("name"));
             Line["batches"] = batches;
             SetLineQuantity();
             SelectedItem = Items.FirstOrDefault(i => i.Get("batchguid") == batch.Get("batchguid"));
+            ShowMultiPickBoxConfirmationDialog(Line);
+        }
+
+        /// <summary>
+        /// The line may be picked up to its picking quantity (or ExceedQuantity): beyond it the
+        /// increment is refused, or asked about with WarnExceedQuantity when exceeding is allowed.
+        /// </summary>
+        public async Task<bool> HandleExceedQuantity(double increment)
+        {
+            if (Line.Get("bxstatus") == "new")
+                return false;
+            var (exceedAllowed, maxQuantity) = GetExceedQuantitySetting(Line, "pickingQuantity");
+            if (Math.Round(Line.Get<double>("quantity") + increment, 4) <= maxQuantity)
+                return false;
+            var sound = configService.GetSetting("system", "sounds") != "false";
+            if (!exceedAllowed)
+            {
+                await dialogService.DisplayAlert(Text("Quantity exceeded"), $"{Text("Cannot exceed quantity")} {maxQuantity}", Text("OK"), sound);
+                return true;
+            }
+            return GetLineSetting(Line, "WarnExceedQuantity", true).EqualsIgnoreCase("true") &&
+                !await dialogService.DisplayAlert(Text("Warning"), Text("Quantity exceeded") + ". " + Text("Add anyway?"), Text("YES"), Text("NO"), sound);
         }
 
         private void SetLineQuantity()
@@ -173,7 +272,7 @@ namespace PelleRix.ViewModels
             TotalQuantity = Line.Get<double>("quantity").ToString(CultureInfo.InvariantCulture) + " / " + Line.Get<double>("pickingQuantity").ToString(CultureInfo.InvariantCulture);
         }
 
-        private void QuantityUnfocused()
+        private async void QuantityUnfocused()
         {
             try
             {
@@ -182,6 +281,11 @@ namespace PelleRix.ViewModels
                 if (quantity < 0 || (UseSerialno && quantity > 1))
                     throw new BxException(Text("Invalid quantity") + ": " + Quantity);
                 var batch = FindBatch(SelectedItem.Get("batchno"));
+                if (await HandleExceedQuantity(quantity - batch.Get<double>("quantity")))
+                {
+                    Quantity = batch.Get("quantity");
+                    return;
+                }
                 batch["quantity"] = quantity;
                 SetLineQuantity();
                 SelectedItem = Items.FirstOrDefault(i => i.Get("batchguid") == batch.Get("batchguid"));
@@ -191,6 +295,89 @@ namespace PelleRix.ViewModels
                 ShowError(ex);
             }
         }
+
+        /// <summary>
+        /// A batchno typed for the selected batch renames it (a serial number only once on the
+        /// line); with none selected the typed batch is added.
+        /// </summary>
+        private void BatchnoUnfocused(bool? completed)
+        {
+            try
+            {
+                var batchno = Batchno?.Trim();
+                if (string.IsNullOrWhiteSpace(batchno) || batchno.EqualsIgnoreCase(SelectedItem?.Get("batchno")))
+                    return;
+                if (SelectedItem == null)
+                {
+                    Search(new ScannerData { Batchno = batchno, Serialno = batchno }, false);
+                    return;
+                }
+                if (FindBatch(batchno) != null)
+                    throw new BxException((UseSerialno ? Text("Serialno already picked") : Text("Batchno already picked")) + ": " + batchno);
+                var batch = FindBatch(SelectedItem.Get("batchno"));
+                batch["batchno"] = batchno;
+                SetLineQuantity();
+                SelectedItem = Items.FirstOrDefault(i => i.Get("batchguid") == batch.Get("batchguid"));
+            }
+            catch (Exception ex)
+            {
+                Batchno = SelectedItem?.Get("batchno");
+                ShowError(ex);
+            }
+            finally
+            {
+                if (completed == true && CurrentSession.Instance.HardwareKeyboard)
+                    SearchFocused = true;
+            }
+        }
+
+        /// <summary>A typed price or unit factor of the selected batch (a number) is kept on it.</summary>
+        private void SetOnSelectedBatch(string key, string text)
+        {
+            var batch = SelectedItem == null ? null : FindBatch(SelectedItem.Get("batchno"));
+            if (batch == null || !double.TryParse(text?.Replace(',', '.'), NumberStyles.Any, CultureInfo.InvariantCulture, out var value))
+                return;
+            batch[key] = value;
+            Line["batches"] = Line.GetDictList("batches");
+        }
+
+        private void ShowBatch(IDictionary<string, object> batch)
+        {
+            Batchno = batch?.Get("batchno");
+            Quantity = batch?.Get("quantity") ?? "";
+            BatchExpiryDate = batch?.Get("expirydate");
+            BatchLocation = batch?.Get("location");
+            Price = batch?.Get("price");
+            UnitFactor = batch?.Get("unitfactor");
+            DeleteLineButtonColor = batch != null ? Color.FromHex("1A237E") : Color.FromHex("d2d3d6");
+            var package = batch?.GetDictList("packagelist")?.FirstOrDefault();
+            if (package != null)
+            {
+                CurrentPackageId = package.Get<int>("id");
+                SetPackageButtonText(package.Get("name"));
+            }
+        }
+
+        /// <summary>
+        /// PrintLabelPage with the line as its product, holding the selected batch's values.
+        /// </summary>
+        private void PrintLine()
+        {
+            var product = Line.Where(kvp => !kvp.Key.EqualsIgnoreCase("batches")).ToDictionary(kvp => kvp.Key, kvp => kvp.Value, StringComparer.OrdinalIgnoreCase);
+            if (SelectedItem != null)
+            {
+                foreach (var key in new[] { "batchno", "quantity", "location", "expirydate" })
+                    product[key] = SelectedItem.TryGetValue(key, out var value) ? value : null;
+            }
+            deviceService.RunOnMainThread(() => navigationService.NavigateAsync("PrintLabelPage", new NavigationParameters
+            {
+                { "product", product },
+                { "defaultLayout", configService.GetSetting(Routine, "DefaultLayout") },
+                { "defaultPrinter", configService.GetSetting(Routine, "DefaultPrinter") }
+            }));
+        }
+
+        protected override IDictionary<string, object> PackageTarget => SelectedItem == null ? null : FindBatch(SelectedItem.Get("batchno"));
 
         private void DeleteBatch()
         {
@@ -204,12 +391,12 @@ namespace PelleRix.ViewModels
 
         private void Confirm()
         {
-            deviceService.RunOnMainThread(() => navigationService.GoBackAsync(new NavigationParameters { { "quantityChanged", Line.Get<double>("quantity") } }));
+            deviceService.RunOnMainThread(() => navigationService.GoBackAsync(GetBackParameters(Line.Get<double>("quantity"))));
         }
         #endregion
 
         #region Navigation
-        public void OnNavigatingTo(NavigationParameters parameters)
+        public async void OnNavigatingTo(NavigationParameters parameters)
         {
             try
             {
@@ -219,8 +406,11 @@ namespace PelleRix.ViewModels
                 if (parameters.TryGetValue("lines", out ObservableCollection<ObservableDictionary<string, object>> lines) && parameters.TryGetValue("index", out int index))
                 {
                     ApplyConfig();
+                    ReadOrder(parameters);
                     Line = lines[index];
                     UseSerialno = GetUseSerialnoString(Line) != "0" && !string.IsNullOrWhiteSpace(GetUseSerialnoString(Line));
+                    ShowBatchExpiryDate &= !UseSerialno;
+                    ShowBatchLocation &= !UseSerialno;
                     TranslateText();
                     Productno = Line.Get("productno");
                     Productname = Line.Get("productname");
@@ -232,7 +422,11 @@ namespace PelleRix.ViewModels
                 }
                 else if (parameters.TryGetValue("selectedBatch", out IDictionary<string, object> batch) && batch != null)
                 {
-                    AddToBatch(batch.Get("batchno"), 1, batch);
+                    await AddToBatch(batch.Get("batchno"), 1, batch);
+                }
+                else if (parameters.TryGetValue("selectedPackage", out IDictionary<string, object> package) && package != null)
+                {
+                    PackageSelected(package);
                 }
             }
             catch (Exception ex)
@@ -255,6 +449,11 @@ namespace PelleRix.ViewModels
         {
             ShowBackButton = configService.GetSetting(Routine, "ShowBackButton") != "false";
             ShowDeleteLineButton = configService.GetSetting(Routine, "ShowDeleteBatchButton") != "false";
+            ShowPrintLineButton = configService.GetSetting(Routine, "ShowBatchPrintLineButton") != "false";
+            ShowBatchLocation = configService.GetSetting(Routine, "ShowBatchLocation") == "true";
+            ShowBatchExpiryDate = configService.GetSetting(Routine, "ShowBatchExpiryDate") == "true";
+            ShowBatchPrice = configService.GetSetting(Routine, "ShowBatchPrice") == "true";
+            ShowUnitFactor = configService.GetSetting(Routine, "ShowUnitFactor") == "true";
         }
 
         public override void TranslateText()
@@ -270,6 +469,11 @@ namespace PelleRix.ViewModels
             BackButtonText = Text("BACK");
             ConfirmButtonText = Text("OK");
             DeleteLineButtonText = Text("DELETE");
+            PrintLineButtonText = Text("LINE");
+            BatchExpiryDateHeader = Text("Exp") + ":";
+            BatchLocationHeader = Text("Loc") + ":";
+            PriceHeader = Text("Price") + ":";
+            UnitFactorHeader = Text("Fac") + ":";
         }
 
         public void OnScanned(ScannerData scannerData)

@@ -15,9 +15,10 @@ namespace PelleRix.ViewModels
     /// "index", with the scan that opened the page). A scanned or typed location is picked from,
     /// its quantity typed; the pickable locations are listed on PickingLocationListPage
     /// ("selectedLocation" comes back). The locations are kept on the line itself (its
-    /// "locations", the line quantity their sum); going back hands "quantityChanged".
+    /// "locations", the line quantity their sum); going back hands "quantityChanged". The package
+    /// button puts the line in a package.
     /// </summary>
-    public class PickingLocationPageViewModel : BxViewModel, INavigationAware, IConfirmNavigation
+    public class PickingLocationPageViewModel : PickingLineSplitViewModel, INavigationAware, IConfirmNavigation
     {
         private readonly INavigationService navigationService;
         private readonly ITimeService timeService;
@@ -27,12 +28,39 @@ namespace PelleRix.ViewModels
         private readonly IErrorReportService errorReportService;
 
         #region Variables
-        private string _productno = "", _productname = "", _productInfo = "", _searchBarPlaceholder, _searchText = "", _totalQuantityHeader,
-            _totalQuantity, _quantityHeader, _quantity = "", _quantityPlaceholder, _locationHeader, _location = "", _locationColumnHeader,
-            _quantityColumnHeader, _backButtonText, _confirmButtonText, _deleteLocationButtonText, _batchButtonText;
-        private bool _showProductno, _showProductname, _showProductInfo = true, _searchFocused, _quantityFocused, _quantityEnabled = true,
-            _showQuantity = true, _showLocation = true, _showBackButton = true, _showDeleteLocationButton = true, _showBatchButton, _showTotalQuantity = true;
-        private GridLength _locationColumnWidth = 60d.GetGridLength(), _quantityColumnWidth = 40d.GetGridLength();
+        private string _productno = "";
+        private string _productname = "";
+        private string _productInfo = "";
+        private string _searchBarPlaceholder;
+        private string _searchText = "";
+        private string _totalQuantityHeader;
+        private string _totalQuantity;
+        private string _quantityHeader;
+        private string _quantity = "";
+        private string _quantityPlaceholder;
+        private string _locationHeader;
+        private string _location = "";
+        private string _locationColumnHeader;
+        private string _quantityColumnHeader;
+        private string _backButtonText;
+        private string _confirmButtonText;
+        private string _deleteLocationButtonText;
+        private string _batchButtonText;
+        private bool _showProductno;
+        private bool _showProductname;
+        private bool _showProductInfo = true;
+        private bool _searchFocused;
+        private bool _quantityFocused;
+        private bool _quantityEnabled = true;
+        private bool _showQuantity = true;
+        private bool _showLocation = true;
+        private bool _showBackButton = true;
+        private bool _showDeleteLocationButton = true;
+        private bool _showBatchButton;
+        private bool _showTotalQuantity = true;
+        private Color _deleteLocationButtonColor = Color.FromHex("d2d3d6");
+        private GridLength _locationColumnWidth = 60d.GetGridLength();
+        private GridLength _quantityColumnWidth = 40d.GetGridLength();
         private ObservableDictionary<string, object> _selectedItem;
         private ObservableCollection<ObservableDictionary<string, object>> _items = new ObservableCollection<ObservableDictionary<string, object>>();
         #endregion
@@ -73,14 +101,15 @@ namespace PelleRix.ViewModels
         public string ConfirmButtonText { get => _confirmButtonText; set => SetProperty(ref _confirmButtonText, value); }
         public string DeleteLocationButtonText { get => _deleteLocationButtonText; set => SetProperty(ref _deleteLocationButtonText, value); }
         public bool ShowDeleteLocationButton { get => _showDeleteLocationButton; set => SetProperty(ref _showDeleteLocationButton, value); }
+        public Color DeleteLocationButtonColor { get => _deleteLocationButtonColor; set => SetProperty(ref _deleteLocationButtonColor, value); }
         public string BatchButtonText { get => _batchButtonText; set => SetProperty(ref _batchButtonText, value); }
         public bool ShowBatchButton { get => _showBatchButton; set => SetProperty(ref _showBatchButton, value); }
-        public ObservableDictionary<string, object> SelectedItem { get => _selectedItem; set { SetProperty(ref _selectedItem, value); Location = value?.Get("location"); Quantity = value?.Get("quantity") ?? ""; } }
+        public ObservableDictionary<string, object> SelectedItem { get => _selectedItem; set { SetProperty(ref _selectedItem, value); Location = value?.Get("location"); Quantity = value?.Get("quantity") ?? ""; DeleteLocationButtonColor = value != null ? Color.FromHex("1A237E") : Color.FromHex("d2d3d6"); } }
         public ObservableCollection<ObservableDictionary<string, object>> Items { get => _items; set => SetProperty(ref _items, value); }
         #endregion
 
         public PickingLocationPageViewModel(INavigationService navigationService, ITranslationService translationService, ITimeService timeService, IDialogService dialogService, IConfigService configService, IDeviceService deviceService, IApiCallManager apiCallManager, IBxRepository bxRepository, IDataService dataService, IFileService fileService, IToastService toastService, IErrorReportService errorReportService) :
-            base(navigationService, apiCallManager, bxRepository, configService, deviceService, dialogService, translationService, dataService, fileService, toastService, errorReportService)
+            base(navigationService, timeService, apiCallManager, bxRepository, configService, deviceService, dialogService, translationService, dataService, fileService, toastService, errorReportService)
         {
             this.navigationService = navigationService;
             this.timeService = timeService;
@@ -153,7 +182,10 @@ namespace PelleRix.ViewModels
             Line["locations"] = locations;
             SetLineQuantity();
             SelectedItem = Items.FirstOrDefault(i => i.Get("locationguid") == entry.Get("locationguid"));
+            ShowMultiPickBoxConfirmationDialog(Line);
         }
+
+        protected override IDictionary<string, object> PackageTarget => Line;
 
         private void SetLineQuantity()
         {
@@ -196,7 +228,7 @@ namespace PelleRix.ViewModels
 
         private void Confirm()
         {
-            deviceService.RunOnMainThread(() => navigationService.GoBackAsync(new NavigationParameters { { "quantityChanged", Line.Get<double>("quantity") } }));
+            deviceService.RunOnMainThread(() => navigationService.GoBackAsync(GetBackParameters(Line.Get<double>("quantity"))));
         }
         #endregion
 
@@ -212,10 +244,14 @@ namespace PelleRix.ViewModels
                 {
                     ApplyConfig();
                     TranslateText();
+                    ReadOrder(parameters);
                     Lines = lines;
                     Line = lines[index];
+                    if (PackageAssignment && Line.GetDictList("packagelist")?.FirstOrDefault() is IDictionary<string, object> package)
+                        CurrentPackageId = package.Get<int>("id");
+                    SetPackageButtonText(GetPackageFromOrder(CurrentPackageId)?.Get("name"));
                     // The batch page is reached from here with what this page was handed.
-                    BatchParameters = new NavigationParameters { { "index", index }, { "lines", lines }, { "order", parameters.GetValue<object>("order") } };
+                    BatchParameters = new NavigationParameters { { "index", index }, { "lines", lines }, { "order", Order }, { "packageAssignment", PackageAssignment }, { "currentPackageId", CurrentPackageId } };
                     var useBatchno = GetUseBatchnoString(Line);
                     ShowBatchButton = !string.IsNullOrWhiteSpace(useBatchno) && useBatchno != "0";
                     Productno = Line.Get("productno");
@@ -229,6 +265,10 @@ namespace PelleRix.ViewModels
                 else if (parameters.TryGetValue("selectedLocation", out IDictionary<string, object> location) && location != null)
                 {
                     AddToLocation(location.Get("location"), 1);
+                }
+                else if (parameters.TryGetValue("selectedPackage", out IDictionary<string, object> package) && package != null)
+                {
+                    PackageSelected(package);
                 }
             }
             catch (Exception ex)
