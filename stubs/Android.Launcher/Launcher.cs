@@ -1,8 +1,8 @@
 // Stand-in for the handheld and its launcher: sets the device's values from its model, starts the
 // app's [Activity(MainLauncher = true)] class and runs the main Looper on its own thread, the main
-// thread. Each command (page, set, tap, scan, key, answer, back, lock, unlock) runs there; once the
-// app is idle it answers the screen: the page, its view model's values, lists and commands, any
-// dialog and toasts.
+// thread. Each command (page, set, tap, select, scan, key, answer, back, lock, unlock) runs there;
+// once the app is idle it answers the screen: the page, its view model's values, lists and
+// commands, any dialog and toasts.
 // Tests start it in-process: new Launcher(model, dataFolder, baseUrl), Send(command), Screen.
 using System;
 using System.Collections;
@@ -148,7 +148,11 @@ namespace Android.Launcher
                     Scan(name, value);
                     break;
                 case "key":
-                    Key(Enum.TryParse(rest, true, out Keycode code) ? code : (Keycode)int.Parse(rest));
+                    Key(KeyNamed(rest));
+                    break;
+                case "select":
+                    Interact();
+                    Select(rest.Split(' ', StringSplitOptions.RemoveEmptyEntries));
                     break;
                 case "answer":
                     Interact();
@@ -165,7 +169,7 @@ namespace Android.Launcher
                     AndroidHost.Resume(AndroidHost.Current ?? throw new InvalidOperationException("no activity is running"));
                     break;
                 default:
-                    errors.Add($"unknown command '{verb}': page | set <Property> <value> | tap <Command> [parameter] | scan <barcode> [symbology] | key <KeyCode> | answer <button text> | back | lock | unlock | quit");
+                    errors.Add($"unknown command '{verb}': page | set <Property> <value> | tap <Command> [parameter] | select <List>[i] ... | scan <barcode> [symbology] | key <KeyCode> | answer <button text> | back | lock | unlock | quit");
                     break;
             }
         }
@@ -297,6 +301,37 @@ namespace Android.Launcher
             Key(Keycode.VolumeDown);
             Pump(0);
             if (!Scanners.Pull(barcode, symbology ?? "")) errors.Add("no scanner took the scan");
+        }
+
+        /// <summary>
+        /// A key by its Android key code or name: the names of the app's KeyCode (F1 to F12, Num0,
+        /// letters, ...) as well as those the Android stand-in names.
+        /// </summary>
+        static Keycode KeyNamed(string name)
+        {
+            return Enum.TryParse(name, true, out Keycode code) ? code : (Keycode)(int)Enum.Parse<PelleRix.KeyEventHandler.KeyCode>(name, true);
+        }
+
+        /// <summary>
+        /// A finger on rows of the visible list bound to a view model's list: "Lines[0] Lines[2]"
+        /// taps the first and third rows of the list showing Lines. In a multi-select list a tap
+        /// selects a row, or unselects it if it was selected; in a single-select list it selects it.
+        /// </summary>
+        static void Select(IEnumerable<string> rows)
+        {
+            foreach (var row in rows)
+            {
+                var match = System.Text.RegularExpressions.Regex.Match(row, @"^(\w+)\[(\d+)\]$");
+                if (!match.Success) throw new ArgumentException($"'{row}' is no row: select Lines[0] Lines[2]");
+                var view = VisibleDescendants(CurrentPage).OfType<SelectableItemsView>()
+                    .FirstOrDefault(list => BindingPath(list, ItemsView.ItemsSourceProperty) == match.Groups[1].Value)
+                    ?? throw new ArgumentException($"no list showing {match.Groups[1].Value}");
+                var item = view.ItemsSource.Cast<object>().ElementAt(int.Parse(match.Groups[2].Value));
+                Thread.Sleep(PaceMillis);
+                if (view.SelectionMode != SelectionMode.Multiple) view.SelectedItem = item;
+                else if (view.SelectedItems.Contains(item)) view.SelectedItems.Remove(item);
+                else view.SelectedItems.Add(item);
+            }
         }
 
         /// <summary>A key press: the activity in front handles it.</summary>

@@ -113,12 +113,13 @@ public class Backend
         if (name.StartsWith("data/sqlite/"))
             return files.TryGetValue(name[12..], out var zip) ? new Reply(200, null, zip) : Fail("No such file", 404);
         if (name == "pickinglistmulti" && !tables.ContainsKey(name)) return MultiPick(q);
+        if (name == "config" && !write) return Ok(Config(Str(user["profileId"])));
 
         var (table, id) = Resolve(Aliases.GetValueOrDefault(name, name), service);
         if (write && table == "products" && req.Method == "PUT") return ChangeProducts(body);
         if (write && table == "orders") NewCustomers(body);
         if (write && table == "delivery") Deliver(body);
-        if (write) return Write(Table(table), body, table.Equals("pickinglist", Ic) || table.StartsWith("custommodule/", Ic));
+        if (write) return Write(Table(table), body, table.Equals("pickinglist", Ic) || table.Equals("receivelist", Ic) || table.StartsWith("custommodule/", Ic));
         if (!tables.ContainsKey(table)) Console.WriteLine($"BxServer: no table '{table}', answering no rows");
         // A picked list that was sent is done: it is no longer handed out.
         var rows = Table(table).Where(r => (id == null || IdFields.Any(f => Eq(Str(r[f]), id))) && Str(r["bxsent"]) != "true");
@@ -207,12 +208,17 @@ public class Backend
     // POST/PUT store each sent object: one whose first given key (pickinglist, receivelist,
     // orderno, productno, id) names a stored row updates that row, any other is added with a new
     // orderno (also for orderno "0") and id. The answer holds the stored records. A pick list
-    // sent to its head table (pickinglist, custommodule/<R>) is marked bxsent.
+    // sent to its head table (pickinglist, custommodule/<R>) is marked bxsent; so is a receive
+    // list sent to receivelist, and its lock goes, as a delivered order's does.
     Reply Write(List<JsonObject> rows, JsonNode body, bool heads = false)
     {
         var items = body is JsonArray a ? a.OfType<JsonObject>() : body is JsonObject o ? new[] { o } : Enumerable.Empty<JsonObject>();
         var stored = items.Select(item => Upsert(rows, (JsonObject)item.DeepClone())).ToList();
-        foreach (var row in stored.Where(r => heads && !string.IsNullOrWhiteSpace(Str(r["pickinglist"])))) row["bxsent"] = true;
+        foreach (var row in stored.Where(r => heads && new[] { "pickinglist", "receivelist" }.Any(k => !string.IsNullOrWhiteSpace(Str(r[k])))))
+        {
+            if (!string.IsNullOrWhiteSpace(Str(row["receivelist"]))) SetLock("receivelist", Str(row["receivelist"]), null);
+            row["bxsent"] = true;
+        }
         return Ok(Clone(stored));
     }
 
@@ -382,6 +388,24 @@ public class Backend
             }
         }
         return Ok(Clone(taken));
+    }
+
+    // config: the sections of config.json, with the settings that the user's profile changes
+    // (config.<profileId>.json, same form) put over them.
+    JsonArray Config(string profileId)
+    {
+        var config = Clone(Table("config"));
+        foreach (var (section, settings) in Table("config/" + profileId).SelectMany(r => r))
+        {
+            var target = config.OfType<JsonObject>().FirstOrDefault(r => r.ContainsKey(section))?[section] as JsonArray;
+            if (target == null) config.Add(new JsonObject { [section] = target = new JsonArray() });
+            foreach (var setting in settings.AsArray().OfType<JsonObject>())
+            {
+                target.Remove(target.OfType<JsonObject>().FirstOrDefault(t => Eq(Str(t["name"]), Str(setting["name"]))));
+                target.Add(setting.DeepClone());
+            }
+        }
+        return config;
     }
 
     // pickinglistMulti: the heads that share the given pick list's "multipickgroup".

@@ -21,7 +21,8 @@ namespace PelleRix.Tests
         /// <summary>
         /// J7 from MainActivity on a keyboard handheld: the receive list tile, RL3001 opened, a line
         /// received by scan and by hand, a batch-managed line by GS1 scans with expiry dates (one
-        /// batch's quantity typed), serials, a product not on the list, and the send.
+        /// batch's quantity typed), serials, a product not on the list added, and the send, after
+        /// which the list leaves the menu.
         /// </summary>
         [Fact]
         public async Task ReceiveAListByScanAndByHandWithBatchesAndSendIt()
@@ -55,13 +56,16 @@ namespace PelleRix.Tests
                 Assert.StartsWith("page: GoodsreceiptPage", launcher.Screen);
 
                 launcher.Send("scan 7310000000058 EAN13");
-                Assert.Contains("dialog: Error: Could not find product that matches the search: 7310000000058", launcher.Screen);
-                launcher.Send("answer OK");
+                Assert.Contains("dialog: Add orderline?: Add orderline with productno P1004?", launcher.Screen);
+                launcher.Send("answer YES");
 
                 launcher.Send("tap SendCommand");
                 launcher.Send("answer YES");
                 Assert.StartsWith("page: GoodsreceiptMenuPage", launcher.Screen);
                 Assert.Contains("dialog: Complete: Order RL3001 on vendor Widget Works is sent", launcher.Screen);
+                // The sent list leaves the menu; the other one stays.
+                Assert.Contains("receivelist=RL3002", launcher.Screen);
+                Assert.DoesNotContain("receivelist=RL3001", launcher.Screen);
             }
 
             using var http = new HttpClient();
@@ -73,6 +77,7 @@ namespace PelleRix.Tests
             Assert.Equal(new[] { "B-2026-01 1 2028-06-30", "B-2027-02 4 2029-01-31" },
                 gadget["batches"].Select(b => $"{b["batchno"]} {(double)b["quantity"]} {(DateTime)b["expirydate"]:yyyy-MM-dd}"));
             Assert.Equal(new[] { "GG-0001", "GG-0002" }, lines.Single(l => (string)l["productno"] == "P1003")["batches"].Select(b => (string)b["batchno"]));
+            Assert.Equal(1, (double)lines.Single(l => (string)l["productno"] == "P1004")["quantity"]);
         }
 
         /// <summary>
