@@ -215,7 +215,7 @@ namespace Android.Launcher
             }
         }
 
-        static string BindingPath(BindableObject view, BindableProperty property)
+        internal static string BindingPath(BindableObject view, BindableProperty property)
         {
             var bindingContext = typeof(BindableObject).GetMethod("GetContext", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(view, new object[] { property });
             var binding = bindingContext?.GetType().GetField("Binding")?.GetValue(bindingContext) as Binding;
@@ -279,7 +279,7 @@ namespace Android.Launcher
             .Append(view.Parent is Layout<Xamarin.Forms.View> parent && parent.Children.IndexOf(view) is var index && index > 0 && parent.Children[index - 1] is Label caption ? caption.Text : null)
             .FirstOrDefault(text => !string.IsNullOrEmpty(text));
 
-        static IEnumerable<Element> VisibleDescendants(Element element) =>
+        internal static IEnumerable<Element> VisibleDescendants(Element element) =>
             element == null || element is VisualElement { IsVisible: false } ? Enumerable.Empty<Element>() :
             new[] { element }.Concat(((IElementController)element).LogicalChildren.SelectMany(VisibleDescendants));
 
@@ -449,6 +449,7 @@ namespace Android.Launcher
                 }
             }
             screen.Append(lists);
+            screen.Append(DrawnRows.Print(page));
             if (commandNames.Count > 0) screen.AppendLine("  commands: " + string.Join(", ", commandNames));
             var texts = Tappables().Select(tappable => tappable.Text).Distinct().ToList();
             if (texts.Count > 0) screen.AppendLine("  tappable: " + string.Join(" | ", texts));

@@ -27,19 +27,26 @@ namespace PelleRix.Tests
         public void PickingListIsPickedByScanAndSentWithItsPackages()
         {
             using var launcher = server.StartLoggedIn("CK65");
-            Assert.Contains("page: PickingMenuPage", launcher.Send("key 12"));
+            var screen = launcher.Send("key 12");
+            Assert.Contains("page: PickingMenuPage", screen);
+            Assert.Contains("[0] PL1001 | Nordic Builders", screen);
 
             Assert.Contains("page: PickingOrderPage", launcher.Send("set SearchText PL1001"));
             launcher.Send("answer OK");
             launcher.Send("scan 7310000000010 EAN13");
             Assert.Contains("Cannot exceed quantity 5", launcher.Send("set Quantity 7"));
             launcher.Send("answer OK");
-            var screen = launcher.Send("set Quantity 2");
+            screen = launcher.Send("set Quantity 2");
             Assert.Contains("[productno, P1001]", screen);
             Assert.Contains("[quantity, 2]", screen);
+            // The row draws its seven columns: location, product, name, batch, picked/to pick, unit, factor.
+            Assert.Contains("[0] A-01-01 | P1001 | Blue widget |  | 2/5 | PCS | 1", screen);
             screen = launcher.Send("scan 010731000000003410B-2026-01 GS1-128");
             Assert.Contains("page: PickingBatchPage", screen);
             Assert.Contains("TotalQuantity = 1 / 2", screen);
+            Assert.Contains("[0] B-2026-01 | A-01-02 | 1", screen);
+            Assert.Contains("[1] A-01-02 | B-2025-11 | 502", launcher.Send("set SearchText"));
+            launcher.Send("back");
             Assert.Contains("page: PickingOrderPage", launcher.Send("tap ConfirmCommand"));
             Assert.Contains("Could not find product that matches the search: 7399999999994", launcher.Send("scan 7399999999994 EAN13"));
             launcher.Send("answer OK");

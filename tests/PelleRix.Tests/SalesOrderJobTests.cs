@@ -47,6 +47,8 @@ namespace PelleRix.Tests
                 Expect(launcher, "tap ItemTappedCommand Items[0]", "Project = PR1 - Harbour office");
                 Expect(launcher, "tap ContinueCommand", "page: OrderPage");
                 launcher.Send("scan 7310000000010 EAN13");
+                Expect(launcher, "tap HistoryCommand", "[0] 2026-11-28 | Blue widget | 5");
+                launcher.Send("tap GoBackCommand");
                 launcher.Send("set Quantity 3");
                 // P1002 takes batches: its line opens the batch page, where the batch is scanned.
                 Expect(launcher, "scan 7310000000034 EAN13", "page: OrderBatchPage");

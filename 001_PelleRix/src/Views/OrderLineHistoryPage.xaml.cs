@@ -11,6 +11,7 @@ namespace PelleRix.Views
         public OrderLineHistoryPage()
         {
             InitializeComponent();
+            OrderLinesCollectionView.ItemTemplate = new DataTemplate(LoadDataTemplate);
             OrderLinesCollectionView.SelectionChanged += OrderLinesCollectionView_SelectionChanged;
 
             // MainGrid is set after InitializeComponent, because GridMain is only created there.

@@ -14,6 +14,7 @@ namespace PelleRix.Views
         public PickingBatchListPage()
         {
             InitializeComponent();
+            PickingBatchCollectionView.ItemTemplate = new DataTemplate(LoadDataTemplate);
 
 
             // Handle selection to preserve scroll position

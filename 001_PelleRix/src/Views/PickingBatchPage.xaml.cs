@@ -9,6 +9,7 @@ namespace PelleRix.Views
         public PickingBatchPage()
         {
             InitializeComponent();
+            PickingBatchCollectionView.ItemTemplate = new DataTemplate(LoadDataTemplate);
             this.MainGrid = GridMain;
         }
     }

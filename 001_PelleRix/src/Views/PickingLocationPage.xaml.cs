@@ -12,6 +12,7 @@ namespace PelleRix.Views
         public PickingLocationPage()
         {
             InitializeComponent();
+            PickingLocationCollectionView.ItemTemplate = CreateLocationItemTemplate();
             // Selecting an item re-centres the list on it; see the handler below.
             this.PickingLocationCollectionView.SelectionChanged += PickingLocationCollectionView_SelectionChanged;
             this.MainGrid = GridMain;

@@ -25,6 +25,7 @@ namespace PelleRix.Views
             }
 
             InitializeComponent();
+            PickingMenuCollectionView.ItemTemplate = new DataTemplate(LoadPickingMenuItemTemplate);
 
             // Scroll de la card seleccionada en el CollectionView del menú de Picking
             PickingMenuCollectionView.SelectionChanged += PickingMenuCollectionView_SelectionChanged;

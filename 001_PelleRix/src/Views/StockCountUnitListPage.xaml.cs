@@ -12,6 +12,7 @@ namespace PelleRix.Views
         public StockCountUnitListPage()
         {
             InitializeComponent();
+            UnitsCollectionView.ItemTemplate = new DataTemplate(GetCollectionView);
             UnitsCollectionView.SelectionChanged += UnitsCollectionView_SelectionChanged;
             // MainGrid is a BxContentPage member; it is pointed at this page's root grid.
             MainGrid = GridMain;
