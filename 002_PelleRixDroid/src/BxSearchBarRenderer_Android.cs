@@ -24,6 +24,53 @@ namespace PelleRix.Droid
         {
         }
 
+        /// <summary>
+        /// Wiring happens on the first attach: the search view's text field takes the editor
+        /// actions, and SetFocus focuses it.
+        /// </summary>
+        protected override void OnElementChanged(ElementChangedEventArgs<Xamarin.Forms.SearchBar> e)
+        {
+            try
+            {
+                base.OnElementChanged(e);
+
+                if (e.OldElement == null)
+                {
+                    formsElement = e.NewElement as BxSearchBar;
+                    formsElement.PropertyChanged += new PropertyChangedEventHandler(FormsElement_PropertyChanged);
+
+                    textView = FindEditText(Control);
+                    textView.SetOnEditorActionListener(new ActionListener(this));
+                }
+            }
+            catch (Exception er)
+            {
+                ErrorReportService.ReportException(er);
+            }
+        }
+
+        private static EditText FindEditText(AView view)
+        {
+            if (view is EditText editText)
+            {
+                return editText;
+            }
+
+            if (view is ViewGroup group)
+            {
+                for (int i = 0; i < group.ChildCount; i++)
+                {
+                    var found = FindEditText(group.GetChildAt(i));
+                    if (found != null)
+                    {
+                        return found;
+                    }
+                }
+            }
+
+            return null;
+        }
+
         public override bool DispatchKeyEventPreIme(KeyEvent e)
         {
             try

@@ -114,6 +114,7 @@ namespace Android.Launcher
             AndroidHost.Model = model;
             AndroidHost.Device = model.Replace(" ", "").ToLowerInvariant();
             AndroidHost.Serial = serial ?? "unknown";
+            SystemProperties.Connect(serial);
             var manifest = XDocument.Load(System.IO.Path.Combine(AppContext.BaseDirectory, "AndroidManifest.xml")).Root;
             XNamespace android = "http://schemas.android.com/apk/res/android";
             AndroidHost.PackageName = (string)manifest.Attribute("package");
@@ -188,24 +189,25 @@ namespace Android.Launcher
         static void Interact() => AndroidHost.Current?.OnUserInteraction();
 
         /// <summary>
-        /// Types into the entry or search bar whose text is bound to the property: it takes focus, gets
-        /// the text and is completed with Enter. Without one, the view model's property is set.
+        /// Types into the entry or search bar whose text is bound to the property as a finger and
+        /// the keyboard do: a touch focuses its native field, the text goes in, and Enter completes
+        /// it. Without one, the view model's property is set.
         /// </summary>
         void Set(string property, string value)
         {
             value ??= "";
             var field = Descendants(CurrentPage).OfType<InputView>().FirstOrDefault(view =>
                 (view is Entry || view is SearchBar) && BindingPath(view, InputView.TextProperty) == property && view.IsEnabled && view.IsVisible);
-            if (field is BxEntry bxEntry && !bxEntry.IsFocused) bxEntry.SetFocus = true;
-            if (field is Entry entry)
+            if (field != null)
             {
-                entry.Text = value;
-                entry.SendCompleted();
-            }
-            else if (field is SearchBar searchBar)
-            {
-                searchBar.Text = value;
-                searchBar.OnSearchButtonPressed();
+                var editText = EditText(Xamarin.Forms.Platform.Android.Platform.GetRenderer(field)?.View)
+                    ?? throw new InvalidOperationException($"the field bound to '{property}' has no native view");
+                if (!editText.RequestFocus()) throw new InvalidOperationException($"the field bound to '{property}' takes no focus");
+                Pump(0);
+                editText.Text = value;
+                editText.SetSelection(value.Length, value.Length);
+                Pump(0);
+                AndroidHost.PressKey(Keycode.Enter);
             }
             else
             {
@@ -214,6 +216,12 @@ namespace Android.Launcher
                 info.SetValue(ViewModel, Convert(value, info.PropertyType));
             }
         }
+
+        /// <summary>The text field of a native view: the view itself or the one it holds.</summary>
+        static Widget.EditText EditText(Views.View view) =>
+            view as Widget.EditText ?? (view is ViewGroup group
+                ? Enumerable.Range(0, group.ChildCount).Select(i => EditText(group.GetChildAt(i))).FirstOrDefault(editText => editText != null)
+                : null);
 
         internal static string BindingPath(BindableObject view, BindableProperty property)
         {
@@ -334,13 +342,8 @@ namespace Android.Launcher
             }
         }
 
-        /// <summary>A key press: the activity in front handles it.</summary>
-        static void Key(Keycode code)
-        {
-            var activity = AndroidHost.Current ?? throw new InvalidOperationException("no activity is running");
-            activity.OnUserInteraction();
-            activity.OnKeyDown(code, new KeyEvent(KeyEventActions.Down, code));
-        }
+        /// <summary>A key press: the focused field sees it before the activity in front.</summary>
+        static void Key(Keycode code) => AndroidHost.PressKey(code);
 
         /// <summary>
         /// Android's back: the page may take it; otherwise the top page of the app's stack is closed,
@@ -453,6 +456,9 @@ namespace Android.Launcher
             if (commandNames.Count > 0) screen.AppendLine("  commands: " + string.Join(", ", commandNames));
             var texts = Tappables().Select(tappable => tappable.Text).Distinct().ToList();
             if (texts.Count > 0) screen.AppendLine("  tappable: " + string.Join(" | ", texts));
+            var focused = activity?.CurrentFocus;
+            if (focused != null) screen.AppendLine("  focus: " + Descendants(page).OfType<InputView>().Select(view => BindingPath(view, InputView.TextProperty) is string path
+                && EditText(Xamarin.Forms.Platform.Android.Platform.GetRenderer(view)?.View) == focused ? path : null).FirstOrDefault(path => path != null));
             if (AndroidHost.DialogShown)
                 screen.AppendLine($"dialog: {AndroidHost.DialogTitle}: {AndroidHost.DialogMessage} [{string.Join("] [", AndroidHost.DialogButtons)}]");
             foreach (var toast in AndroidHost.TakeToasts()) screen.AppendLine("toast: " + toast);

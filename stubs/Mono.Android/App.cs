@@ -41,6 +41,16 @@ namespace Android.App {
 		protected virtual void OnPause () { }
 		protected virtual void OnDestroy () { }
 
+		public void SetContentView (View view) => Window.SetContentView (view);
+
+		// A key reaches the activity after the input method: its window's focused view may take it,
+		// else a key press is the activity's.
+		public virtual bool DispatchKeyEvent (KeyEvent e)
+		{
+			OnUserInteraction ();
+			return Window.SuperDispatchKeyEvent (e) || (e.Action == KeyEventActions.Down && OnKeyDown (e.KeyCode, e));
+		}
+
 		public virtual bool OnKeyDown ([GeneratedEnum] Keycode keyCode, KeyEvent e) => false;
 		public virtual void OnUserInteraction () { }
 		public virtual void OnBackPressed () => Finish ();
@@ -96,21 +106,39 @@ namespace Android.App {
 		}
 	}
 
-	// Takes the requests; nothing is downloaded here.
+	// Carries out each enqueued request in the background: the file at its URI goes to its
+	// destination (a file URI); a download that fails leaves no file. When it ends, successful or
+	// not, DOWNLOAD_COMPLETE is broadcast.
 	public class DownloadManager : Java.Lang.Object {
 		public const string ActionDownloadComplete = "android.intent.action.DOWNLOAD_COMPLETE";
 		static long lastId;
 
 		public static DownloadManager FromContext (Context context) => (DownloadManager) context.GetSystemService (Context.DownloadService);
 
-		public long Enqueue (Request request) => System.Threading.Interlocked.Increment (ref lastId);
+		public long Enqueue (Request request)
+		{
+			System.Threading.Tasks.Task.Run (async () => {
+				var destination = new System.Uri (request.destination.ToString ()).LocalPath;
+				try {
+					using (var client = new System.Net.Http.HttpClient ())
+						System.IO.File.WriteAllBytes (destination, await client.GetByteArrayAsync (request.uri.ToString ()));
+				} catch (Exception) {
+					System.IO.File.Delete (destination);
+				}
+				Application.Context.SendBroadcast (new Intent (ActionDownloadComplete));
+			});
+			return System.Threading.Interlocked.Increment (ref lastId);
+		}
 
 		public class Request : Java.Lang.Object {
-			public Request (Net.Uri uri) { }
+			internal readonly Net.Uri uri;
+			internal Net.Uri destination;
+
+			public Request (Net.Uri uri) { this.uri = uri; }
 			public Request SetMimeType (string mimeType) => this;
 			public Request SetTitle (string title) => this;
 			public Request SetDescription (string description) => this;
-			public Request SetDestinationUri (Net.Uri uri) => this;
+			public Request SetDestinationUri (Net.Uri uri) { destination = uri; return this; }
 		}
 	}
 }

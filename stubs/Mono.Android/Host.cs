@@ -77,6 +77,18 @@ namespace Android.Host {
 					dialogs.Clear ();
 		}
 
+		// A key of the device pressed and released, as the view root hands it on: each event goes
+		// first to the focused view's DispatchKeyEventPreIme, then to the activity in front.
+		public static void PressKey (Views.Keycode code)
+		{
+			var activity = Current ?? throw new InvalidOperationException ("no activity is running");
+			foreach (var action in new[] { Views.KeyEventActions.Down, Views.KeyEventActions.Up }) {
+				var e = new Views.KeyEvent (action, code);
+				if (!activity.Window.DecorView.DispatchKeyEventPreIme (e))
+					activity.DispatchKeyEvent (e);
+			}
+		}
+
 		// Runs the work posted to the main Looper that is due, on the calling thread, which is the
 		// main thread from then on; waits up to waitMillis for work that comes or falls due meanwhile.
 		public static int RunPending (int waitMillis = 0) => Looper.MainLooper.RunPending (waitMillis);

@@ -50,20 +50,44 @@ namespace Java.Lang {
 	public sealed class String : Object {
 		readonly string value;
 		public String () : this ("") { }
-		public String (string value) { this.value = value; }
+		public String (string value) : base (JNIEnv.NewString (value), JniHandleOwnership.TransferLocalRef) { this.value = value; }
 		public override string ToString () => value;
 	}
 
-	// No JVM: no Java class can be looked up, so reflection finds nothing.
+	// No JVM: reflection finds only a class that a stand-in plays (JNIEnv.Play), and calls its
+	// methods through JNI.
 	public sealed class Class : Object {
-		public static Class ForName (string className) => null;
-		public Reflect.Method GetDeclaredMethod (string name, params Class[] parameterTypes) => null;
+		readonly IntPtr jclass;
+
+		Class (IntPtr jclass) { this.jclass = jclass; }
+
+		public static Class ForName (string className)
+		{
+			var jclass = JNIEnv.FindClass (className.Replace ('.', '/'));
+			return jclass == IntPtr.Zero ? null : new Class (jclass);
+		}
+
+		public Reflect.Method GetDeclaredMethod (string name, params Class[] parameterTypes) =>
+			new Reflect.Method (jclass, JNIEnv.GetStaticMethodID (jclass, name, null));
 	}
 }
 
 namespace Java.Lang.Reflect {
 	public sealed class Method : Java.Lang.Object {
-		public Java.Lang.Object Invoke (Java.Lang.Object receiver, params Java.Lang.Object[] args) => null;
+		readonly IntPtr jclass, id;
+
+		internal Method (IntPtr jclass, IntPtr id)
+		{
+			this.jclass = jclass;
+			this.id = id;
+		}
+
+		// A static method: its first argument goes with the call, and a string comes back.
+		public unsafe Java.Lang.Object Invoke (Java.Lang.Object receiver, params Java.Lang.Object[] args)
+		{
+			var first = new JValue (args.Length > 0 ? args [0] : null);
+			return JNIEnv.GetString (JNIEnv.CallStaticObjectMethod (jclass, id, &first), JniHandleOwnership.TransferLocalRef);
+		}
 	}
 }
 

@@ -139,7 +139,7 @@ namespace Android.Runtime {
 		public static IntPtr FindClass (string className, ref IntPtr cachedJniClassHandle) =>
 			cachedJniClassHandle != IntPtr.Zero ? cachedJniClassHandle : (cachedJniClassHandle = FindClass (className));
 		public static IntPtr GetMethodID (IntPtr kls, string name, string signature) => NewPeer (kls, name);
-		public static IntPtr GetStaticMethodID (IntPtr kls, string name, string signature) => IntPtr.Zero;
+		public static IntPtr GetStaticMethodID (IntPtr kls, string name, string signature) => NewPeer (kls, name);
 		public static IntPtr GetFieldID (IntPtr kls, string name, string signature) => NewPeer (kls, name);
 		public static IntPtr GetStaticFieldID (IntPtr kls, string name, string signature) => IntPtr.Zero;
 		public static IntPtr GetObjectClass (IntPtr jobject) => IntPtr.Zero;
@@ -148,7 +148,7 @@ namespace Android.Runtime {
 		public static IntPtr NewGlobalRef (IntPtr jobject) => jobject;
 		public static void DeleteGlobalRef (IntPtr jobject) { }
 		public static void DeleteLocalRef (IntPtr jobject) { }
-		public static IntPtr NewString (string text) => IntPtr.Zero;
+		public static IntPtr NewString (string text) => text == null ? IntPtr.Zero : NewHandle (text);
 		public static string GetString (IntPtr value, JniHandleOwnership transfer) => Peer (value) as string;
 		public static IntPtr ToLocalJniHandle (IJavaObject value) => value == null ? IntPtr.Zero : value.Handle;
 
@@ -172,7 +172,7 @@ namespace Android.Runtime {
 		public static void CallVoidMethod (IntPtr jobject, IntPtr method) => Answer (jobject, method, IntPtr.Zero);
 		public static void CallVoidMethod (IntPtr jobject, IntPtr method, JValue* args) => Answer (jobject, method, args == null ? IntPtr.Zero : args [0].Value);
 		public static IntPtr CallStaticObjectMethod (IntPtr jclass, IntPtr method) => IntPtr.Zero;
-		public static IntPtr CallStaticObjectMethod (IntPtr jclass, IntPtr method, JValue* args) => IntPtr.Zero;
+		public static IntPtr CallStaticObjectMethod (IntPtr jclass, IntPtr method, JValue* args) => Answer (jclass, method, args == null ? IntPtr.Zero : args [0].Value);
 
 		public static bool CallNonvirtualBooleanMethod (IntPtr jobject, IntPtr jclass, IntPtr method) => false;
 		public static bool CallNonvirtualBooleanMethod (IntPtr jobject, IntPtr jclass, IntPtr method, JValue* args) => false;

@@ -1,5 +1,6 @@
 // Stands in for the Android platform (Mono.Android): Android.Widget. Text views hold their text
-// and selection; a toast is shown through Android.Host.AndroidHost.
+// and selection and take Enter as their editor action; a toast is shown through
+// Android.Host.AndroidHost.
 using System;
 using Android.Content;
 using Android.Host;
@@ -20,17 +21,33 @@ namespace Android.Widget {
 		public void Show () => AndroidHost.ShowToast (text);
 	}
 
+	// A text field holds its text and selection; Enter gives its editor action listener the key.
 	public class TextView : View {
+		string text = "";
+		bool selectAllOnFocus;
+		IOnEditorActionListener editorActionListener;
+
 		public TextView (Context context) : base (context) { }
 
-		public string Text { get; set; } = "";
+		// Setting the text puts the cursor at its start.
+		public string Text {
+			get => text;
+			set {
+				text = value ?? "";
+				SetSelection (0, 0);
+				TextChanged?.Invoke (this, new Text.TextChangedEventArgs (text));
+			}
+		}
+
 		public int SelectionStart { get; private set; }
 		public int SelectionEnd { get; private set; }
 		public GravityFlags Gravity { get; set; }
 		public bool ShowSoftInputOnFocus { get; set; } = true;
 
-		public void SetSelectAllOnFocus (bool selectAllOnFocus) { }
-		public void SetOnEditorActionListener (IOnEditorActionListener listener) { }
+		public event EventHandler<Text.TextChangedEventArgs> TextChanged;
+
+		public void SetSelectAllOnFocus (bool selectAllOnFocus) => this.selectAllOnFocus = selectAllOnFocus;
+		public void SetOnEditorActionListener (IOnEditorActionListener listener) => editorActionListener = listener;
 
 		public interface IOnEditorActionListener : IJavaObject {
 			bool OnEditorAction (TextView v, [GeneratedEnum] ImeAction actionId, KeyEvent e);
@@ -41,6 +58,16 @@ namespace Android.Widget {
 			SelectionStart = start;
 			SelectionEnd = stop;
 		}
+
+		internal override void OnFocusChanged (bool gainFocus)
+		{
+			if (gainFocus && selectAllOnFocus)
+				SetSelection (0, text.Length);
+			base.OnFocusChanged (gainFocus);
+		}
+
+		public override bool OnKeyDown ([GeneratedEnum] Keycode keyCode, KeyEvent e) =>
+			keyCode == Keycode.Enter && editorActionListener != null && editorActionListener.OnEditorAction (this, ImeAction.ImeNull, e);
 	}
 
 	public class EditText : TextView {
@@ -51,7 +78,40 @@ namespace Android.Widget {
 		public Button () : base (null) { }
 	}
 
-	public class SearchView : View {
-		public SearchView (Context context) : base (context) { }
+	// A search field: its query is the text of the field it holds.
+	public class SearchView : ViewGroup {
+		readonly EditText queryText;
+
+		public SearchView (Context context) : base (context)
+		{
+			queryText = new EditText (context);
+			AddView (queryText);
+			queryText.TextChanged += (sender, e) => QueryTextChange?.Invoke (this, new QueryTextChangeEventArgs (false, queryText.Text));
+		}
+
+		public string Query => queryText.Text;
+
+		public event EventHandler<QueryTextChangeEventArgs> QueryTextChange;
+
+		public void SetQuery (string query, bool submit) => queryText.Text = query;
+
+		public class QueryTextChangeEventArgs : EventArgs {
+			public QueryTextChangeEventArgs (bool handled, string newText)
+			{
+				Handled = handled;
+				NewText = newText;
+			}
+
+			public bool Handled { get; set; }
+			public string NewText { get; }
+		}
+	}
+}
+
+namespace Android.Text {
+	public class TextChangedEventArgs : EventArgs {
+		public TextChangedEventArgs (string text) { Text = text; }
+
+		public string Text { get; }
 	}
 }

@@ -1,6 +1,7 @@
 // Stand-in for the Xamarin.Essentials members that PelleRix calls (the served 1.8.1 is a reference
-// build that throws off the device). The stand-in device is this machine: preferences live in
-// memory, the main thread is Xamarin.Forms', the battery is full and a launched URI goes nowhere.
+// build that throws off the device). The device is the Android stand-in's: its model is Build.Model;
+// preferences live in memory, the main thread is Xamarin.Forms', the battery is full and a launched
+// URI goes nowhere.
 using System;
 using System.Collections.Generic;
 using System.Threading.Tasks;
@@ -41,7 +42,7 @@ namespace Xamarin.Essentials
 
     public static class DeviceInfo
     {
-        public static string Model => Environment.MachineName;
+        public static string Model => Android.OS.Build.Model;
 
         public static string VersionString => Environment.OSVersion.VersionString;
     }

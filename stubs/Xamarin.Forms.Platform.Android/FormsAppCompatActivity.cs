@@ -1,5 +1,6 @@
 // Stand-in for Xamarin.Forms.Platform.Android's FormsAppCompatActivity: LoadApplication makes the
-// app current; the first resume starts it, a pause sends it to sleep and a later resume wakes it. No view is inflated.
+// app current and shows its MainPage, and each page that becomes MainPage, through the activity's
+// Platform; the first resume starts the app, a pause sends it to sleep and a later resume wakes it.
 using System;
 using Android.App;
 using Android.OS;
@@ -20,6 +21,12 @@ namespace Xamarin.Forms.Platform.Android
         {
             this.application = application ?? throw new ArgumentNullException(nameof(application));
             Application.Current = application;
+            var platform = new Platform(this);
+            application.PropertyChanged += (sender, e) =>
+            {
+                if (e.PropertyName == nameof(Application.MainPage)) platform.SetPage(application.MainPage);
+            };
+            platform.SetPage(application.MainPage);
         }
 
         protected override void OnResume()

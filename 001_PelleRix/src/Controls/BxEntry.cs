@@ -7,15 +7,11 @@ namespace PelleRix.Controls
     /// <summary>
     /// Entry with one-shot focus requests, a focus order and commands for gaining focus, leaving
     /// and completing. On Android BxEntryRenderer_Android drives these from the native field: it
-    /// resets SetFocus and SetUnfocused itself and replaces HasFocus and InvokeUnfocused. Where no
-    /// renderer answers, the entry keeps focus itself: SetFocus focuses it, Completed (Enter or
-    /// SendCompleted) completes it and moves focus on, as the renderer does.
+    /// acts on and resets SetFocus and SetUnfocused, puts in HasFocus and InvokeUnfocused, and on
+    /// Enter completes the entry and moves focus on (BxEntryFocusHandler).
     /// </summary>
     public class BxEntry : Entry
     {
-        // One field holds focus at a time, as in an Android window.
-        private static BxEntry focusedEntry;
-
         public static readonly BindableProperty SetFocusProperty =
             BindableProperty.Create("SetFocus", typeof(bool), typeof(BxEntry), false, BindingMode.TwoWay);
         public bool SetFocus
@@ -93,8 +89,7 @@ namespace PelleRix.Controls
         /// Tells whether the field has focus; the renderer puts in the native field's answer.
         /// </summary>
         public static readonly BindableProperty HasFocusProperty =
-            BindableProperty.Create("HasFocus", typeof(Func<bool>), typeof(BxEntry), null,
-                defaultValueCreator: bindable => new Func<bool>(() => ((BxEntry)bindable).IsFocused));
+            BindableProperty.Create("HasFocus", typeof(Func<bool>), typeof(BxEntry), null);
         public Func<bool> HasFocus
         {
             get { return (Func<bool>)GetValue(HasFocusProperty); }
@@ -114,78 +109,5 @@ namespace PelleRix.Controls
         /// Runs when this entry completes and no later entry in the focus order can take focus.
         /// </summary>
         public Action LastEntryCompletedAction { get; set; }
-
-        public BxEntry()
-        {
-            InvokeUnfocused = complete =>
-            {
-                LoseFocus(complete);
-                if (complete)
-                {
-                    CompletedCommand?.Execute(null);
-                    CompletedAction?.Invoke();
-                    BxEntryFocusHandler.FocusNext(this);
-                }
-            };
-            // The renderer takes over the editor action, so Completed is raised only without it.
-            Completed += (sender, e) =>
-            {
-                CompletedCommand?.Execute(null);
-                CompletedAction?.Invoke();
-                LoseFocus(true);
-                BxEntryFocusHandler.FocusNext(this);
-            };
-        }
-
-        /// <summary>
-        /// The renderer's handler runs inside base and resets the flag it acts on, so a flag still
-        /// set afterwards means that no renderer answered.
-        /// </summary>
-        protected override void OnPropertyChanged(string propertyName = null)
-        {
-            base.OnPropertyChanged(propertyName);
-
-            if (propertyName == SetFocusProperty.PropertyName && SetFocus)
-            {
-                SetFocus = false;
-                TakeFocus();
-            }
-            else if (propertyName == SetUnfocusedProperty.PropertyName && SetUnfocused)
-            {
-                SetUnfocused = false;
-                LoseFocus(false);
-            }
-        }
-
-        /// <summary>
-        /// As the renderer clears focus before asking for it, a focused entry leaves first. A
-        /// hidden or disabled entry takes no focus.
-        /// </summary>
-        private void TakeFocus()
-        {
-            focusedEntry?.LoseFocus(false);
-            if (!IsVisible || !IsEnabled)
-            {
-                return;
-            }
-            focusedEntry = this;
-            SetValue(IsFocusedPropertyKey, true);
-            FocusedCommand?.Execute(null);
-        }
-
-        private void LoseFocus(bool completed)
-        {
-            if (focusedEntry != this)
-            {
-                return;
-            }
-            focusedEntry = null;
-            SetValue(IsFocusedPropertyKey, false);
-            if (IsEnabled)
-            {
-                UnfocusedCommand?.Execute(completed);
-                UnfocusedAction?.Invoke();
-            }
-        }
     }
 }

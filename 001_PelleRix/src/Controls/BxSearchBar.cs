@@ -4,9 +4,7 @@ namespace PelleRix.Controls
 {
     /// <summary>
     /// Search bar with a one-shot focus request. BxSearchBarRenderer_Android focuses the native
-    /// field and resets SetFocus; without a renderer there is no field to focus, and the request
-    /// is only reset so that the next one fires again. SearchCommand runs on Enter (the renderer)
-    /// or on OnSearchButtonPressed.
+    /// field and resets SetFocus, and runs SearchCommand on Enter.
     /// </summary>
     public class BxSearchBar : SearchBar
     {
@@ -27,16 +25,6 @@ namespace PelleRix.Controls
         {
             get { return (bool)GetValue(DefaultFocusProperty); }
             set { SetValue(DefaultFocusProperty, value); }
-        }
-
-        protected override void OnPropertyChanged(string propertyName = null)
-        {
-            base.OnPropertyChanged(propertyName);
-
-            if (propertyName == SetFocusProperty.PropertyName && SetFocus)
-            {
-                SetFocus = false;
-            }
         }
     }
 }
