@@ -52,8 +52,8 @@ namespace PelleRix.ViewModels
         private bool _validationEntryFocused;
         public bool ValidationEntryFocused { get => _validationEntryFocused; set => SetProperty(ref _validationEntryFocused, value); }
 
-        /// <summary>Set by the entry: while it has focus, Enter completes the entry, not the page.</summary>
-        public bool ValidationEntryHasFocus { get; set; }
+        /// <summary>Put in by the entry: while it has focus, Enter completes the entry, not the page.</summary>
+        public Func<bool> ValidationEntryHasFocus { get; set; }
 
         private double _validationOverviewHeaderWidth = 90;
         public double ValidationOverviewHeaderWidth { get => _validationOverviewHeaderWidth; set => SetProperty(ref _validationOverviewHeaderWidth, value); }
@@ -220,6 +220,8 @@ namespace PelleRix.ViewModels
             if (DateTime.TryParse(text, CultureInfo.CurrentCulture, DateTimeStyles.None, out var date))
                 scannerData.ExpiryDate = date;
             ValidationEntryText = "";
+            // The Enter that completed the entry is not the page's Enter (KeyDown's 300 ms).
+            LastKeyDown = DateTime.Now;
             if (!ValidateItem(item, scannerData))
             {
                 ShowDialog(Text("Value does not match") + ": " + text);
@@ -340,7 +342,7 @@ namespace PelleRix.ViewModels
 
         public bool? KeyDown(KeyCode keyCode)
         {
-            if (keyCode == KeyCode.Back || keyCode == KeyCode.Enter && !ValidationEntryHasFocus)
+            if (keyCode == KeyCode.Back || keyCode == KeyCode.Enter && ValidationEntryHasFocus?.Invoke() != true)
             {
                 if ((DateTime.Now - LastKeyDown).TotalMilliseconds > 300)
                 {
