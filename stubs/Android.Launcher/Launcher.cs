@@ -1,8 +1,8 @@
 // Stand-in for the handheld and its launcher: sets the device's values from its model, starts the
 // app's [Activity(MainLauncher = true)] class and runs the main Looper on its own thread, the main
-// thread. Each command (page, set, tap, select, scan, key, answer, back, lock, unlock) runs there;
-// once the app is idle it answers the screen: the page, its view model's values, lists and
-// commands, any dialog and toasts.
+// thread. Each command (page, set, tap, longpress, select, scan, key, answer, back, lock, unlock)
+// runs there; once the app is idle it answers the screen: the page, its view model's values, lists
+// and commands, any dialog and toasts.
 // Tests start it in-process: new Launcher(model, dataFolder, baseUrl), Send(command), Screen.
 using System;
 using System.Collections;
@@ -151,6 +151,10 @@ namespace Android.Launcher
                 case "key":
                     Key(KeyNamed(rest));
                     break;
+                case "longpress":
+                    Interact();
+                    TapElement(rest, 600);
+                    break;
                 case "select":
                     Interact();
                     Select(rest.Split(' ', StringSplitOptions.RemoveEmptyEntries));
@@ -170,7 +174,7 @@ namespace Android.Launcher
                     AndroidHost.Resume(AndroidHost.Current ?? throw new InvalidOperationException("no activity is running"));
                     break;
                 default:
-                    errors.Add($"unknown command '{verb}': page | set <Property> <value> | tap <Command> [parameter] | select <List>[i] ... | scan <barcode> [symbology] | key <KeyCode> | answer <button text> | back | lock | unlock | quit");
+                    errors.Add($"unknown command '{verb}': page | set <Property> <value> | tap <Command> [parameter] | longpress <text> | select <List>[i] ... | scan <barcode> [symbology] | key <KeyCode> | answer <button text> | back | lock | unlock | quit");
                     break;
             }
         }
@@ -265,16 +269,29 @@ namespace Android.Launcher
         /// A finger on the visible element that shows the text (a menu tile, a toolbar item, an icon
         /// label): its TapGestureRecognizer raises the tap as the control registered it.
         /// </summary>
-        static void TapElement(string text)
+        void TapElement(string text, int holdMillis = 0)
         {
             var view = Tappables().FirstOrDefault(tappable => tappable.Text.Equals(text, StringComparison.OrdinalIgnoreCase)).View
                 ?? throw new ArgumentException($"no command or tappable text '{text}'");
             Thread.Sleep(PaceMillis);
             foreach (var recognizer in view.GestureRecognizers.OfType<TapGestureRecognizer>().ToList()) recognizer.SendTapped(view);
+            if (view is Frame) Touch(Xamarin.Forms.Platform.Android.Platform.GetRenderer(view).View, holdMillis);
+        }
+
+        /// <summary>
+        /// A finger on a native view (a frame's renderer): down, held while the app runs for
+        /// holdMillis, and up; the view's gesture detector tells a tap from a long press.
+        /// </summary>
+        void Touch(Views.View native, int holdMillis)
+        {
+            native.DispatchTouchEvent(MotionEvent.Obtain(0, 0, MotionEventActions.Down, 0, 0, 0));
+            Pump(holdMillis);
+            native.DispatchTouchEvent(MotionEvent.Obtain(0, holdMillis, MotionEventActions.Up, 0, 0, 0));
         }
 
         static IEnumerable<(string Text, Xamarin.Forms.View View)> Tappables() =>
-            VisibleDescendants(CurrentPage).OfType<Xamarin.Forms.View>().Where(view => view.GestureRecognizers.OfType<TapGestureRecognizer>().Any())
+            VisibleDescendants(CurrentPage).OfType<Xamarin.Forms.View>().Where(view => view.GestureRecognizers.OfType<TapGestureRecognizer>().Any()
+                    || view is Frame && Xamarin.Forms.Platform.Android.Platform.GetRenderer(view) != null)
                 .Select(view => (Shown(view), view))
                 .Where(tappable => !string.IsNullOrEmpty(tappable.Item1));
 

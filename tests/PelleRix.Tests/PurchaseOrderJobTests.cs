@@ -65,6 +65,25 @@ namespace PelleRix.Tests
         }
 
         /// <summary>
+        /// BxEntryRenderer_Android's rules as the keyboard meets them: Enter completes Your Ref and
+        /// focus moves on to the next entry in FocusIndex order, Our Ref; on the line page the scanned
+        /// line's quantity takes focus with its text selected, and the comma key replaces it with 0
+        /// and the culture's decimal separator.
+        /// </summary>
+        [Fact]
+        public void EnterMovesFocusInFocusIndexOrderAndADecimalKeyPutsInTheCulturesSeparator()
+        {
+            using var launcher = server.StartLoggedIn("EDA51K");
+            launcher.Send("key 11");
+            launcher.Send("tap CreateOrderCommand");
+            Assert.Contains("focus: OurRef", launcher.Send("set YourRef R-1"));
+            launcher.Send("tap ContinueCommand");
+            Assert.Contains("focus: Quantity", launcher.Send("scan 7310000000010 EAN13"));
+            var separator = System.Globalization.CultureInfo.CurrentCulture.NumberFormat.NumberDecimalSeparator;
+            Assert.Contains($"Quantity = 0{separator}\n", launcher.Send("key Comma").Replace("\r", ""));
+        }
+
+        /// <summary>
         /// An order of the backend: its changed line, its deleted line and a line added here go
         /// into the draft, and the menu sends that draft as a change (PUT) with the deleted line
         /// among its lines, then unlocks the order and removes the draft.
