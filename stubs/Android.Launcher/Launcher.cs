@@ -21,7 +21,6 @@ using Android.Content.PM;
 using Android.Host;
 using Android.OS;
 using Android.Views;
-using PelleRix.Controls;
 using Prism.Unity;
 using ScanTrigger;
 using Xamarin.Forms;

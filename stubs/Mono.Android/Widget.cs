@@ -86,7 +86,7 @@ namespace Android.Widget {
 		{
 			queryText = new EditText (context);
 			AddView (queryText);
-			queryText.TextChanged += (sender, e) => QueryTextChange?.Invoke (this, new QueryTextChangeEventArgs (false, queryText.Text));
+			queryText.TextChanged += (sender, e) => QueryTextChange?.Invoke (this, new QueryTextChangeEventArgs (queryText.Text));
 		}
 
 		public string Query => queryText.Text;
@@ -96,13 +96,8 @@ namespace Android.Widget {
 		public void SetQuery (string query, bool submit) => queryText.Text = query;
 
 		public class QueryTextChangeEventArgs : EventArgs {
-			public QueryTextChangeEventArgs (bool handled, string newText)
-			{
-				Handled = handled;
-				NewText = newText;
-			}
+			public QueryTextChangeEventArgs (string newText) { NewText = newText; }
 
-			public bool Handled { get; set; }
 			public string NewText { get; }
 		}
 	}

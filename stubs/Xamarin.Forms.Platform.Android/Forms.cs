@@ -1,5 +1,6 @@
 // Stand-in for Xamarin.Forms.Platform.Android's Forms.Init: installs a headless platform whose main
-// thread is the Android stand-in's main Looper. Nothing is drawn: pages live only as Forms objects.
+// thread is the Android stand-in's main Looper. Nothing is drawn: pages are Forms objects, and only
+// the elements that a renderer is exported for get native views (Platform.cs).
 using System;
 using System.Collections.Generic;
 using System.IO;
