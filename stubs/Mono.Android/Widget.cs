@@ -66,8 +66,10 @@ namespace Android.Widget {
 			base.OnFocusChanged (gainFocus);
 		}
 
+		// A single-line text field (each EditText here) takes Enter even when its listener leaves it,
+		// so Enter never goes on to the activity.
 		public override bool OnKeyDown ([GeneratedEnum] Keycode keyCode, KeyEvent e) =>
-			keyCode == Keycode.Enter && editorActionListener != null && editorActionListener.OnEditorAction (this, ImeAction.ImeNull, e);
+			keyCode == Keycode.Enter && (editorActionListener?.OnEditorAction (this, ImeAction.ImeNull, e) == true || this is EditText);
 	}
 
 	public class EditText : TextView {

@@ -220,8 +220,6 @@ namespace PelleRix.ViewModels
             if (DateTime.TryParse(text, CultureInfo.CurrentCulture, DateTimeStyles.None, out var date))
                 scannerData.ExpiryDate = date;
             ValidationEntryText = "";
-            // The Enter that completed the entry is not the page's Enter (KeyDown's 300 ms).
-            LastKeyDown = DateTime.Now;
             if (!ValidateItem(item, scannerData))
             {
                 ShowDialog(Text("Value does not match") + ": " + text);
