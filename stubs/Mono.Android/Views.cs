@@ -55,7 +55,7 @@ namespace Android.Views {
 		public bool Focusable { get; set; } = true;
 		public bool FocusableInTouchMode { get; set; } = true;
 		public bool Enabled { get; set; } = true;
-		public virtual ViewStates Visibility { get; set; }
+		public virtual ViewStates Visibility => ViewStates.Visible;
 		public bool IsFocused { get; private set; }
 		public virtual bool HasFocus => IsFocused;
 		public IOnFocusChangeListener OnFocusChangeListener { get; set; }

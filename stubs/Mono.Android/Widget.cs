@@ -35,7 +35,7 @@ namespace Android.Widget {
 			set {
 				text = value ?? "";
 				SetSelection (0, 0);
-				TextChanged?.Invoke (this, new Text.TextChangedEventArgs (text));
+				TextChanged?.Invoke (this, new Text.TextChangedEventArgs ());
 			}
 		}
 
@@ -106,9 +106,5 @@ namespace Android.Widget {
 }
 
 namespace Android.Text {
-	public class TextChangedEventArgs : EventArgs {
-		public TextChangedEventArgs (string text) { Text = text; }
-
-		public string Text { get; }
-	}
+	public class TextChangedEventArgs : EventArgs { }
 }

@@ -9,7 +9,6 @@ using Android.App;
 using Android.OS;
 using Android.Views;
 using Xamarin.Forms.Internals;
-using Context = Android.Content.Context;
 
 namespace Xamarin.Forms.Platform.Android
 {
@@ -32,14 +31,6 @@ namespace Xamarin.Forms.Platform.Android
 
         public static IVisualElementRenderer GetRenderer(VisualElement element) =>
             (IVisualElementRenderer)element.GetValue(RendererProperty);
-
-        /// <summary>The renderer exported for the element's type, handed the element; null when none is.</summary>
-        public static IVisualElementRenderer CreateRendererWithContext(VisualElement element, Context context)
-        {
-            var renderer = Registrar.Registered.GetHandlerForObject<IVisualElementRenderer>(element, context);
-            renderer?.SetElement(element);
-            return renderer;
-        }
 
         internal void SetPage(Page newPage)
         {
@@ -82,8 +73,10 @@ namespace Xamarin.Forms.Platform.Android
             var renderer = GetRenderer(visualElement);
             if (renderer == null)
             {
-                renderer = CreateRendererWithContext(visualElement, activity);
+                // The renderer exported for the element's type, handed the element.
+                renderer = Registrar.Registered.GetHandlerForObject<IVisualElementRenderer>(visualElement, activity);
                 if (renderer == null) return;
+                renderer.SetElement(visualElement);
                 visualElement.SetValue(RendererProperty, renderer);
             }
             content.AddView(renderer.View);

@@ -15,8 +15,6 @@ namespace Xamarin.Forms.Platform.Android
 {
     public interface IVisualElementRenderer : IRegisterable
     {
-        VisualElement Element { get; }
-
         AView View { get; }
 
         void SetElement(VisualElement element);
@@ -41,8 +39,6 @@ namespace Xamarin.Forms.Platform.Android
 
         public TElement Element { get; private set; }
 
-        VisualElement IVisualElementRenderer.Element => Element;
-
         AView IVisualElementRenderer.View => this;
 
         /// <summary>Shown while its element and the element's parents are visible.</summary>
@@ -56,7 +52,6 @@ namespace Xamarin.Forms.Platform.Android
                 }
                 return ViewStates.Visible;
             }
-            set { }
         }
 
         public void SetElement(VisualElement element)
