@@ -74,7 +74,8 @@ namespace Java.Lang {
 
 namespace Java.Lang.Reflect {
 	public sealed class Method : Java.Lang.Object {
-		readonly IntPtr jclass, id;
+		readonly IntPtr jclass;
+		readonly IntPtr id;
 
 		internal Method (IntPtr jclass, IntPtr id)
 		{

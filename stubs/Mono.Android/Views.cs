@@ -244,8 +244,9 @@ namespace Android.Views {
 		const int LongPressTimeout = 500;
 		readonly IOnGestureListener listener;
 		readonly Handler handler = new Handler (Looper.MainLooper);
+		// Counts the touches down and up: a long press is due only while its own touch is down.
 		int press;
-		bool down, longPressed;
+		bool longPressed;
 
 		public GestureDetector (Context context, IOnGestureListener listener) { this.listener = listener; }
 
@@ -254,17 +255,16 @@ namespace Android.Views {
 			switch (e?.Action) {
 			case MotionEventActions.Down:
 				int thisPress = ++press;
-				down = true;
 				longPressed = false;
 				handler.PostDelayed (() => {
-					if (down && press == thisPress) {
+					if (press == thisPress) {
 						longPressed = true;
 						listener.OnLongPress (e);
 					}
 				}, LongPressTimeout);
 				return true;
 			case MotionEventActions.Up:
-				down = false;
+				press++;
 				return !longPressed && listener.OnSingleTapUp (e);
 			default:
 				return false;
