@@ -21,7 +21,8 @@ namespace PelleRix.Tests
         /// J5/J6 from MainActivity: PL1001 is found, locked and opened, picked by scan and by its
         /// quantity entry (more than ordered is refused), a GS1 code with its batch on the batch page,
         /// an unknown code is refused, SEND opens the shipment page, where two packages are set, and
-        /// the order is sent; it leaves the list, and PL1005, locked by another user, is refused.
+        /// the order is sent; it leaves the list, and PL1005, locked by another user, is refused; PL1006
+        /// sent unpicked names its order.
         /// </summary>
         [Fact]
         public void PickingListIsPickedByScanAndSentWithItsPackages()
@@ -61,6 +62,11 @@ namespace PelleRix.Tests
             Assert.Contains("page: PickingMenuPage", screen);
             Assert.DoesNotContain("pickinglist=PL1001", screen);
             Assert.Contains("Cannot open order, it's locked by Other User", launcher.Send("set SearchText PL1005"));
+            // A list sent with nothing picked still names its order and customer.
+            launcher.Send("answer OK");
+            launcher.Send("set SearchText PL1006");
+            launcher.Send("tap SEND");
+            Assert.Contains("Order SO5006 on customer Fjord Hardware were successfully sent", launcher.Send("answer YES"));
 
             using var http = new HttpClient();
             var sent = JObject.Parse(http.GetStringAsync(server.BaseUrl + "_admin/tables/pickinglist").Result)["data"].Single(o => (string)o["pickinglist"] == "PL1001");

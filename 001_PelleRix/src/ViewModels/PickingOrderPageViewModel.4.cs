@@ -462,6 +462,10 @@ namespace PelleRix.ViewModels
         public void SendCompleted()
         {
             string ordernos = Order.Get<string>("ordernos");
+            // A list sent with nothing picked has no ordernos (UpdateOrdernosOnOrders counts
+            // picked lines only); its orders were sent all the same.
+            if (string.IsNullOrWhiteSpace(ordernos))
+                ordernos = string.Join(", ", Orders.Select(o => o.Get("orderno")).Distinct());
             // Order numbers are split on commas and trimmed. Only orders whose orderno matches one
             // of them give customer names, and duplicate names are removed.
             var ordernosList = ordernos.Split(new[] { "," }, StringSplitOptions.RemoveEmptyEntries).Select(x => x.Trim()).ToList();
