@@ -56,7 +56,11 @@ namespace PelleRix.Tests
 
             Assert.Contains("page: ProductChangeGTINPage", launcher.Send("tap NewGTINCommand"));
             launcher.Send("set NewGTIN 7310000000126");
-            Assert.Contains("GTIN = 7310000000126", launcher.Send("tap SendCommand"));
+            screen = launcher.Send("tap SendCommand");
+            Assert.Contains("GTIN = 7310000000126", screen);
+            // Back on ProductPage the product keeps its unit and stock.
+            Assert.Contains("Unitname = PCS (1)", screen);
+            Assert.Contains("StockQuantity = 4000", screen);
 
             using var http = new HttpClient();
             var product = JObject.Parse(http.GetStringAsync(server.BaseUrl + "_admin/tables/products").Result)["data"].Single(p => (string)p["productno"] == "P1005");

@@ -33,7 +33,8 @@ namespace PelleRix.ViewModels
 
         private double _headerWidth = 90.0;
 
-        private ObservableDictionary<string, object> _product = new ObservableDictionary<string, object>();
+        // Keys without case, as the records it takes: ShowProduct(Product) reads unitName and stockQuantity.
+        private ObservableDictionary<string, object> _product = new ObservableDictionary<string, object>(StringComparer.OrdinalIgnoreCase);
         private ObservableDictionary<string, object> _batch = new ObservableDictionary<string, object>();
 
         public ObservableDictionary<string, object> Product { get => _product; set => SetProperty(ref _product, value); }
