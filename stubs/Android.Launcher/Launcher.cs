@@ -266,7 +266,8 @@ namespace Android.Launcher
 
         /// <summary>
         /// A finger on the visible element that shows the text (a menu tile, a toolbar item, an icon
-        /// label): its TapGestureRecognizer raises the tap as the control registered it.
+        /// label, a button): its TapGestureRecognizer raises the tap as the control registered it,
+        /// a button is clicked.
         /// </summary>
         void TapElement(string text, int holdMillis = 0)
         {
@@ -274,6 +275,7 @@ namespace Android.Launcher
                 ?? throw new ArgumentException($"no command or tappable text '{text}'");
             Thread.Sleep(PaceMillis);
             foreach (var recognizer in view.GestureRecognizers.OfType<TapGestureRecognizer>().ToList()) recognizer.SendTapped(view);
+            if (view is Button button) ((IButtonController)button).SendClicked();
             if (view is Frame) Touch(Xamarin.Forms.Platform.Android.Platform.GetRenderer(view).View, holdMillis);
         }
 
@@ -289,7 +291,7 @@ namespace Android.Launcher
         }
 
         static IEnumerable<(string Text, Xamarin.Forms.View View)> Tappables() =>
-            VisibleDescendants(CurrentPage).OfType<Xamarin.Forms.View>().Where(view => view.GestureRecognizers.OfType<TapGestureRecognizer>().Any()
+            VisibleDescendants(CurrentPage).OfType<Xamarin.Forms.View>().Where(view => view.GestureRecognizers.OfType<TapGestureRecognizer>().Any() || view is Button
                     || view is Frame && Xamarin.Forms.Platform.Android.Platform.GetRenderer(view) != null)
                 .Select(view => (Shown(view), view))
                 .Where(tappable => !string.IsNullOrEmpty(tappable.Item1));
