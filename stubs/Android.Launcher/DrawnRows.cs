@@ -48,7 +48,7 @@ namespace Android.Launcher
             }
         }
 
-        static object Draw(DataTemplate template, object item, BindableObject list)
+        internal static object Draw(DataTemplate template, object item, BindableObject list)
         {
             if (template is DataTemplateSelector selector) template = selector.SelectTemplate(item, list);
             if (template == null) return item?.ToString();

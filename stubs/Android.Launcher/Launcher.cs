@@ -342,6 +342,7 @@ namespace Android.Launcher
         /// A finger on rows of the visible list bound to a view model's list: "Lines[0] Lines[2]"
         /// taps the first and third rows of the list showing Lines. In a multi-select list a tap
         /// selects a row, or unselects it if it was selected; in a single-select list it selects it.
+        /// The row's own TapGestureRecognizer (its template's) sees the finger too.
         /// </summary>
         static void Select(IEnumerable<string> rows)
         {
@@ -357,6 +358,8 @@ namespace Android.Launcher
                 if (view.SelectionMode != SelectionMode.Multiple) view.SelectedItem = item;
                 else if (view.SelectedItems.Contains(item)) view.SelectedItems.Remove(item);
                 else view.SelectedItems.Add(item);
+                if (DrawnRows.Draw(view.ItemTemplate, item, view) is Xamarin.Forms.View drawn)
+                    foreach (var recognizer in drawn.GestureRecognizers.OfType<TapGestureRecognizer>().ToList()) recognizer.SendTapped(drawn);
             }
         }
 
