@@ -334,6 +334,7 @@ namespace PelleRix.ViewModels
         public override void OnNavigatedTo(NavigationParameters parameters)
         {
             base.OnNavigatedTo(parameters);
+            if (CurrentSession.Instance.HardwareKeyboard) ValidationEntryFocused = true;
             IsNavigating = false;
             RunActivation(true);
         }
