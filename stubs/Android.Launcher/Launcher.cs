@@ -271,7 +271,8 @@ namespace Android.Launcher
         /// </summary>
         void TapElement(string text, int holdMillis = 0)
         {
-            var view = Tappables().FirstOrDefault(tappable => tappable.Text.Equals(text, StringComparison.OrdinalIgnoreCase)).View
+            // Of two showing the text the finger meets the one drawn last, on top (a dialog's OK over the toolbar's).
+            var view = Tappables().LastOrDefault(tappable => tappable.Text.Equals(text, StringComparison.OrdinalIgnoreCase)).View
                 ?? throw new ArgumentException($"no command or tappable text '{text}'");
             Thread.Sleep(PaceMillis);
             foreach (var recognizer in view.GestureRecognizers.OfType<TapGestureRecognizer>().ToList()) recognizer.SendTapped(view);
