@@ -90,11 +90,11 @@ namespace PelleRix.Tests
             var page = BatchPage(device, line);
 
             // The product's own code holds no batch: the page asks for it and adds nothing.
-            page.Search(new ScannerData { GTIN = "7310000000034" }, true);
+            page.Search(new ScannerData { GTIN = "7310000000034" });
             Assert.Contains("Scan the batchno", device.Alerts.Single());
-            page.Search(new ScannerData { GTIN = "7310000000034", Batchno = "B-1", Quantity = 2 }, true);
-            page.Search(new ScannerData { GTIN = "B-2" }, true);
-            page.Search(new ScannerData { GTIN = "7310000000034", Batchno = "B-1" }, true);
+            page.Search(new ScannerData { GTIN = "7310000000034", Batchno = "B-1", Quantity = 2 });
+            page.Search(new ScannerData { GTIN = "B-2" });
+            page.Search(new ScannerData { GTIN = "7310000000034", Batchno = "B-1" });
             Assert.Equal(new[] { ("B-1", 3.0), ("B-2", 1.0) }, line.GetDictList("batches").Select(b => (b.Get("batchno"), b.Get<double>("quantity"))));
             page.KeyDown(KeyEventHandler.KeyCode.F1);
             Assert.Equal(4.0, device.Returned.GetValue<double>("quantityChanged"));
@@ -104,11 +104,11 @@ namespace PelleRix.Tests
                 { "productno", "P1003" }, { "UseSerialno", "1" }, { "pickingQuantity", 1d }, { "quantity", 0d }
             };
             page = BatchPage(device, serialLine);
-            page.Search(new ScannerData { Serialno = "SN1", Quantity = 5 }, true);
-            page.Search(new ScannerData { Serialno = "SN1" }, true);
+            page.Search(new ScannerData { Serialno = "SN1", Quantity = 5 });
+            page.Search(new ScannerData { Serialno = "SN1" });
             Assert.Contains("Serialno already picked: SN1", device.Alerts.Last());
             // A second serial on a line ordered 1 is more than ordered.
-            page.Search(new ScannerData { Serialno = "SN2" }, true);
+            page.Search(new ScannerData { Serialno = "SN2" });
             Assert.Equal("Quantity exceeded: Cannot exceed quantity 1", device.Alerts.Last());
             Assert.Equal(new[] { "SN1" }, serialLine.GetDictList("batches").Select(b => b.Get("batchno")));
         }

@@ -32,23 +32,9 @@ namespace PelleRix.ViewModels
         private readonly IErrorReportService errorReportService;
 
         #region Variables
-        private string _productno = "";
-        private string _productname = "";
-        private string _productInfo = "";
-        private string _searchBarPlaceholder;
-        private string _searchText = "";
-        private string _totalQuantityHeader;
-        private string _totalQuantity;
-        private string _quantityHeader;
-        private string _quantity = "";
-        private string _quantityPlaceholder;
         private string _batchnoHeader;
         private string _batchno = "";
         private string _batchnoColumnHeader;
-        private string _locationColumnHeader;
-        private string _quantityColumnHeader;
-        private string _backButtonText;
-        private string _confirmButtonText;
         private string _deleteLineButtonText;
         private string _batchExpiryDateHeader;
         private string _batchExpiryDate;
@@ -59,15 +45,7 @@ namespace PelleRix.ViewModels
         private string _unitFactorHeader;
         private string _unitFactor;
         private string _printLineButtonText;
-        private bool _showProductno;
-        private bool _showProductname;
-        private bool _showProductInfo = true;
-        private bool _searchFocused;
-        private bool _quantityFocused;
-        private bool _quantityEnabled = true;
-        private bool _showBackButton = true;
         private bool _showDeleteLineButton = true;
-        private bool _showTotalQuantity = true;
         private bool _showBatchQuantity = true;
         private bool _showBatchno = true;
         private bool _batchnoFocused;
@@ -81,30 +59,11 @@ namespace PelleRix.ViewModels
         private GridLength _locationColumnWidth = 25d.GetGridLength();
         private GridLength _quantityColumnWidth = 25d.GetGridLength();
         private ObservableDictionary<string, object> _selectedItem;
-        private ObservableCollection<ObservableDictionary<string, object>> _items = new ObservableCollection<ObservableDictionary<string, object>>();
         #endregion
 
         #region Properties
-        public ObservableDictionary<string, object> Line { get; set; }
         public bool UseSerialno { get; set; }
 
-        public string Productno { get => _productno; set => SetProperty(ref _productno, value); }
-        public bool ShowProductno { get => _showProductno; set => SetProperty(ref _showProductno, value); }
-        public string Productname { get => _productname; set => SetProperty(ref _productname, value); }
-        public bool ShowProductname { get => _showProductname; set => SetProperty(ref _showProductname, value); }
-        public string ProductInfo { get => _productInfo; set => SetProperty(ref _productInfo, value); }
-        public bool ShowProductInfo { get => _showProductInfo; set => SetProperty(ref _showProductInfo, value); }
-        public string SearchBarPlaceholder { get => _searchBarPlaceholder; set => SetProperty(ref _searchBarPlaceholder, value); }
-        public string SearchText { get => _searchText; set => SetProperty(ref _searchText, value); }
-        public bool SearchFocused { get => _searchFocused; set => SetProperty(ref _searchFocused, value); }
-        public string TotalQuantityHeader { get => _totalQuantityHeader; set => SetProperty(ref _totalQuantityHeader, value); }
-        public string TotalQuantity { get => _totalQuantity; set => SetProperty(ref _totalQuantity, value); }
-        public bool ShowTotalQuantity { get => _showTotalQuantity; set => SetProperty(ref _showTotalQuantity, value); }
-        public string QuantityHeader { get => _quantityHeader; set => SetProperty(ref _quantityHeader, value); }
-        public string Quantity { get => _quantity; set => SetProperty(ref _quantity, value); }
-        public string QuantityPlaceholder { get => _quantityPlaceholder; set => SetProperty(ref _quantityPlaceholder, value); }
-        public bool QuantityFocused { get => _quantityFocused; set => SetProperty(ref _quantityFocused, value); }
-        public bool QuantityEnabled { get => _quantityEnabled; set => SetProperty(ref _quantityEnabled, value); }
         public bool ShowBatchQuantity { get => _showBatchQuantity; set => SetProperty(ref _showBatchQuantity, value); }
         public string BatchnoHeader { get => _batchnoHeader; set => SetProperty(ref _batchnoHeader, value); }
         public string Batchno { get => _batchno; set => SetProperty(ref _batchno, value); }
@@ -125,21 +84,15 @@ namespace PelleRix.ViewModels
         public bool ShowBatchno { get => _showBatchno; set => SetProperty(ref _showBatchno, value); }
         public string BatchnoColumnHeader { get => _batchnoColumnHeader; set => SetProperty(ref _batchnoColumnHeader, value); }
         public GridLength BatchnoColumnWidth { get => _batchnoColumnWidth; set => SetProperty(ref _batchnoColumnWidth, value); }
-        public string LocationColumnHeader { get => _locationColumnHeader; set => SetProperty(ref _locationColumnHeader, value); }
         public GridLength LocationColumnWidth { get => _locationColumnWidth; set => SetProperty(ref _locationColumnWidth, value); }
-        public string QuantityColumnHeader { get => _quantityColumnHeader; set => SetProperty(ref _quantityColumnHeader, value); }
         public GridLength QuantityColumnWidth { get => _quantityColumnWidth; set => SetProperty(ref _quantityColumnWidth, value); }
         public double BatchOverviewHeaderWidth => 90d;
-        public string BackButtonText { get => _backButtonText; set => SetProperty(ref _backButtonText, value); }
-        public bool ShowBackButton { get => _showBackButton; set => SetProperty(ref _showBackButton, value); }
-        public string ConfirmButtonText { get => _confirmButtonText; set => SetProperty(ref _confirmButtonText, value); }
         public string DeleteLineButtonText { get => _deleteLineButtonText; set => SetProperty(ref _deleteLineButtonText, value); }
         public bool ShowDeleteLineButton { get => _showDeleteLineButton; set => SetProperty(ref _showDeleteLineButton, value); }
         public Color DeleteLineButtonColor { get => _deleteLineButtonColor; set => SetProperty(ref _deleteLineButtonColor, value); }
         public string PrintLineButtonText { get => _printLineButtonText; set => SetProperty(ref _printLineButtonText, value); }
         public bool ShowPrintLineButton { get => _showPrintLineButton; set => SetProperty(ref _showPrintLineButton, value); }
         public ObservableDictionary<string, object> SelectedItem { get => _selectedItem; set { SetProperty(ref _selectedItem, value); ShowBatch(value); } }
-        public ObservableCollection<ObservableDictionary<string, object>> Items { get => _items; set => SetProperty(ref _items, value); }
         #endregion
 
         public PickingBatchPageViewModel(INavigationService navigationService, ITranslationService translationService, ITimeService timeService, IDialogService dialogService, IConfigService configService, IDeviceService deviceService, IApiCallManager apiCallManager, IBxRepository bxRepository, IDataService dataService, IFileService fileService, IToastService toastService, IErrorReportService errorReportService) :
@@ -156,15 +109,13 @@ namespace PelleRix.ViewModels
         }
 
         #region Commands
-        public BxCommand AddBatchCommand => new BxCommand(timeService, () => Search(new ScannerData { GTIN = SearchText?.Trim() }, false));
+        public BxCommand AddBatchCommand => new BxCommand(timeService, () => Search(new ScannerData { GTIN = SearchText?.Trim() }));
         public BxCommand QuantityUnfocusedCommand => new BxCommand(timeService, QuantityUnfocused);
         public DelegateCommand<bool?> BatchnoUnfocusedCommand => new DelegateCommand<bool?>(BatchnoUnfocused);
         public BxCommand PriceUnfocusedCommand => new BxCommand(timeService, () => SetOnSelectedBatch("price", Price));
         public BxCommand UnitFactorUnfocusedCommand => new BxCommand(timeService, () => SetOnSelectedBatch("unitfactor", UnitFactor));
         public BxCommand PrintLineCommand => new BxCommand(timeService, PrintLine);
         public BxCommand DeleteLineCommand => new BxCommand(timeService, DeleteBatch);
-        public BxCommand ConfirmCommand => new BxCommand(timeService, Confirm);
-        public BxCommand GoBackCommand => new BxCommand(timeService, Confirm);
         public DelegateCommand<ObservableDictionary<string, object>> ItemTappedCommand => new DelegateCommand<ObservableDictionary<string, object>>(item => SelectedItem = item);
         #endregion
 
@@ -174,7 +125,7 @@ namespace PelleRix.ViewModels
         /// line's own product without a batchno only asks for the batch. Nothing typed lists the
         /// pickable batches.
         /// </summary>
-        public async void Search(ScannerData scannerData, bool scanned)
+        public override async void Search(ScannerData scannerData)
         {
             try
             {
@@ -309,7 +260,7 @@ namespace PelleRix.ViewModels
                     return;
                 if (SelectedItem == null)
                 {
-                    Search(new ScannerData { Batchno = batchno, Serialno = batchno }, false);
+                    Search(new ScannerData { Batchno = batchno, Serialno = batchno });
                     return;
                 }
                 if (FindBatch(batchno) != null)
@@ -388,11 +339,6 @@ namespace PelleRix.ViewModels
             SetLineQuantity();
             SelectedItem = Items.FirstOrDefault();
         }
-
-        private void Confirm()
-        {
-            deviceService.RunOnMainThread(() => navigationService.GoBackAsync(GetBackParameters(Line.Get<double>("quantity"))));
-        }
         #endregion
 
         #region Navigation
@@ -418,7 +364,7 @@ namespace PelleRix.ViewModels
                     SetLineQuantity();
                     SelectedItem = Items.FirstOrDefault();
                     if (parameters.TryGetValue("scannerData", out ScannerData scannerData) && (!string.IsNullOrWhiteSpace(scannerData.Batchno) || !string.IsNullOrWhiteSpace(scannerData.Serialno)))
-                        Search(scannerData, true);
+                        Search(scannerData);
                 }
                 else if (parameters.TryGetValue("selectedBatch", out IDictionary<string, object> batch) && batch != null)
                 {
@@ -434,15 +380,6 @@ namespace PelleRix.ViewModels
                 ShowError(ex);
                 errorReportService.CaptureException(ex);
             }
-        }
-
-        public override void OnNavigatedTo(NavigationParameters parameters)
-        {
-            base.OnNavigatedTo(parameters);
-            if (CurrentSession.Instance.HardwareKeyboard)
-                SearchFocused = true;
-            IsNavigating = false;
-            RunActivation(true);
         }
 
         public override void ApplyConfig()
@@ -474,41 +411,6 @@ namespace PelleRix.ViewModels
             BatchLocationHeader = Text("Loc") + ":";
             PriceHeader = Text("Price") + ":";
             UnitFactorHeader = Text("Fac") + ":";
-        }
-
-        public void OnScanned(ScannerData scannerData)
-        {
-            if (!string.IsNullOrWhiteSpace(scannerData.Error))
-            {
-                ShowError(new BxException(scannerData.Error));
-                return;
-            }
-            deviceService.RunOnMainThread(() => Search(scannerData, true));
-        }
-
-        public bool? KeyDown(KeyCode keyCode)
-        {
-            if ((keyCode == KeyCode.Back || keyCode == KeyCode.F1) && (DateTime.Now - LastKeyDown).TotalMilliseconds > 300)
-            {
-                Confirm();
-                LastKeyDown = DateTime.Now;
-                return true;
-            }
-            return false;
-        }
-
-        public override void Activate()
-        {
-            KeyEventHandler.Instance.KeyDown = KeyDown;
-            ScannerService.Instance.Scanned = OnScanned;
-            BarcodeCommandHandler.Instance.GoBack = Confirm;
-        }
-
-        public override void Deactivate()
-        {
-            KeyEventHandler.Instance.KeyDown = null;
-            ScannerService.Instance.Scanned = null;
-            BarcodeCommandHandler.Instance.GoBack = null;
         }
         #endregion
     }

@@ -2,6 +2,7 @@ using PelleRix.Exceptions;
 using Prism.Navigation;
 using System;
 using System.Collections.Generic;
+using System.Collections.ObjectModel;
 using System.Linq;
 using Xamarin.Forms;
 
@@ -14,7 +15,8 @@ namespace PelleRix.ViewModels
     /// package button moves on to the next package of the order (PackageListPage on a long press)
     /// and puts the page's part of the line (PackageTarget) in it; going back hands
     /// "currentPackageId" to PickingOrderPage. A multi-pick box asks for the box to be scanned
-    /// (the dialog) whenever the line is picked more.
+    /// (the dialog) whenever the line is picked more. The line's product, the search, the quantities,
+    /// the toolbar, the keys and the scans are the same on both; a scan goes to the page's Search.
     /// </summary>
     public abstract class PickingLineSplitViewModel : BxViewModel
     {
@@ -25,6 +27,29 @@ namespace PelleRix.ViewModels
         private readonly IDialogService dialogService;
 
         #region Variables
+        private string _productno = "";
+        private string _productname = "";
+        private string _productInfo = "";
+        private string _searchBarPlaceholder;
+        private string _searchText = "";
+        private string _totalQuantityHeader;
+        private string _totalQuantity;
+        private string _quantityHeader;
+        private string _quantity = "";
+        private string _quantityPlaceholder;
+        private string _locationColumnHeader;
+        private string _quantityColumnHeader;
+        private string _backButtonText;
+        private string _confirmButtonText;
+        private bool _showProductno;
+        private bool _showProductname;
+        private bool _showProductInfo = true;
+        private bool _searchFocused;
+        private bool _quantityFocused;
+        private bool _quantityEnabled = true;
+        private bool _showBackButton = true;
+        private bool _showTotalQuantity = true;
+        private ObservableCollection<ObservableDictionary<string, object>> _items = new ObservableCollection<ObservableDictionary<string, object>>();
         private bool _packageAssignment;
         private string _packageButtonText = "1";
         private Color _packageButtonColor = Color.FromHex("000000");
@@ -38,6 +63,7 @@ namespace PelleRix.ViewModels
         #endregion
 
         #region Properties
+        public ObservableDictionary<string, object> Line { get; set; }
         public ObservableDictionary<string, object> Order { get; set; }
         public int CurrentPackageId { get; set; } = 1;
         public bool ShowPackageName { get; set; }
@@ -52,6 +78,29 @@ namespace PelleRix.ViewModels
         public string DialogProductInfo { get => _dialogProductInfo; set => SetProperty(ref _dialogProductInfo, value); }
         public string DialogMessage { get => _dialogMessage; set => SetProperty(ref _dialogMessage, value); }
         public string DialogOkButtonText { get => _dialogOkButtonText; set => SetProperty(ref _dialogOkButtonText, value); }
+        public string Productno { get => _productno; set => SetProperty(ref _productno, value); }
+        public bool ShowProductno { get => _showProductno; set => SetProperty(ref _showProductno, value); }
+        public string Productname { get => _productname; set => SetProperty(ref _productname, value); }
+        public bool ShowProductname { get => _showProductname; set => SetProperty(ref _showProductname, value); }
+        public string ProductInfo { get => _productInfo; set => SetProperty(ref _productInfo, value); }
+        public bool ShowProductInfo { get => _showProductInfo; set => SetProperty(ref _showProductInfo, value); }
+        public string SearchBarPlaceholder { get => _searchBarPlaceholder; set => SetProperty(ref _searchBarPlaceholder, value); }
+        public string SearchText { get => _searchText; set => SetProperty(ref _searchText, value); }
+        public bool SearchFocused { get => _searchFocused; set => SetProperty(ref _searchFocused, value); }
+        public string TotalQuantityHeader { get => _totalQuantityHeader; set => SetProperty(ref _totalQuantityHeader, value); }
+        public string TotalQuantity { get => _totalQuantity; set => SetProperty(ref _totalQuantity, value); }
+        public bool ShowTotalQuantity { get => _showTotalQuantity; set => SetProperty(ref _showTotalQuantity, value); }
+        public string QuantityHeader { get => _quantityHeader; set => SetProperty(ref _quantityHeader, value); }
+        public string Quantity { get => _quantity; set => SetProperty(ref _quantity, value); }
+        public string QuantityPlaceholder { get => _quantityPlaceholder; set => SetProperty(ref _quantityPlaceholder, value); }
+        public bool QuantityFocused { get => _quantityFocused; set => SetProperty(ref _quantityFocused, value); }
+        public bool QuantityEnabled { get => _quantityEnabled; set => SetProperty(ref _quantityEnabled, value); }
+        public string LocationColumnHeader { get => _locationColumnHeader; set => SetProperty(ref _locationColumnHeader, value); }
+        public string QuantityColumnHeader { get => _quantityColumnHeader; set => SetProperty(ref _quantityColumnHeader, value); }
+        public string BackButtonText { get => _backButtonText; set => SetProperty(ref _backButtonText, value); }
+        public bool ShowBackButton { get => _showBackButton; set => SetProperty(ref _showBackButton, value); }
+        public string ConfirmButtonText { get => _confirmButtonText; set => SetProperty(ref _confirmButtonText, value); }
+        public ObservableCollection<ObservableDictionary<string, object>> Items { get => _items; set => SetProperty(ref _items, value); }
 
         /// <summary>The part of the line that the package button puts in a package.</summary>
         protected abstract IDictionary<string, object> PackageTarget { get; }
@@ -71,6 +120,62 @@ namespace PelleRix.ViewModels
         public BxCommand PackageCommand => new BxCommand(timeService, Package);
         public BxCommand PackageLongPressCommand => new BxCommand(timeService, PackageLongPress);
         public BxCommand DialogOkCommand => new BxCommand(timeService, DialogOk);
+        public BxCommand ConfirmCommand => new BxCommand(timeService, Confirm);
+        public BxCommand GoBackCommand => new BxCommand(timeService, Confirm);
+        #endregion
+
+        #region Line
+        /// <summary>A scanned or typed code: a batch or serial number, or a location.</summary>
+        public abstract void Search(ScannerData scannerData);
+
+        public void OnScanned(ScannerData scannerData)
+        {
+            if (!string.IsNullOrWhiteSpace(scannerData.Error))
+            {
+                ShowError(new BxException(scannerData.Error));
+                return;
+            }
+            deviceService.RunOnMainThread(() => Search(scannerData));
+        }
+
+        private void Confirm()
+        {
+            deviceService.RunOnMainThread(() => navigationService.GoBackAsync(GetBackParameters(Line.Get<double>("quantity"))));
+        }
+
+        public override void OnNavigatedTo(NavigationParameters parameters)
+        {
+            base.OnNavigatedTo(parameters);
+            if (CurrentSession.Instance.HardwareKeyboard)
+                SearchFocused = true;
+            IsNavigating = false;
+            RunActivation(true);
+        }
+
+        public bool? KeyDown(KeyCode keyCode)
+        {
+            if ((keyCode == KeyCode.Back || keyCode == KeyCode.F1) && (DateTime.Now - LastKeyDown).TotalMilliseconds > 300)
+            {
+                Confirm();
+                LastKeyDown = DateTime.Now;
+                return true;
+            }
+            return false;
+        }
+
+        public override void Activate()
+        {
+            KeyEventHandler.Instance.KeyDown = KeyDown;
+            ScannerService.Instance.Scanned = OnScanned;
+            BarcodeCommandHandler.Instance.GoBack = Confirm;
+        }
+
+        public override void Deactivate()
+        {
+            KeyEventHandler.Instance.KeyDown = null;
+            ScannerService.Instance.Scanned = null;
+            BarcodeCommandHandler.Instance.GoBack = null;
+        }
         #endregion
 
         #region Packages

@@ -28,84 +28,37 @@ namespace PelleRix.ViewModels
         private readonly IErrorReportService errorReportService;
 
         #region Variables
-        private string _productno = "";
-        private string _productname = "";
-        private string _productInfo = "";
-        private string _searchBarPlaceholder;
-        private string _searchText = "";
-        private string _totalQuantityHeader;
-        private string _totalQuantity;
-        private string _quantityHeader;
-        private string _quantity = "";
-        private string _quantityPlaceholder;
         private string _locationHeader;
         private string _location = "";
-        private string _locationColumnHeader;
-        private string _quantityColumnHeader;
-        private string _backButtonText;
-        private string _confirmButtonText;
         private string _deleteLocationButtonText;
         private string _batchButtonText;
-        private bool _showProductno;
-        private bool _showProductname;
-        private bool _showProductInfo = true;
-        private bool _searchFocused;
-        private bool _quantityFocused;
-        private bool _quantityEnabled = true;
         private bool _showQuantity = true;
         private bool _showLocation = true;
-        private bool _showBackButton = true;
         private bool _showDeleteLocationButton = true;
         private bool _showBatchButton;
-        private bool _showTotalQuantity = true;
         private Color _deleteLocationButtonColor = Color.FromHex("d2d3d6");
         private GridLength _locationColumnWidth = 60d.GetGridLength();
         private GridLength _quantityColumnWidth = 40d.GetGridLength();
         private ObservableDictionary<string, object> _selectedItem;
-        private ObservableCollection<ObservableDictionary<string, object>> _items = new ObservableCollection<ObservableDictionary<string, object>>();
         #endregion
 
         #region Properties
         public ObservableCollection<ObservableDictionary<string, object>> Lines { get; set; }
-        public ObservableDictionary<string, object> Line { get; set; }
         public NavigationParameters BatchParameters { get; set; }
 
-        public string Productno { get => _productno; set => SetProperty(ref _productno, value); }
-        public bool ShowProductno { get => _showProductno; set => SetProperty(ref _showProductno, value); }
-        public string Productname { get => _productname; set => SetProperty(ref _productname, value); }
-        public bool ShowProductname { get => _showProductname; set => SetProperty(ref _showProductname, value); }
-        public string ProductInfo { get => _productInfo; set => SetProperty(ref _productInfo, value); }
-        public bool ShowProductInfo { get => _showProductInfo; set => SetProperty(ref _showProductInfo, value); }
-        public string SearchBarPlaceholder { get => _searchBarPlaceholder; set => SetProperty(ref _searchBarPlaceholder, value); }
-        public string SearchText { get => _searchText; set => SetProperty(ref _searchText, value); }
-        public bool SearchFocused { get => _searchFocused; set => SetProperty(ref _searchFocused, value); }
-        public string TotalQuantityHeader { get => _totalQuantityHeader; set => SetProperty(ref _totalQuantityHeader, value); }
-        public string TotalQuantity { get => _totalQuantity; set => SetProperty(ref _totalQuantity, value); }
-        public bool ShowTotalQuantity { get => _showTotalQuantity; set => SetProperty(ref _showTotalQuantity, value); }
-        public string QuantityHeader { get => _quantityHeader; set => SetProperty(ref _quantityHeader, value); }
-        public string Quantity { get => _quantity; set => SetProperty(ref _quantity, value); }
-        public string QuantityPlaceholder { get => _quantityPlaceholder; set => SetProperty(ref _quantityPlaceholder, value); }
-        public bool QuantityFocused { get => _quantityFocused; set => SetProperty(ref _quantityFocused, value); }
-        public bool QuantityEnabled { get => _quantityEnabled; set => SetProperty(ref _quantityEnabled, value); }
         public bool ShowQuantity { get => _showQuantity; set => SetProperty(ref _showQuantity, value); }
         public string LocationHeader { get => _locationHeader; set => SetProperty(ref _locationHeader, value); }
         public string Location { get => _location; set => SetProperty(ref _location, value); }
         public bool ShowLocation { get => _showLocation; set => SetProperty(ref _showLocation, value); }
-        public string LocationColumnHeader { get => _locationColumnHeader; set => SetProperty(ref _locationColumnHeader, value); }
         public GridLength LocationColumnWidth { get => _locationColumnWidth; set => SetProperty(ref _locationColumnWidth, value); }
-        public string QuantityColumnHeader { get => _quantityColumnHeader; set => SetProperty(ref _quantityColumnHeader, value); }
         public GridLength QuantityColumnWidth { get => _quantityColumnWidth; set => SetProperty(ref _quantityColumnWidth, value); }
         public double LocationOverviewHeaderWidth => 90d;
-        public string BackButtonText { get => _backButtonText; set => SetProperty(ref _backButtonText, value); }
-        public bool ShowBackButton { get => _showBackButton; set => SetProperty(ref _showBackButton, value); }
-        public string ConfirmButtonText { get => _confirmButtonText; set => SetProperty(ref _confirmButtonText, value); }
         public string DeleteLocationButtonText { get => _deleteLocationButtonText; set => SetProperty(ref _deleteLocationButtonText, value); }
         public bool ShowDeleteLocationButton { get => _showDeleteLocationButton; set => SetProperty(ref _showDeleteLocationButton, value); }
         public Color DeleteLocationButtonColor { get => _deleteLocationButtonColor; set => SetProperty(ref _deleteLocationButtonColor, value); }
         public string BatchButtonText { get => _batchButtonText; set => SetProperty(ref _batchButtonText, value); }
         public bool ShowBatchButton { get => _showBatchButton; set => SetProperty(ref _showBatchButton, value); }
         public ObservableDictionary<string, object> SelectedItem { get => _selectedItem; set { SetProperty(ref _selectedItem, value); Location = value?.Get("location"); Quantity = value?.Get("quantity") ?? ""; DeleteLocationButtonColor = value != null ? Color.FromHex("1A237E") : Color.FromHex("d2d3d6"); } }
-        public ObservableCollection<ObservableDictionary<string, object>> Items { get => _items; set => SetProperty(ref _items, value); }
         #endregion
 
         public PickingLocationPageViewModel(INavigationService navigationService, ITranslationService translationService, ITimeService timeService, IDialogService dialogService, IConfigService configService, IDeviceService deviceService, IApiCallManager apiCallManager, IBxRepository bxRepository, IDataService dataService, IFileService fileService, IToastService toastService, IErrorReportService errorReportService) :
@@ -127,8 +80,6 @@ namespace PelleRix.ViewModels
         public BxCommand QuantityUnfocusedCommand => new BxCommand(timeService, QuantityUnfocused);
         public BxCommand DeleteLocationCommand => new BxCommand(timeService, DeleteLocation);
         public BxCommand BatchCommand => new BxCommand(timeService, () => deviceService.RunOnMainThread(() => navigationService.NavigateAsync("PickingBatchPage", BatchParameters)));
-        public BxCommand ConfirmCommand => new BxCommand(timeService, Confirm);
-        public BxCommand GoBackCommand => new BxCommand(timeService, Confirm);
         public DelegateCommand<ObservableDictionary<string, object>> ItemTappedCommand => new DelegateCommand<ObservableDictionary<string, object>>(item => SelectedItem = item);
         #endregion
 
@@ -142,7 +93,7 @@ namespace PelleRix.ViewModels
         /// A location (the scan's "location" field, else the code) is picked from: one more of the
         /// scan's quantity, or 1. Nothing typed lists the pickable locations.
         /// </summary>
-        public void Search(ScannerData scannerData)
+        public override void Search(ScannerData scannerData)
         {
             try
             {
@@ -225,11 +176,6 @@ namespace PelleRix.ViewModels
             SetLineQuantity();
             SelectedItem = Items.FirstOrDefault();
         }
-
-        private void Confirm()
-        {
-            deviceService.RunOnMainThread(() => navigationService.GoBackAsync(GetBackParameters(Line.Get<double>("quantity"))));
-        }
         #endregion
 
         #region Navigation
@@ -278,15 +224,6 @@ namespace PelleRix.ViewModels
             }
         }
 
-        public override void OnNavigatedTo(NavigationParameters parameters)
-        {
-            base.OnNavigatedTo(parameters);
-            if (CurrentSession.Instance.HardwareKeyboard)
-                SearchFocused = true;
-            IsNavigating = false;
-            RunActivation(true);
-        }
-
         public override void ApplyConfig()
         {
             ShowBackButton = configService.GetSetting(Routine, "ShowBackButton") != "false";
@@ -306,41 +243,6 @@ namespace PelleRix.ViewModels
             ConfirmButtonText = Text("OK");
             DeleteLocationButtonText = Text("DELETE");
             BatchButtonText = Text("BATCH");
-        }
-
-        public void OnScanned(ScannerData scannerData)
-        {
-            if (!string.IsNullOrWhiteSpace(scannerData.Error))
-            {
-                ShowError(new BxException(scannerData.Error));
-                return;
-            }
-            deviceService.RunOnMainThread(() => Search(scannerData));
-        }
-
-        public bool? KeyDown(KeyCode keyCode)
-        {
-            if ((keyCode == KeyCode.Back || keyCode == KeyCode.F1) && (DateTime.Now - LastKeyDown).TotalMilliseconds > 300)
-            {
-                Confirm();
-                LastKeyDown = DateTime.Now;
-                return true;
-            }
-            return false;
-        }
-
-        public override void Activate()
-        {
-            KeyEventHandler.Instance.KeyDown = KeyDown;
-            ScannerService.Instance.Scanned = OnScanned;
-            BarcodeCommandHandler.Instance.GoBack = Confirm;
-        }
-
-        public override void Deactivate()
-        {
-            KeyEventHandler.Instance.KeyDown = null;
-            ScannerService.Instance.Scanned = null;
-            BarcodeCommandHandler.Instance.GoBack = null;
         }
         #endregion
     }
