@@ -299,11 +299,13 @@ namespace Android.Launcher
 
         /// <summary>
         /// The text the element shows; an empty one (a combobox with nothing chosen yet) goes by the
-        /// caption just before it.
+        /// caption just before it, an icon that shows no text (the + button of an order menu) by
+        /// its icon's name.
         /// </summary>
         static string Shown(Xamarin.Forms.View view) => new[] { view.GetType().GetProperty("Text")?.GetValue(view) as string }
             .Concat(VisibleDescendants(view).OfType<Label>().Select(label => label.Text))
             .Append(view.Parent is Layout<Xamarin.Forms.View> parent && parent.Children.IndexOf(view) is var index && index > 0 && parent.Children[index - 1] is Label caption ? caption.Text : null)
+            .Append(view.GetType().GetProperty("Icon")?.GetValue(view) as string)
             .FirstOrDefault(text => !string.IsNullOrEmpty(text));
 
         internal static IEnumerable<Element> VisibleDescendants(Element element) =>
