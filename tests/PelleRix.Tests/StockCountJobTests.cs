@@ -19,7 +19,7 @@ namespace PelleRix.Tests
         /// <summary>
         /// From MainActivity on a keyboard handheld: log in, tile 1 (stock count), warehouse W1 and its
         /// count database, P1001 scanned twice, P1002 scanned with its batch and counted by hand, an
-        /// unknown barcode, send.
+        /// unknown barcode, send; then P1002 without its batch, whose second batch is tapped in the list.
         /// </summary>
         [Fact]
         public void CountsAWarehouseByScanAndByHandAndSendsTheLines()
@@ -54,6 +54,10 @@ namespace PelleRix.Tests
             Assert.Equal("B-2026-01", (string)lines["P1002"]["batchno"]);
             Assert.Equal("501", (string)lines["P1002"]["batchid"]);
             Assert.Equal("W1", (string)lines["P1002"]["warehouse"]);
+
+            launcher.Send("answer OK");
+            Assert.Contains("page: StockCountBatchPage", launcher.Send("scan 7310000000034"));
+            Assert.Contains("Batchno = B-2025-11", launcher.Send("select Items[1]"));
         }
 
         /// <summary>

@@ -157,6 +157,10 @@ namespace PelleRix.Views
 			// binding, so the selection must reach the view model some other way.
 			StockCountBatchCollectionView.SetBinding (SelectableItemsView.SelectedItemProperty, new Binding ("SelectedItem", BindingMode.OneWay));
 			GridMain.Children.Add (StockCountBatchCollectionView, 0, 2, 4, 5);
+			// The row template (jp) finds the list by this name, to bind its tap and widths to the view model.
+			var nameScope = Xamarin.Forms.Internals.NameScope.GetNameScope (this) ?? new Xamarin.Forms.Internals.NameScope ();
+			Xamarin.Forms.Internals.NameScope.SetNameScope (this, nameScope);
+			nameScope.RegisterName ("StockCountBatchCollectionView", StockCountBatchCollectionView);
 
 			GridMain.Children.Add (new BoxView { HeightRequest = 1, BackgroundColor = Color.FromHex ("#BDBDBD") }, 0, 2, 5, 6);
 

@@ -380,6 +380,10 @@ namespace PelleRix.Views
             ((Xamarin.Forms.Internals.IDataTemplate)lineTemplate).LoadTemplate = lineTemplateLoader.LoadDataTemplate;
             StockCountCollectionView.ItemTemplate = lineTemplate;
             GridMain.Children.Add(StockCountCollectionView);
+            // The line template finds the list by this name, to bind its tap, long press and widths to the view model.
+            var nameScope = Xamarin.Forms.Internals.NameScope.GetNameScope(this) ?? new Xamarin.Forms.Internals.NameScope();
+            Xamarin.Forms.Internals.NameScope.SetNameScope(this, nameScope);
+            nameScope.RegisterName("StockCountCollectionView", StockCountCollectionView);
 
             var bottomLine = new BoxView
             {
