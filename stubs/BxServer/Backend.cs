@@ -470,16 +470,16 @@ public class Backend
         var data = name == "data/sqlite";
         var filename = (data ? "bxdata" : "bxstockcount") + id;
         var meta = new JsonObject { ["filename"] = filename };
-        var content = new List<(string, List<JsonObject>)>();
+        var content = new List<(string, List<JsonObject>, List<JsonObject>)>();
         if (data)
         {
             foreach (var (table, service, count) in DataTables)
             {
-                content.Add((table, Table(service)));
+                content.Add((table, Table(service), Table(service)));
                 meta[count] = Table(service).Count;
             }
             var units = Units(Table("products"));
-            content.Add(("Unit", units));
+            content.Add(("Unit", units, units));
             meta["units"] = units.Count;
         }
         else
@@ -488,7 +488,8 @@ public class Backend
             var batches = Select(Table("stockcountbatches"), q, false);
             var numbers = products.Select(p => Str(p["productno"])).ToHashSet();
             var units = Units(Table("products").Where(p => numbers.Contains(Str(p["productno"]))));
-            content.AddRange(new[] { ("StockCountProduct", products), ("StockCountUnit", units), ("StockCountBatch", batches) });
+            content.AddRange(new[] { ("StockCountProduct", products, Table("stockcountproducts")),
+                ("StockCountUnit", units, Units(Table("products"))), ("StockCountBatch", batches, Table("stockcountbatches")) });
             meta["stockcountproducts"] = products.Count;
             meta["stockcountunits"] = units.Count;
             meta["stockcountbatches"] = batches.Count;

@@ -1,7 +1,7 @@
 // Stand-in for the app's REST backend: builds the SQLite file that data/sqlite and
 // stockcounts/sqlite hand out, zipped as <filename>.db3. One table per list of rows, a column per
-// scalar field (integer, real or text; true/false as text), written with sqlite-net, which the
-// app opens it with.
+// scalar field (integer, real or text; true/false as text) of the rows, or of the seed table's rows
+// when none is selected, written with sqlite-net, which the app opens it with.
 using System.Globalization;
 using System.IO.Compression;
 using System.Text.Json;
@@ -12,22 +12,22 @@ namespace BxServer;
 
 static class SqliteExport
 {
-    public static byte[] Zip(string filename, List<(string Table, List<JsonObject> Rows)> tables)
+    public static byte[] Zip(string filename, List<(string Table, List<JsonObject> Rows, List<JsonObject> Seed)> tables)
     {
         var path = Path.Combine(Path.GetTempPath(), filename + ".db3");
         using (var db = new SQLiteConnection(path, true))
-            db.RunInTransaction(() => tables.ForEach(t => Write(db, t.Table, t.Rows)));
+            db.RunInTransaction(() => tables.ForEach(t => Write(db, t.Table, t.Rows, t.Seed)));
         using var zip = new MemoryStream();
         using (var archive = new ZipArchive(zip, ZipArchiveMode.Create)) archive.CreateEntryFromFile(path, filename + ".db3");
         File.Delete(path);
         return zip.ToArray();
     }
 
-    static void Write(SQLiteConnection db, string table, List<JsonObject> rows)
+    static void Write(SQLiteConnection db, string table, List<JsonObject> rows, List<JsonObject> seed)
     {
         var types = new Dictionary<string, string>(StringComparer.OrdinalIgnoreCase);
         var columns = new List<string>();
-        foreach (var (key, value) in rows.SelectMany(r => r))
+        foreach (var (key, value) in (rows.Count > 0 ? rows : seed).SelectMany(r => r))
         {
             if (value is JsonValue v && v.GetValueKind() != JsonValueKind.Null && types.TryAdd(key, Type(v))) columns.Add(key);
         }
