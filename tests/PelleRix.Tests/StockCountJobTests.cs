@@ -61,6 +61,21 @@ namespace PelleRix.Tests
         }
 
         /// <summary>
+        /// A batch product outside the count of a warehouse with no batches (W2) is a batch not found.
+        /// </summary>
+        [Fact]
+        public void BatchProductOutsideACountWithNoBatchesIsABatchNotFound()
+        {
+            using var launcher = server.StartLoggedIn("EDA51K");
+            launcher.Send("key 8");
+            launcher.Send("set Warehouse W2");
+            launcher.Send("tap ConfirmCommand");
+            launcher.Send("answer YES");
+            launcher.Send("answer OK");
+            Assert.Contains("Batch not found: Could not find batch with productno: P1002", launcher.Send("scan 7310000000034"));
+        }
+
+        /// <summary>
         /// The batch list answers the count page: a scan must match a batch whole and goes back at
         /// once, typed text narrows the list, no match leaves the page with an alert; browsing a
         /// location (no product) answers with the other key.
