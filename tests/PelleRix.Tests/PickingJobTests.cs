@@ -126,7 +126,7 @@ namespace PelleRix.Tests
                 null, null, null, null, null, null);
             page.OnNavigatingTo(new NavigationParameters { { "order", order } });
             Assert.Equal("1", page.Packages);
-            Assert.Equal("2", page.Weight);
+            Assert.Equal(("2", "2"), (page.Weight, page.TotalWeight));
 
             page.SetPackageCount("3");
             page.ShowPackage(2);

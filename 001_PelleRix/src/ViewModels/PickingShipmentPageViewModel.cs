@@ -467,6 +467,7 @@ namespace PelleRix.ViewModels
                     DeliveryMethod = Order.Get("deliverymethodname", true);
                     DeliveryServices = string.Join(", ", Order.GetDictList("deliveryservices").Select(s => s.Get("servicename", true)));
                     TotalWeight = ToText(Order.Get<double?>("weight", true));
+                    SumPackageWeights();
                 }
                 else if (parameters.TryGetValue("selectedDeliveryMethod", out int methodIndex) && methodIndex >= 0)
                 {
