@@ -40,14 +40,17 @@ namespace Android.Launcher
         readonly Thread mainThread;
         readonly string model;
         readonly string serial;
+        readonly IDictionary<string, string> hosts;
 
         /// <param name="dataFolder">The app's files (its Personal folder).</param>
         /// <param name="baseUrl">The backend (BX_API_URL); null keeps the environment's.</param>
         /// <param name="serial">The device's serial number; null leaves it unknown.</param>
-        public Launcher(string model, string dataFolder, string baseUrl, string serial = null)
+        /// <param name="hosts">The device's name lookup: host to base address (e.g. http://127.0.0.1:5080).</param>
+        public Launcher(string model, string dataFolder, string baseUrl, string serial = null, IDictionary<string, string> hosts = null)
         {
             this.model = model;
             this.serial = serial;
+            this.hosts = hosts ?? new Dictionary<string, string>();
             System.IO.Directory.CreateDirectory(dataFolder);
             System.Environment.SetEnvironmentVariable("HOME", dataFolder);
             // .NET on Linux finds the Personal folder at XDG_DOCUMENTS_DIR (HOME/Documents, "" when
@@ -114,6 +117,8 @@ namespace Android.Launcher
             AndroidHost.Device = model.Replace(" ", "").ToLowerInvariant();
             AndroidHost.Serial = serial ?? "unknown";
             SystemProperties.Connect(serial);
+            AndroidHost.Hosts.Clear();
+            foreach (var host in hosts) AndroidHost.Hosts[host.Key] = host.Value;
             var manifest = XDocument.Load(System.IO.Path.Combine(AppContext.BaseDirectory, "AndroidManifest.xml")).Root;
             XNamespace android = "http://schemas.android.com/apk/res/android";
             AndroidHost.PackageName = (string)manifest.Attribute("package");

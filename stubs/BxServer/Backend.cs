@@ -3,7 +3,8 @@
 // {company}/1.0/{service}, 2.0 query/<name>, write/<name> and export/evis/<Action>, the envelope
 // {success,totalCount,message,error,warning,data}, tables in memory loaded from data/*.json (one
 // file a service, "custommodule.<r>.json" for "custommodule/<r>"), login sessions, locks, status
-// commands and the zipped SQLite downloads. "_admin/..." paths belong to the stand-in only.
+// commands and the zipped SQLite downloads. "_admin/..." paths belong to the stand-in only, as does
+// GET /<name>.apk, the placeholder update package data/<name>.apk (the app's update host pointed here).
 using System.Globalization;
 using System.Text.Json;
 using System.Text.Json.Nodes;
@@ -52,6 +53,7 @@ public class Backend
     readonly List<JsonObject> commands = new();
     readonly Dictionary<string, JsonObject> jobs = new();
     readonly Dictionary<string, byte[]> files = new(StringComparer.OrdinalIgnoreCase);
+    readonly Dictionary<string, byte[]> packages = new(StringComparer.OrdinalIgnoreCase);
     readonly object gate = new();
     int counter = 90000;
 
@@ -62,6 +64,8 @@ public class Backend
             var rows = JsonNode.Parse(File.ReadAllText(file), Options)["rows"].AsArray();
             tables[Path.GetFileNameWithoutExtension(file).Replace('.', '/')] = rows.Select(r => (JsonObject)r.DeepClone()).ToList();
         }
+        foreach (var file in Directory.GetFiles(dataFolder, "*.apk"))
+            packages[Path.GetFileName(file)] = File.ReadAllBytes(file);
     }
 
     public async Task Handle(HttpContext ctx)
@@ -87,6 +91,7 @@ public class Backend
     {
         var path = req.Path.Value.Trim('/');
         if (path.StartsWith("_admin/", Ic)) return Admin(req.Method, path[7..].Trim('/'), body);
+        if (req.Method == "GET" && packages.TryGetValue(path, out var package)) return new Reply(200, null, package);
         var match = Regex.Match(path, @"^(?:(.+?)/)?(1\.0|2\.0)/(.*)$");
         if (!match.Success) return Fail("Unknown address", 404);
         var service = match.Groups[3].Value.Trim('/');

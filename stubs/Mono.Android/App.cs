@@ -108,7 +108,7 @@ namespace Android.App {
 
 	// Carries out each enqueued request in the background: the file at its URI goes to its
 	// destination (a file URI); a download that fails leaves no file. When it ends, successful or
-	// not, DOWNLOAD_COMPLETE is broadcast.
+	// not, DOWNLOAD_COMPLETE is broadcast. The URI's host is looked up in AndroidHost.Hosts.
 	public class DownloadManager : Java.Lang.Object {
 		public const string ActionDownloadComplete = "android.intent.action.DOWNLOAD_COMPLETE";
 		static long lastId;
@@ -120,8 +120,10 @@ namespace Android.App {
 			System.Threading.Tasks.Task.Run (async () => {
 				var destination = new System.Uri (request.destination.ToString ()).LocalPath;
 				try {
+					var uri = new System.Uri (request.uri.ToString ());
+					var address = AndroidHost.Hosts.TryGetValue (uri.Host, out var host) ? host.TrimEnd ('/') + uri.PathAndQuery : uri.ToString ();
 					using (var client = new System.Net.Http.HttpClient ())
-						System.IO.File.WriteAllBytes (destination, await client.GetByteArrayAsync (request.uri.ToString ()));
+						System.IO.File.WriteAllBytes (destination, await client.GetByteArrayAsync (address));
 				} catch (Exception) {
 					System.IO.File.Delete (destination);
 				}

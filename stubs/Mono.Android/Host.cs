@@ -25,6 +25,9 @@ namespace Android.Host {
 		public static string PackageName { get; set; } = "";
 		public static string VersionName { get; set; } = "";
 		public static ISet<string> SystemFeatures { get; } = new HashSet<string> ();
+		// The device's name lookup: a host named here is reached at the base address given
+		// (e.g. "http://127.0.0.1:5080"); any other host as its name says.
+		public static IDictionary<string, string> Hosts { get; } = new Dictionary<string, string> (StringComparer.OrdinalIgnoreCase);
 
 		// The started activities, the one in front last.
 		public static IReadOnlyList<Activity> Activities => activities.ToList ();
