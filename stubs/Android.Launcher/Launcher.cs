@@ -1,8 +1,9 @@
 // Stand-in for the handheld and its launcher: sets the device's values from its model, starts the
 // app's [Activity(MainLauncher = true)] class and runs the main Looper on its own thread, the main
 // thread. Each command (page, set, tap, longpress, select, scan, key, answer, back, lock, unlock)
-// runs there; once the app is idle it answers the screen: the page, its view model's values, lists
-// and commands, any dialog and toasts.
+// runs there (while a dialog is in front, only page, scan, answer, back, key Back, lock and unlock);
+// once the app is idle it answers the screen: the page, its view model's values, lists and
+// commands, any dialog and toasts.
 // Tests start it in-process: new Launcher(model, dataFolder, baseUrl), Send(command), Screen.
 using System;
 using System.Collections;
@@ -137,6 +138,12 @@ namespace Android.Launcher
             var rest = words.Length > 1 ? words[1].Trim() : "";
             var (name, value) = SplitFirst(rest);
             if (verb is "set" or "key") Thread.Sleep(PaceMillis);
+            // A dialog in front takes every touch and key until one of its buttons is pressed; Back reaches it.
+            if (AndroidHost.DialogShown && (verb is "set" or "tap" or "longpress" or "select" || verb == "key" && KeyNamed(rest) != Keycode.Back))
+            {
+                errors.Add($"the dialog \"{AndroidHost.DialogTitle}: {AndroidHost.DialogMessage}\" is in front: {verb} reaches only its buttons (answer <button text>) or back");
+                return;
+            }
             switch (verb)
             {
                 case "page":
@@ -375,11 +382,16 @@ namespace Android.Launcher
         static void Key(Keycode code) => AndroidHost.PressKey(code);
 
         /// <summary>
-        /// Android's back: the page may take it; otherwise the top page of the app's stack is closed,
-        /// and on the first page the activity.
+        /// Android's back: a dialog in front takes it; else the page may take it; otherwise the top
+        /// page of the app's stack is closed, and on the first page the activity.
         /// </summary>
         static void Back()
         {
+            if (AndroidHost.DialogShown)
+            {
+                Key(Keycode.Back);
+                return;
+            }
             if (CurrentPage?.SendBackButtonPressed() == true) return;
             var app = Xamarin.Forms.Application.Current as PrismApplication;
             if (app != null && app.NavigationService.GetNavigationUriPath().Count(c => c == '/') > 1)

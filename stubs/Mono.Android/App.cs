@@ -68,6 +68,7 @@ namespace Android.App {
 
 	public class AlertDialog : Java.Lang.Object, IDialogInterface {
 		internal string title, message;
+		internal bool cancelable = true;
 		internal readonly List<(DialogButtonType which, string text, EventHandler<DialogClickEventArgs> handler, Widget.Button button)> buttons = new List<(DialogButtonType, string, EventHandler<DialogClickEventArgs>, Widget.Button)> ();
 		IDialogInterfaceOnShowListener onShow;
 
@@ -75,7 +76,8 @@ namespace Android.App {
 
 		public Widget.Button GetButton (int whichButton) => buttons.Find (b => (int) b.which == whichButton).button;
 
-		// Puts the dialog on the host's screen, where it stays until a button is pressed.
+		// Puts the dialog on the host's screen, where it stays until a button is pressed (or Back
+		// cancels it, when it is cancelable).
 		public void Show ()
 		{
 			AndroidHost.ShowDialog (this);
@@ -84,6 +86,14 @@ namespace Android.App {
 
 		public void Dismiss () => AndroidHost.DismissDialog (this);
 
+		// The keys that reach the dialog's window, in front of the activity's: Back cancels a
+		// cancelable dialog (it closes, no button's handler runs) and is ignored by one that is not.
+		internal void DispatchKeyEvent (Views.KeyEvent e)
+		{
+			if (e.KeyCode == Views.Keycode.Back && e.Action == Views.KeyEventActions.Up && cancelable)
+				Dismiss ();
+		}
+
 		public class Builder : Java.Lang.Object {
 			readonly AlertDialog dialog = new AlertDialog ();
 
@@ -91,7 +101,7 @@ namespace Android.App {
 
 			public Builder SetTitle (string title) { dialog.title = title; return this; }
 			public Builder SetMessage (string message) { dialog.message = message; return this; }
-			public Builder SetCancelable (bool cancelable) => this;
+			public Builder SetCancelable (bool cancelable) { dialog.cancelable = cancelable; return this; }
 			public Builder SetIcon (int iconId) => this;
 			public Builder SetPositiveButton (string text, EventHandler<DialogClickEventArgs> handler) => SetButton (DialogButtonType.Positive, text, handler);
 			public Builder SetNegativeButton (string text, EventHandler<DialogClickEventArgs> handler) => SetButton (DialogButtonType.Negative, text, handler);

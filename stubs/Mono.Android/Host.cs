@@ -81,13 +81,17 @@ namespace Android.Host {
 		}
 
 		// A key of the device pressed and released, as the view root hands it on: each event goes
-		// first to the focused view's DispatchKeyEventPreIme, then to the activity in front.
+		// first to the focused view's DispatchKeyEventPreIme, then to the activity in front; while a
+		// dialog is shown its window, in front of the activity's, takes both.
 		public static void PressKey (Views.Keycode code)
 		{
 			var activity = Current ?? throw new InvalidOperationException ("no activity is running");
+			var dialog = Dialog;
 			foreach (var action in new[] { Views.KeyEventActions.Down, Views.KeyEventActions.Up }) {
 				var e = new Views.KeyEvent (action, code);
-				if (!activity.Window.DecorView.DispatchKeyEventPreIme (e))
+				if (dialog != null)
+					dialog.DispatchKeyEvent (e);
+				else if (!activity.Window.DecorView.DispatchKeyEventPreIme (e))
 					activity.DispatchKeyEvent (e);
 			}
 		}
