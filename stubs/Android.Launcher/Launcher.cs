@@ -144,6 +144,12 @@ namespace Android.Launcher
                 errors.Add($"the dialog \"{AndroidHost.DialogTitle}: {AndroidHost.DialogMessage}\" is in front: {verb} reaches only its buttons (answer <button text>) or back");
                 return;
             }
+            // With no activity running (the app closed), nothing of the app is on the screen to touch.
+            if (AndroidHost.Current == null && verb is "set" or "tap" or "longpress" or "select" or "back")
+            {
+                errors.Add("no activity is running");
+                return;
+            }
             switch (verb)
             {
                 case "page":
@@ -196,7 +202,7 @@ namespace Android.Launcher
             return (parts.Length > 0 ? parts[0] : "", parts.Length > 1 ? parts[1] : null);
         }
 
-        static Page CurrentPage => Xamarin.Forms.Application.Current?.MainPage;
+        static Page CurrentPage => AndroidHost.Current == null ? null : Xamarin.Forms.Application.Current?.MainPage;
 
         static object ViewModel => CurrentPage?.BindingContext;
 
@@ -467,7 +473,7 @@ namespace Android.Launcher
         {
             var screen = new StringBuilder();
             var activity = AndroidHost.Current;
-            var page = activity == null ? null : CurrentPage;
+            var page = CurrentPage;
             var path = (Xamarin.Forms.Application.Current as PrismApplication)?.NavigationService.GetNavigationUriPath();
             screen.AppendLine(page == null ? "page: (none: no activity runs)" : $"page: {page.GetType().Name} {path} ({activity.GetType().Name}) {page.Title}".TrimEnd());
             var lists = new StringBuilder();
