@@ -29,6 +29,8 @@ Console.WriteLine(launcher.Screen);
 string line;
 while ((line = Console.ReadLine()) != null)
 {
+    // A note after " # " (as in README's sequences) is not typed.
+    if (line.IndexOf(" # ") is var note and >= 0) line = line[..note];
     if (string.IsNullOrWhiteSpace(line)) continue;
     if (line.Trim() == "quit") break;
     Console.WriteLine(launcher.Send(line));
