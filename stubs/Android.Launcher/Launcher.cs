@@ -295,6 +295,7 @@ namespace Android.Launcher
             Thread.Sleep(PaceMillis);
             foreach (var recognizer in view.GestureRecognizers.OfType<TapGestureRecognizer>().ToList()) recognizer.SendTapped(view);
             if (view is Button button) ((IButtonController)button).SendClicked();
+            if (view is Switch toggle) toggle.IsToggled = !toggle.IsToggled;
             if (view is Frame) Touch(Xamarin.Forms.Platform.Android.Platform.GetRenderer(view).View, holdMillis);
         }
 
@@ -310,7 +311,7 @@ namespace Android.Launcher
         }
 
         static IEnumerable<(string Text, Xamarin.Forms.View View)> Tappables() =>
-            VisibleDescendants(CurrentPage).OfType<Xamarin.Forms.View>().Where(view => view.GestureRecognizers.OfType<TapGestureRecognizer>().Any() || view is Button
+            VisibleDescendants(CurrentPage).OfType<Xamarin.Forms.View>().Where(view => view.GestureRecognizers.OfType<TapGestureRecognizer>().Any() || view is Button || view is Switch
                     || view is Frame && Xamarin.Forms.Platform.Android.Platform.GetRenderer(view) != null)
                 .Select(view => (Shown(view), view))
                 .Where(tappable => !string.IsNullOrEmpty(tappable.Item1));
