@@ -23,6 +23,8 @@ public class Backend
     static readonly string[] KeyFields = { "pickinglist", "receivelist", "orderno", "productno", "id" };
     static readonly string[] IdFields = { "pickinglist", "receivelist", "orderno", "productno", "productid", "id", "transportno" };
     static readonly string[] FreeText = { "query", "scannedquery", "typedquery" };
+    // A scanned barcode names a list, an order or a product (its own codes, its units' gtins).
+    static readonly string[] ScannedCodes = { "pickinglist", "receivelist", "orderno", "productno", "gtin", "supplierproductno", "plu" };
     static readonly string[] Reserved = { "limit", "filter", "filterOperator" };
     static readonly Dictionary<string, string> Aliases = new(StringComparer.OrdinalIgnoreCase)
     {
@@ -189,9 +191,10 @@ public class Backend
     static bool Matches(JsonObject row, Filter f, Func<JsonObject, IEnumerable<JsonObject>> linesOf)
     {
         var values = f.Values.Select(v => (v ?? "").Trim('%')).ToList();
+        var scanned = Eq(f.Property, "scannedquery");
         if (FreeText.Contains(f.Property.ToLowerInvariant()))
-            return values.All(v => v == "") || Scalars(row).Concat((linesOf?.Invoke(row) ?? Enumerable.Empty<JsonObject>()).SelectMany(Scalars))
-                .Any(s => s != null && values.Any(v => v != "" && s.Contains(v, Ic)));
+            return values.All(v => v == "") || new[] { row }.Concat(linesOf?.Invoke(row) ?? Enumerable.Empty<JsonObject>()).SelectMany(r => Scalars(r, scanned))
+                .Any(s => s != null && values.Any(v => v != "" && (scanned ? Eq(s, v) : s.Contains(v, Ic))));
         var value = Str(row[f.Property]) ?? "";
         if (f.Inject && value == "") return true;
         return f.Operator switch
@@ -202,10 +205,10 @@ public class Backend
         };
     }
 
-    static IEnumerable<string> Scalars(JsonNode node) => node switch
+    static IEnumerable<string> Scalars(JsonNode node, bool codes = false) => node switch
     {
-        JsonObject o => o.SelectMany(p => Scalars(p.Value)),
-        JsonArray a => a.SelectMany(Scalars),
+        JsonObject o => o.Where(p => !codes || p.Value is not JsonValue || ScannedCodes.Contains(p.Key, StringComparer.OrdinalIgnoreCase)).SelectMany(p => Scalars(p.Value, codes)),
+        JsonArray a => a.SelectMany(n => Scalars(n, codes)),
         JsonValue v => new[] { Str(v) },
         _ => Enumerable.Empty<string>()
     };
@@ -413,10 +416,10 @@ public class Backend
         return config;
     }
 
-    // pickinglistMulti: the heads that share the given pick list's "multipickgroup".
+    // pickinglistMulti: the heads that share the given pick list's "multipickgroup", sent ones left out.
     Reply MultiPick(IQueryCollection q)
     {
-        var heads = Table("pickinglist");
+        var heads = Table("pickinglist").Where(r => Str(r["bxsent"]) != "true").ToList();
         var chosen = Select(heads, q, false);
         var groups = chosen.Select(r => Str(r["multipickgroup"])).Where(g => !string.IsNullOrWhiteSpace(g)).ToList();
         return Ok(Clone(chosen.Concat(heads.Where(r => groups.Contains(Str(r["multipickgroup"])) && !chosen.Contains(r))).ToList()));
