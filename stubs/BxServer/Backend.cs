@@ -126,6 +126,7 @@ public class Backend
         if (write && table == "products" && req.Method == "PUT") return ChangeProducts(body);
         if (write && table == "orders") NewCustomers(body);
         if (write && table == "delivery") Deliver(body);
+        if (write && table is "orders" or "purchaseorders") return StoreLines(table.TrimEnd('s') + "lines", Write(Table(table), body));
         if (write) return Write(Table(table), body, table.Equals("pickinglist", Ic) || table.Equals("receivelist", Ic) || table.StartsWith("custommodule/", Ic));
         if (!tables.ContainsKey(table)) Console.WriteLine($"BxServer: no table '{table}', answering no rows");
         // A picked list that was sent is done: it is no longer handed out.
@@ -228,6 +229,28 @@ public class Backend
             row["bxsent"] = true;
         }
         return Ok(Clone(stored));
+    }
+
+    // An order written with its lines (orders, purchaseorders) leaves them in its line table
+    // (orderlines, purchaseorderlines), where the app reads an order's lines: the order's rows
+    // there become the lines sent, those marked deleted left out; each carries the order's
+    // number, and one without a line number gets the next.
+    Reply StoreLines(string table, Reply written)
+    {
+        foreach (var head in written.Json["data"].AsArray().OfType<JsonObject>().Where(h => h["lines"] is JsonArray))
+        {
+            var orderno = Str(head["orderno"]);
+            var lines = head["lines"].AsArray().OfType<JsonObject>().Where(l => !Eq(Str(l["bxstatus"]), "deleted")).Select(l => (JsonObject)l.DeepClone()).ToList();
+            var last = lines.Select(l => double.TryParse(Str(l["orderline"]), NumberStyles.Float, CultureInfo.InvariantCulture, out var n) ? (int)n : 0).DefaultIfEmpty().Max();
+            foreach (var line in lines)
+            {
+                line["orderno"] = orderno;
+                if (!double.TryParse(Str(line["orderline"]), NumberStyles.Float, CultureInfo.InvariantCulture, out var n) || n <= 0) line["orderline"] = ++last;
+            }
+            Table(table).RemoveAll(r => Eq(Str(r["orderno"]), orderno));
+            Table(table).AddRange(lines);
+        }
+        return written;
     }
 
     // A delivery (POST delivery) delivers its orders: their locks go and they leave the list; the
