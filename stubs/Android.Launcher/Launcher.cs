@@ -136,6 +136,8 @@ namespace Android.Launcher
             var words = line.Split(' ', 2, StringSplitOptions.RemoveEmptyEntries);
             var verb = words.Length > 0 ? words[0] : "";
             var rest = words.Length > 1 ? words[1].Trim() : "";
+            // back is the device's Back button: the key Back.
+            if (verb == "back") (verb, rest) = ("key", "Back");
             var (name, value) = SplitFirst(rest);
             if (verb is "set" or "key") Thread.Sleep(PaceMillis);
             // A dialog in front takes every touch and key until one of its buttons is pressed; Back reaches it.
@@ -145,7 +147,7 @@ namespace Android.Launcher
                 return;
             }
             // With no activity running (the app closed), nothing of the app is on the screen to touch.
-            if (AndroidHost.Current == null && verb is "set" or "tap" or "longpress" or "select" or "back")
+            if (AndroidHost.Current == null && verb is "set" or "tap" or "longpress" or "select")
             {
                 errors.Add("no activity is running");
                 return;
@@ -179,10 +181,6 @@ namespace Android.Launcher
                 case "answer":
                     Interact();
                     if (!AndroidHost.PressDialogButton(rest)) errors.Add($"no dialog button '{rest}'");
-                    break;
-                case "back":
-                    Interact();
-                    Back();
                     break;
                 case "lock":
                     AndroidHost.Pause(AndroidHost.Current ?? throw new InvalidOperationException("no activity is running"));
@@ -387,25 +385,6 @@ namespace Android.Launcher
 
         /// <summary>A key press: the focused field sees it before the activity in front.</summary>
         static void Key(Keycode code) => AndroidHost.PressKey(code);
-
-        /// <summary>
-        /// Android's back: a dialog in front takes it; else the page may take it; otherwise the top
-        /// page of the app's stack is closed, and on the first page the activity.
-        /// </summary>
-        static void Back()
-        {
-            if (AndroidHost.DialogShown)
-            {
-                Key(Keycode.Back);
-                return;
-            }
-            if (CurrentPage?.SendBackButtonPressed() == true) return;
-            var app = Xamarin.Forms.Application.Current as PrismApplication;
-            if (app != null && app.NavigationService.GetNavigationUriPath().Count(c => c == '/') > 1)
-                app.NavigationService.GoBackAsync();
-            else
-                AndroidHost.Current?.OnBackPressed();
-        }
 
         int Pump(int waitMillis)
         {

@@ -26,6 +26,7 @@ namespace Android.App {
 
 	public class Activity : Context {
 		internal bool resumed, finishing;
+		Keycode? trackedKey;
 
 		public Window Window { get; } = new Window ();
 		public View CurrentFocus => Window.CurrentFocus;
@@ -44,14 +45,41 @@ namespace Android.App {
 		public void SetContentView (View view) => Window.SetContentView (view);
 
 		// A key reaches the activity after the input method: its window's focused view may take it,
-		// else a key press is the activity's.
+		// else the activity's OnKeyDown / OnKeyUp; a key-up is tracking when its key-down was taken
+		// by an OnKeyDown that started tracking it.
 		public virtual bool DispatchKeyEvent (KeyEvent e)
 		{
 			OnUserInteraction ();
-			return Window.SuperDispatchKeyEvent (e) || (e.Action == KeyEventActions.Down && OnKeyDown (e.KeyCode, e));
+			if (e.Action == KeyEventActions.Up) {
+				e.tracking = trackedKey == e.KeyCode;
+				trackedKey = null;
+			}
+			if (Window.SuperDispatchKeyEvent (e))
+				return true;
+			if (e.Action == KeyEventActions.Up)
+				return OnKeyUp (e.KeyCode, e);
+			bool handled = OnKeyDown (e.KeyCode, e);
+			trackedKey = handled && e.tracking ? e.KeyCode : (Keycode?) null;
+			return handled;
 		}
 
-		public virtual bool OnKeyDown ([GeneratedEnum] Keycode keyCode, KeyEvent e) => false;
+		// As Android's: Back is tracked on key-down, and its tracked key-up presses back.
+		public virtual bool OnKeyDown ([GeneratedEnum] Keycode keyCode, KeyEvent e)
+		{
+			if (keyCode != Keycode.Back)
+				return false;
+			e.StartTracking ();
+			return true;
+		}
+
+		public virtual bool OnKeyUp ([GeneratedEnum] Keycode keyCode, KeyEvent e)
+		{
+			if (keyCode != Keycode.Back || !e.IsTracking)
+				return false;
+			OnBackPressed ();
+			return true;
+		}
+
 		public virtual void OnUserInteraction () { }
 		public virtual void OnBackPressed () => Finish ();
 		public virtual void OnRequestPermissionsResult (int requestCode, string[] permissions, [GeneratedEnum] Permission[] grantResults) { }

@@ -31,8 +31,13 @@ namespace Android.Views {
 			KeyCode = code;
 		}
 
+		internal bool tracking;
+
 		public KeyEventActions Action { get; }
 		public Keycode KeyCode { get; }
+		public bool IsTracking => tracking;
+
+		public void StartTracking () => tracking = true;
 	}
 
 	public sealed class MotionEvent : Java.Lang.Object {

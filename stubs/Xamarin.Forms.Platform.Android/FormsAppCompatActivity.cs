@@ -1,9 +1,12 @@
 // Stand-in for Xamarin.Forms.Platform.Android's FormsAppCompatActivity: LoadApplication makes the
 // app current and shows its MainPage, and each page that becomes MainPage, through the activity's
-// Platform; the first resume starts the app, a pause sends it to sleep and a later resume wakes it.
+// Platform; the first resume starts the app, a pause sends it to sleep and a later resume wakes it;
+// Back that the activity's OnKeyDown took pops the page through the app's (Prism) navigation.
 using System;
+using System.Linq;
 using Android.App;
 using Android.OS;
+using Prism.Unity;
 
 namespace Xamarin.Forms.Platform.Android
 {
@@ -41,6 +44,19 @@ namespace Xamarin.Forms.Platform.Android
                 application?.SendStart();
             }
             started = application != null;
+        }
+
+        /// <summary>
+        /// As Forms': the page shown may take Back; else the app's navigation pops its top page, and
+        /// on the first page the activity finishes.
+        /// </summary>
+        public override void OnBackPressed()
+        {
+            if (application?.MainPage?.SendBackButtonPressed() == true) return;
+            if (application is PrismApplication app && app.NavigationService.GetNavigationUriPath().Count(c => c == '/') > 1)
+                app.NavigationService.GoBackAsync();
+            else
+                base.OnBackPressed();
         }
 
         protected override void OnPause()

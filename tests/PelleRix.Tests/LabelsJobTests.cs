@@ -45,7 +45,7 @@ namespace PelleRix.Tests
                 Assert.StartsWith("page: EvisPage", launcher.Send("tap Evis"));
                 launcher.Send("scan (01)07310000000123(17)281231(10)EV-01(21)SN0001");
                 Assert.Contains("Status = Pack SN0001: active", launcher.Send("tap SEND"));
-                launcher.Send("back");
+                launcher.Send("tap BACK");
 
                 // 6: the shortcut of the sixth tile, the custom module PickCustom (InheritFrom Pickinglist).
                 Assert.Contains("DialogName = Enter quantum of orders", launcher.Send("key 13"));
