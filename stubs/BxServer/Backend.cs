@@ -348,6 +348,9 @@ public class Backend
                 device["password"] = Guid.NewGuid().ToString("N")[..10];
                 device["userId"] = Table("login").Max(u => (int?)u["userId"] ?? 0) + 1;
                 device["fullName"] = "Device " + serialno;
+                // A new device starts on the company's first profile, whatever its template user chose since.
+                device["profileId"] = Table("myprofiles")[0]["profileId"]?.DeepClone();
+                device["profilename"] = Table("myprofiles")[0]["profilename"]?.DeepClone();
                 Table("login").Add(device);
             }
             return Ok(new JsonArray(new JsonObject { ["password"] = Str(device["password"]) }));
