@@ -130,7 +130,7 @@ public class Backend
         if (write) return Write(Table(table), body, table.Equals("pickinglist", Ic) || table.Equals("receivelist", Ic) || table.StartsWith("custommodule/", Ic));
         if (!tables.ContainsKey(table)) Console.WriteLine($"BxServer: no table '{table}', answering no rows");
         // A picked list that was sent is done: it is no longer handed out.
-        var rows = Table(table).Where(r => (id == null || IdFields.Any(f => Eq(Str(r[f]), id))) && Str(r["bxsent"]) != "true");
+        var rows = Table(table).Where(r => (id == null || IdFields.Any(f => Eq(Str(r[f]), id))) && !Sent(r));
         return Ok(Clone(Select(rows.ToList(), q, true, LinesOf(table))));
     }
 
@@ -231,21 +231,24 @@ public class Backend
         return Ok(Clone(stored));
     }
 
+    static bool Sent(JsonObject row) => Str(row["bxsent"]) == "true";
+
     // An order written with its lines (orders, purchaseorders) leaves them in its line table
     // (orderlines, purchaseorderlines), where the app reads an order's lines: the order's rows
     // there become the lines sent, those marked deleted left out; each carries the order's
     // number, and one without a line number gets the next.
     Reply StoreLines(string table, Reply written)
     {
+        static double LineNo(JsonObject l) => double.TryParse(Str(l["orderline"]), NumberStyles.Float, CultureInfo.InvariantCulture, out var n) ? n : 0;
         foreach (var head in written.Json["data"].AsArray().OfType<JsonObject>().Where(h => h["lines"] is JsonArray))
         {
             var orderno = Str(head["orderno"]);
             var lines = head["lines"].AsArray().OfType<JsonObject>().Where(l => !Eq(Str(l["bxstatus"]), "deleted")).Select(l => (JsonObject)l.DeepClone()).ToList();
-            var last = lines.Select(l => double.TryParse(Str(l["orderline"]), NumberStyles.Float, CultureInfo.InvariantCulture, out var n) ? (int)n : 0).DefaultIfEmpty().Max();
+            var last = (int)lines.Select(LineNo).DefaultIfEmpty().Max();
             foreach (var line in lines)
             {
                 line["orderno"] = orderno;
-                if (!double.TryParse(Str(line["orderline"]), NumberStyles.Float, CultureInfo.InvariantCulture, out var n) || n <= 0) line["orderline"] = ++last;
+                if (LineNo(line) <= 0) line["orderline"] = ++last;
             }
             Table(table).RemoveAll(r => Eq(Str(r["orderno"]), orderno));
             Table(table).AddRange(lines);
@@ -349,8 +352,9 @@ public class Backend
                 device["userId"] = Table("login").Max(u => (int?)u["userId"] ?? 0) + 1;
                 device["fullName"] = "Device " + serialno;
                 // A new device starts on the company's first profile, whatever its template user chose since.
-                device["profileId"] = Table("myprofiles")[0]["profileId"]?.DeepClone();
-                device["profilename"] = Table("myprofiles")[0]["profilename"]?.DeepClone();
+                var profile = Table("myprofiles")[0];
+                device["profileId"] = profile["profileId"]?.DeepClone();
+                device["profilename"] = profile["profilename"]?.DeepClone();
                 Table("login").Add(device);
             }
             return Ok(new JsonArray(new JsonObject { ["password"] = Str(device["password"]) }));
@@ -445,7 +449,7 @@ public class Backend
     // pickinglistMulti: the heads that share the given pick list's "multipickgroup", sent ones left out.
     Reply MultiPick(IQueryCollection q)
     {
-        var heads = Table("pickinglist").Where(r => Str(r["bxsent"]) != "true").ToList();
+        var heads = Table("pickinglist").Where(r => !Sent(r)).ToList();
         var chosen = Select(heads, q, false);
         var groups = chosen.Select(r => Str(r["multipickgroup"])).Where(g => !string.IsNullOrWhiteSpace(g)).ToList();
         return Ok(Clone(chosen.Concat(heads.Where(r => groups.Contains(Str(r["multipickgroup"])) && !chosen.Contains(r))).ToList()));
