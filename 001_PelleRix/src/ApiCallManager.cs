@@ -68,16 +68,16 @@ namespace PelleRix
             var bxsid = CurrentSession.Instance.LoginSettings.BxSID;
             
             var response = await this.apiCallService.SendAsync(HttpMethod.Get, url, bxsid, null);
-            // A 440 or 401 clears the session id and calls this method again, which creates a new
-            // session first. There is no retry limit, so a server that keeps rejecting the new
-            // session makes this recurse without end.
+            // A 440 or 401 clears the session id, creates a new session and sends the query once
+            // more. A second rejection is thrown as an error.
             if (response.StatusCode == (HttpStatusCode)440 || //Session Expired
                 response.StatusCode == HttpStatusCode.Unauthorized)//Unauthorized
             {
                 CurrentSession.Instance.LoginSettings.BxSID = "";
-                return await this.GetData(service, apiVersion, tablename, database, unique, limit);
+                await this.bxSessionIdFactory.Create(forceLogin: false);
+                response = await this.apiCallService.SendAsync(HttpMethod.Get, url, CurrentSession.Instance.LoginSettings.BxSID, null);
             }
-            else if (!response.Success)
+            if (!response.Success)
             {
                 throw new BxException(response.Error ?? response.StatusCode.ToString());
             }
@@ -201,16 +201,16 @@ namespace PelleRix
                 
 
                 var response = await this.apiCallService.SendAsync(HttpMethod.Get, url, bxsid, null);
-                // A 440 or 401 clears the session id and retries through the same overload, so the
-                // rebuilt call keeps the same filters and parameters. Like GetData, it has no
-                // retry limit.
+                // A 440 or 401 clears the session id, creates a new session and sends the same
+                // query once more. Like GetData, a second rejection is an error.
                 if (response.StatusCode == (HttpStatusCode)440 || //Session Expired
                     response.StatusCode == HttpStatusCode.Unauthorized)//Unauthorized
                 {
                     CurrentSession.Instance.LoginSettings.BxSID = "";
-                    return await this.GetItems(service, apiVersion, filters, urlParams, limit, throwOnError);
+                    await this.bxSessionIdFactory.Create(forceLogin: false);
+                    response = await this.apiCallService.SendAsync(HttpMethod.Get, url, CurrentSession.Instance.LoginSettings.BxSID, null);
                 }
-                else if (!response.Success)
+                if (!response.Success)
                 {
                     throw new BxException(response.Error ?? response.StatusCode.ToString());
                 }
@@ -301,14 +301,18 @@ namespace PelleRix
             var bxsid = CurrentSession.Instance.LoginSettings.BxSID;
                         
             var response = await this.apiCallService.SendAsync(verb, urlService, bxsid, jsonContent);
-            // A 440 or 401 clears the session id and sends the request again with the same data.
+            // A 440 or 401 clears the session id, creates a new session and sends the request once
+            // more with the same data.
             // Any other failure is returned to the caller rather than thrown, so callers must
             // check Success.
             if (response.StatusCode == (HttpStatusCode)440 || //Session Expired
                 response.StatusCode == HttpStatusCode.Unauthorized)//Unauthorized
             {
                 CurrentSession.Instance.LoginSettings.BxSID = "";
-                return await this.Send(service, apiVersion, data, urlParams, verb);
+                await this.bxSessionIdFactory.Create(forceLogin: false);
+                if (data != null)
+                    jsonContent = new StringContent(JsonConvert.SerializeObject(data), Encoding.UTF8, "application/json");
+                response = await this.apiCallService.SendAsync(verb, urlService, CurrentSession.Instance.LoginSettings.BxSID, jsonContent);
             }
 
             return response;
