@@ -46,7 +46,7 @@ namespace PelleRix
             {
                 BxAlert.AlertService = Container.Resolve<IAlertService>();
                 BxDB.Database = Container.Resolve<BxDB>();
-                Container.Resolve<ILoginService>().Init(BxDB.Session);
+                Container.Resolve<ILoginService>().Init(BxDB.Database.Session);
                 BxSession.SessionService = Container.Resolve<ISessionService>();
                 BxGet.NotifyService = Container.Resolve<INotifyService>();
                 BxRequest.RequestService = Container.Resolve<IRequestService>();
