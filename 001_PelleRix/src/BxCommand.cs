@@ -33,8 +33,8 @@ namespace PelleRix
         }
 
         /// <summary>
-        /// This constructor leaves timeService null, so Execute() would throw on a command built
-        /// only through it.
+        /// This constructor leaves timeService null, so a command built only through it runs
+        /// without the double-tap window.
         /// </summary>
         public BxCommand(Action executeMethod, Func<bool> canExecuteMethod)
         {
@@ -52,7 +52,7 @@ namespace PelleRix
         public void Execute()
         {
             // Prevent buttons from getting double-clicked
-            if (timeService.GetTimeDifference().TotalMilliseconds < 300 || !CanExecute())
+            if ((timeService != null && timeService.GetTimeDifference().TotalMilliseconds < 300) || !CanExecute())
             {
                 // The time mark is only reset after a successful run. Blocked taps do not push the
                 // window further out.
@@ -62,7 +62,7 @@ namespace PelleRix
             // The window starts after executeMethod returns, so the 300 ms are measured from the
             // end of a long-running action.
             this.executeMethod.Invoke();
-            this.timeService.SetStartTime();
+            this.timeService?.SetStartTime();
         }
 
         /// <summary>
