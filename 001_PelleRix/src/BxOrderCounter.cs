@@ -23,13 +23,13 @@ namespace PelleRix
                 var prefix = 1000 + CurrentSession.Instance.LoginSettings.UserId;
                 var orderCounter = GetOrderCounter();
                 orderCounter++;
+                // Saved before the number is built, so a failed save returns "0" rather than a
+                // number that the next call would reissue.
+                SaveOrderCounter(orderCounter);
 
                 // The order number is the prefix and counter joined with no separator, e.g. user 7
                 // with counter 42 gives "100742".
                 orderNo = $"{prefix}{orderCounter}";
-                // Saved only after the number is built, so a failed save still returns a number
-                // that the next call can reissue.
-                SaveOrderCounter(orderCounter);
             }
             catch (Exception)
             {
