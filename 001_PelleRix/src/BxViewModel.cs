@@ -780,6 +780,8 @@ namespace PelleRix
                 subLines = subLines.OrderByDescending(l => l.Get<double>(erpQuantityProperty) < 0).ToList();
             }
 
+            var lastSentIndex = subLines.FindLastIndex(l => l.Get<bool?>("cfg_SendToServer") != false);
+
             for (int i = 0; i < subLines.Count; i++)
             {
                 // Skip sublines that won't be sent
@@ -802,7 +804,7 @@ namespace PelleRix
                     // GetSubLineBatches writes on each entry of lineBatches. The same list is
                     // reused for every subline, so each call continues where the previous one
                     // stopped.
-                    var subLineBatches = GetSubLineBatches(lineBatches, lineQuantity, quantity, i, subLines.Count);
+                    var subLineBatches = GetSubLineBatches(lineBatches, lineQuantity, quantity, i, lastSentIndex + 1);
                     if (subLineBatches.Count > 0)
                     {
                         sublineObservable["batches"] = subLineBatches;
@@ -816,7 +818,7 @@ namespace PelleRix
                     // Only the last subline takes all that remains. Earlier sublines are capped at
                     // their expected quantity. For example, line 7 with sublines 5, 5 gives 5 and
                     // 2, and line 12 gives 5 and 7.
-                    var useQuantity = i == subLines.Count - 1 ? lineQuantity : Math.Min(lineQuantity, quantity);
+                    var useQuantity = i == lastSentIndex ? lineQuantity : Math.Min(lineQuantity, quantity);
                     sublineObservable["quantity"] = useQuantity;
                     lineQuantity -= useQuantity;
                 }
