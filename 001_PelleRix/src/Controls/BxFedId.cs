@@ -25,10 +25,11 @@ namespace PelleRix.Controls
         public static Int64 ID {
             get {
                 Int64 newId;
-                // Once the counter hits MaxId, every read returns MinId, while _ID keeps growing.
+                // Once the counter hits MaxId, it wraps back to MinId and counts up from there.
                 if (_ID >= MaxId)
                 {
                     newId = MinId;
+                    _ID = MinId;
                 }
                 else
                 {
