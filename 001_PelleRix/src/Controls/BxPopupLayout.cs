@@ -64,12 +64,11 @@ namespace PelleRix.Controls
                     PopupLayout.SetPleaseHide(popUpStackLayout, false);
                     PopupLayout.SetPleaseShow(popUpStackLayout, true);
 
-                    // Without animation, the flags are flipped straight back to hidden right after
-                    // show is set.
+                    // Without animation, the flags are set straight to shown.
                     if (!animate)
                     {
-                        PopupLayout.SetPleaseHide(popUpStackLayout, true);
-                        PopupLayout.SetPleaseShow(popUpStackLayout, false);
+                        PopupLayout.SetPleaseHide(popUpStackLayout, false);
+                        PopupLayout.SetPleaseShow(popUpStackLayout, true);
                     }
                 }
             }
