@@ -38,12 +38,16 @@ namespace PelleRix
                         }
 
                         string regexMatch = customBarcode.Get("regexmatch");
-                        // The match runs before the enabled and blank checks. A pattern that fails
-                        // to parse throws, and the catch then ends the search with null, even for
-                        // disabled patterns.
+                        bool enabled = customBarcode.Get<bool>("enabled");
+                        // Disabled and blank patterns are skipped before the match. A pattern that
+                        // fails to parse throws, and the catch then ends the search with null.
+                        if (!enabled || string.IsNullOrWhiteSpace(regexMatch))
+                        {
+                            continue;
+                        }
+
                         Match match = Regex.Match(barcode, regexMatch);
                         
-                        bool enabled = customBarcode.Get<bool>("enabled");
                         if (enabled &&
                             !string.IsNullOrWhiteSpace(regexMatch) && 
                             match != null && match.Groups.Count > 0 && match.Success)
