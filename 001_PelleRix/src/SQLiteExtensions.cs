@@ -79,7 +79,7 @@ namespace PelleRix
                     {
                         double valDouble;
                         if (sqlparams.ElementAt(index).Value is string valStr)
-                            double.TryParse(valStr, NumberStyles.AllowDecimalPoint, CultureInfo.InvariantCulture, out valDouble);
+                            double.TryParse(valStr, NumberStyles.AllowDecimalPoint | NumberStyles.AllowLeadingSign, CultureInfo.InvariantCulture, out valDouble);
                         else
                             valDouble = Convert.ToDouble(sqlparams.ElementAt(index).Value);
 
