@@ -735,7 +735,7 @@ namespace PelleRix.ViewModels
                         // without an "order" parameter keeps the earlier selection if it is still
                         // in Lines. Any failure here is swallowed so the busy flag is still
                         // cleared below.
-                        SelectedLine = SelectedLine != null && Lines?.Count > 0 ? Lines[Lines.IndexOf(SelectedLine)] : Lines?.FirstOrDefault();
+                        SelectedLine = SelectedLine != null && Lines?.Contains(SelectedLine) == true ? Lines[Lines.IndexOf(SelectedLine)] : Lines?.FirstOrDefault();
                         if (SelectedLine != null)
                         {
                             ShowLine(SelectedLine);
