@@ -1467,7 +1467,7 @@ namespace PelleRix.ViewModels
                 {
                     // Repeated key presses within 300 ms are ignored, so a single press cannot
                     // send or navigate twice.
-                    if ((DateTime.Now - LastKeyDown).TotalMilliseconds > 300)
+                    if (Orders.Any() && (DateTime.Now - LastKeyDown).TotalMilliseconds > 300)
                     {
                         RunSend();
                         LastKeyDown = DateTime.Now;
