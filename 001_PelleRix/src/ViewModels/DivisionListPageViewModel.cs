@@ -159,10 +159,9 @@ namespace PelleRix.ViewModels
 
         public async System.Threading.Tasks.Task<List<IDictionary<string, object>>> GetDivisions(string searchText)
         {
-            // An unset or unrecognized method, including null (RemoveWhitespace is assumed to pass
-            // it through), falls to the offline-only default. Spaces and case are ignored, so
-            // "Online First" matches "onlinefirst".
-            switch (Extensions.RemoveWhitespace(DivisionSearchMethod).ToLower())
+            // An unset or unrecognized method, including null, falls to the offline-only default.
+            // Spaces and case are ignored, so "Online First" matches "onlinefirst".
+            switch (Extensions.RemoveWhitespace(DivisionSearchMethod ?? "").ToLower())
             {
                 case "onlinefirst":
                     {
