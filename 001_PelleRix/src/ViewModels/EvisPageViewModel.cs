@@ -60,6 +60,7 @@ namespace PelleRix.ViewModels
         }
 
         private string _action = "Verify";
+        private string _actionName = "Verify";
         public string Action
         {
             get => _action;
@@ -305,14 +306,14 @@ namespace PelleRix.ViewModels
                 // by the field contents, so a send that fails can be retried.
                 SendButtonEnabled = false;
                 // The action is written on every send. OnNavigatingTo stores the untranslated
-                // action name, while this line overwrites it with the Action property, which holds
-                // the translated label once an action has been picked from the list.
-                Values["action"] = Action;
+                // action name, and this line writes that same untranslated name again, while the
+                // Action property holds the translated label once an action has been picked.
+                Values["action"] = _actionName;
                 Values["manualdataentry"] = ManualDataEntry;
                 Values.SetEmployeeOnOrder(Routine);
                 // The action name is part of the route, for example "Verify" gives
                 // "export/evis/Verify".
-                string function = "export/evis/" + Action;
+                string function = "export/evis/" + _actionName;
                 Response response = await apiCallManager.Post(function, "2.0", Values);
 
                 if (response.Success)
@@ -485,9 +486,9 @@ namespace PelleRix.ViewModels
         {
             try
             {
-                // The edit check reads the key "expiryDateString" but the value is stored under
-                // "expirydatestring" below.
-                var expiryDateStringWasEdited = (Values.Get("expiryDateString") ?? "").EqualsIgnoreCase(ExpiryDateString ?? "") == false;
+                // The edit check reads the key "expirydatestring", the same key the value is
+                // stored under below.
+                var expiryDateStringWasEdited = (Values.Get("expirydatestring") ?? "").EqualsIgnoreCase(ExpiryDateString ?? "") == false;
                 if (!expiryDateStringWasEdited)
                 {
                     return;
@@ -557,6 +558,7 @@ namespace PelleRix.ViewModels
                     // The UI shows the translated label, while Values holds the untranslated name.
                     Action = Text(action);
                     Values["action"] = action;
+                    _actionName = action;
                     Status = "";
                 }
                 else if (parameters.ContainsKey("selectedComboBoxItem"))
