@@ -252,8 +252,7 @@ namespace PelleRix.ViewModels
                 }
                 NavigationParameters parameters = new NavigationParameters();
                 parameters.Add("addProduct", SelectedItem);
-                // Navigation runs on the main thread, because this method is also reached from the
-                // background task started by RunSearch, through CheckSearchResults.
+                // Navigation runs on the main thread, so this method can be called from any thread.
                 deviceService.RunOnMainThread(() =>
                 {
                     navigationService.GoBackAsync(parameters);
@@ -319,18 +318,19 @@ namespace PelleRix.ViewModels
         /// </summary>
         private void UpdateItems(List<IDictionary<string, object>> items)
         {
-            if (Items.Count > 0)
-            {
-                Items.Clear();
-            }
-            foreach (IDictionary<string, object> item in items)
-            {
-                Items.Add(item.ToObservable());
-            }
-            // Selection is posted to the main thread, so SelectedItem may still hold the old row
-            // briefly after this method returns.
+            var observableItems = items.Select(item => item.ToObservable()).ToList();
+            // Items and selection are updated on the main thread, so both may still hold the old
+            // rows briefly after this method returns.
             deviceService.RunOnMainThread(() =>
             {
+                if (Items.Count > 0)
+                {
+                    Items.Clear();
+                }
+                foreach (var item in observableItems)
+                {
+                    Items.Add(item);
+                }
                 try
                 {
                     SelectedItem = Items.FirstOrDefault();
@@ -472,10 +472,13 @@ namespace PelleRix.ViewModels
                 }
                 else if (searchItems.Count == 1)
                 {
-                    // Items.ElementAt(0) is used rather than the background-posted FirstOrDefault.
-                    // That way SelectedItem is set before AddProduct checks it for null.
-                    SelectedItem = Items.ElementAt(0);
-                    AddProduct();
+                    // Posted to the main thread after the action from UpdateItems, so Items is
+                    // filled and SelectedItem is set before AddProduct checks it for null.
+                    deviceService.RunOnMainThread(() =>
+                    {
+                        SelectedItem = Items.ElementAt(0);
+                        AddProduct();
+                    });
                 }
             }
             catch (Exception ex)
