@@ -310,10 +310,9 @@ namespace PelleRix.ViewModels
                 }
                 // set the classes
                 var bytes = Images[Position];
-                // The stream is created once and reused by the source factory, so the image is
-                // read from the same stream each time it loads.
-                Stream byteStream = new MemoryStream(bytes);
-                SelectedImage = ImageSource.FromStream(() => byteStream);
+                // The source factory creates a new stream on every call, so the image can be
+                // loaded again from the start each time.
+                SelectedImage = ImageSource.FromStream(() => new MemoryStream(bytes));
                 // SelectedIndex is shown one-based: Position 0 of 3 images reads "1" of "3".
                 SelectedIndex = (Position + 1).ToString();
                 ImageCount = Images.Count.ToString();
