@@ -1478,10 +1478,11 @@ namespace PelleRix.ViewModels
                     ComboBox_ItemSelected(parameters);
                 }
 
-                // Cleared after every navigation, whatever the parameters were. This keeps a later
-                // return from being handled as the smart-location case. It must stay after the
-                // parameter handling above.
-                SmartLocationProduct = null;
+                // Cleared after every navigation except a product pick, which may just have set it
+                // before opening SmartLocationPage. This keeps a later return from being handled
+                // as the smart-location case. It must stay after the parameter handling above.
+                if (!parameters.ContainsKey("selectedProduct"))
+                    SmartLocationProduct = null;
             }
             catch (Exception ex)
             {
