@@ -800,8 +800,7 @@ namespace PelleRix.ViewModels
                     { "productno", Line.Get("productno", true, true) },
                     { "batchno", batchno },
                     { "id", Guid.NewGuid().ToString() },
-                    { "quantity", quantity },
-                    { "expirydate", timeService.GetCurrentTime() }
+                    { "quantity", quantity }
                 };
 
                 item = AddScannerData(item, scannerData);
@@ -1208,13 +1207,13 @@ namespace PelleRix.ViewModels
                 Productno = Line.Get("productno", true, true);
                 Productname = Line.Get("productname", true, true);
 
-                // The total is computed before Items is rebuilt, so it reflects the old Items
-                // until the next update.
-                DisplayTotalQuantity();
                 GetLineSettings();
 
                 Items = new ObservableCollection<ObservableDictionary<string, object>>();
                 GetBatches();
+
+                // The total is computed after Items is rebuilt, so it reflects the loaded batches.
+                DisplayTotalQuantity();
             }
         }
 
