@@ -589,7 +589,7 @@ namespace PelleRix.ViewModels
             try
             {
                 var okToDelete = await dialogService.DisplayAlert(Text("Delete?"), Text("Delete order?"),
-                    Text("YES"), Text("NO")).ConfigureAwait(false);
+                    Text("YES"), Text("NO"));
                 // Declining the prompt leaves the list and files unchanged.
                 if (okToDelete)
                 {
@@ -825,7 +825,7 @@ namespace PelleRix.ViewModels
                 }
             }
             // The caller treats a blank or "0" result as no order number.
-            return updatedValues.First().Get("orderno");
+            return updatedValues?.FirstOrDefault()?.Get("orderno");
         }
 
         public async Task GetNewCustomer(string customerno)

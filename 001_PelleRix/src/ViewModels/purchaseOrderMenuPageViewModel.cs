@@ -762,8 +762,8 @@ namespace PelleRix.ViewModels
             }
 
             // Takes the order number from the first record in the response; an empty response
-            // throws here, and SendAll treats that the same as a failed send.
-            return response.Data.ToDictionaryList().First().Get("orderno");
+            // gives no number, as the order was accepted.
+            return response.Data.ToDictionaryList().FirstOrDefault()?.Get("orderno");
         }
 
         private void RunSelectOrder()
