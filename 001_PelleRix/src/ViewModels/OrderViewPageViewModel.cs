@@ -236,6 +236,7 @@ namespace PelleRix.ViewModels
 
                 if (order == null)
                 {
+                    CopyOrderButtonEnabled = true;
                     return;
                 }
 
@@ -259,7 +260,7 @@ namespace PelleRix.ViewModels
             {
                 await dialogService.DisplayAlert(Text("Error"), Text(ex.Message), Text("OK"), configService.GetSetting("system", "sounds") != "false");
                 errorReportService.CaptureException(ex);
-                // The button is re-enabled only after a failure, so the user can try again.
+                // The button is re-enabled after a failure, so the user can try again.
                 CopyOrderButtonEnabled = true;
             }
             finally
