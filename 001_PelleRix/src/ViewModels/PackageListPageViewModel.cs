@@ -373,6 +373,8 @@ namespace PelleRix.ViewModels
 		{
 			IdColumnWidth = 30.GetGridLength();
 			NameColumnWidth = 70.GetGridLength();
+			ShowProductno = true;
+			ShowProductname = true;
 		}
 
 		public override void TranslateText()
