@@ -482,15 +482,9 @@ namespace PelleRix.ViewModels
 		/// </summary>
 		private void UpdateItems(List<IDictionary<string, object>> items)
 		{
-			if (Items.Count > 0)
-			{
-				Items.Clear();
-			}
-
-			foreach (var item in items)
-			{
-				Items.Add(item.ToObservable());
-			}
+			// A new collection is built and swapped in, so the bound collection is never
+			// modified off the UI thread.
+			Items = new ObservableCollection<ObservableDictionary<string, object>>(items.Select(item => item.ToObservable()));
 
 			deviceService.RunOnMainThread(() =>
 			{
