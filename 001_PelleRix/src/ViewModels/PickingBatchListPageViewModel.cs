@@ -122,7 +122,10 @@ namespace PelleRix.ViewModels
         public ObservableDictionary<string, object> SelectedItem
         {
             get => _selectedItem;
-            set => SetProperty(ref _selectedItem, value);
+            set
+            {
+                if (SetProperty(ref _selectedItem, value)) OnPropertyChanged(nameof(NewLocationCommand));
+            }
         }
         public ObservableCollection<ObservableDictionary<string, object>> Items
         {
