@@ -456,10 +456,15 @@ namespace PelleRix.ViewModels
                 // they come from quantum selection and skips LockOrders.
                 var orderList = await GetQuantumOfOrders(quantum);
 
-                // An empty result opens nothing and leaves the dialog hidden.
+                // An empty result opens nothing, leaves the dialog hidden and gives scans back to
+                // the search.
                 if (orderList.Count > 0)
                 {
                     await SelectOrders(orderList, true);
+                }
+                else
+                {
+                    ScannerService.Instance.Scanned = OnScanned;
                 }
             }
             catch (Exception ex)
@@ -1562,7 +1567,7 @@ namespace PelleRix.ViewModels
             }
             else if (foundOrders == 1 && SelectionMode == SelectionMode.Multiple)
             {
-                SelectedItems.Add(items.Last());
+                SelectedItems.Add(items.FirstOrDefault(i => !SelectedItems.Any(s => ((IDictionary<string, object>)s).Get("pickinglist") == i.Get("pickinglist"))) ?? items.Last());
 
                 if (!scanned || CurrentSession.Instance.HardwareKeyboard)
                     SearchFocused = true;
@@ -1924,8 +1929,10 @@ namespace PelleRix.ViewModels
                     }
                     deviceService.RunOnMainThread(() =>
                     {
+                        Items[index] = order;
+
                         if (SelectionMode == SelectionMode.Single)
-                            SelectedItem = Items[index] = order;
+                            SelectedItem = order;
 
                         ColorOrder(order, parameters.ContainsKey("Parked"));
                     });
