@@ -296,6 +296,8 @@ namespace PelleRix.ViewModels
             }
         }
 
+        readonly HashSet<IDictionary<string, object>> weighedBatches = new HashSet<IDictionary<string, object>>();
+
         void CalculateWeight()
         {
             // The order weight is filled in only when it is zero. For example, lines of 3 × 1.5
@@ -318,11 +320,11 @@ namespace PelleRix.ViewModels
                         {
                             var pickingBatchPackageList = batch.GetDictList("packageList");
                             var batchPackage = pickingBatchPackageList?.FirstOrDefault();
-                            if (batchPackage != null)
+                            if (batchPackage != null && weighedBatches.Add(batch))
                             {
                                 // The weight is added to the package only the first time the batch
-                                // is seen in a package. Running this twice on the same data adds
-                                // the weight twice, so it is called only on the send path.
+                                // is seen in a package. Batches already counted are remembered, so
+                                // running this again does not add their weight twice.
                                 var batchWeight = batch.Get<double>("quantity") * line.Get<double>("weight");
                                 // This matches on package id alone. A batch package that is not in
                                 // the first order's package list adds no weight.
