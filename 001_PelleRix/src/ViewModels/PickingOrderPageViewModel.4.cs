@@ -82,6 +82,9 @@ namespace PelleRix.ViewModels
 
         public async Task SendPickinglistOneByOneFailed(Exception ex, List<string> sentPickinglists, int currentOrder)
         {
+            // The index comes from the original order list, so the order is taken before sent
+            // orders are removed. ElementAtOrDefault returns null when it is out of range.
+            var failedOrder = Orders?.ElementAtOrDefault(currentOrder);
             try
             {
                 // Remove sent pickinglists
@@ -103,10 +106,7 @@ namespace PelleRix.ViewModels
             }
             catch { }
             errorReportService.CaptureException(ex);
-            // The index comes from the original order list, but sent orders have already been
-            // removed, so it can point at a different order or none. ElementAtOrDefault returns
-            // null when it is out of range.
-            SettErrorMessageOnOrder(Orders?.ElementAtOrDefault(currentOrder), ex.Message, timeService);
+            SettErrorMessageOnOrder(failedOrder, ex.Message, timeService);
         }
 
 
