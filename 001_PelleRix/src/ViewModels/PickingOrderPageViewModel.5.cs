@@ -318,6 +318,7 @@ namespace PelleRix.ViewModels
             var setQuantityResult = await SetLineQuantity(line, lineQuantity, quantity, forceSet);
             if (!setQuantityResult)
                 return false;
+            quantity = line.Get<double>("quantity", true, true);
 
 			// Only one of the first batch or the first location mirrors the new quantity, with
 			// batch taking precedence.
