@@ -126,7 +126,7 @@ namespace PelleRix.ViewModels
                 // only when SetQuantity returns false.
                 if (scanFreeIncrement)
                 {
-                    scanFreeIncrement = !await SetQuantity(line, line.Get<double>("quantity") + increment);
+                    scanFreeIncrement = await SetQuantity(line, line.Get<double>("quantity") + increment);
                 }
 
                 if (scanFreeIncrement)
