@@ -426,7 +426,7 @@ namespace PelleRix.ViewModels
                 // print keeps the lines.
                 if (configService.GetSetting(Routine, "ClearQueueOnPrint") == "true")
                 {
-                    DeleteAll();
+                    deviceService.RunOnMainThread(() => { DeleteAll(); });
                 }
             }
             catch (Exception e)
@@ -1219,10 +1219,12 @@ namespace PelleRix.ViewModels
                     {
                         SelectedLine["batchno"] = scannerData.Batchno;
                         SelectedLine["serialno"] = scannerData.Serialno;
+                        changed = true;
                     }
                     else if ((scannerData.Batchno ?? scannerData.Serialno) != null)
                     {
                         SelectedLine["batchno"] = (scannerData.Batchno ?? scannerData.Serialno);
+                        changed = true;
                     }
                     DateTime? expiryDate = scannerData.ExpiryDate ?? scannerData.BestBeforeDate;
                     if (expiryDate != null)
@@ -1244,7 +1246,7 @@ namespace PelleRix.ViewModels
                             changed = true;
                         }
                     }
-                    // The queue is saved only when a date or Extra field was written.
+                    // The queue is saved only when a field was written.
                     if (changed)
                     {
                         UpdatePrintQueueFile();
