@@ -442,7 +442,10 @@ namespace PelleRix.ViewModels
 			}
 			catch (Exception ex)
 			{
-				await dialogService.DisplayAlert(Text("Error", ""), Text(ex.Message, ""), Text("OK", ""), configService.GetSetting("system", "sounds") != "false");
+				deviceService.RunOnMainThread(() =>
+				{
+					dialogService.DisplayAlert(Text("Error", ""), Text(ex.Message, ""), Text("OK", ""), configService.GetSetting("system", "sounds") != "false");
+				});
 			}
 			finally
 			{
