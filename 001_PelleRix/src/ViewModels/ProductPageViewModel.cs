@@ -609,7 +609,7 @@ namespace PelleRix.ViewModels
             if (productUsesBatchno && !string.IsNullOrWhiteSpace((scannerData?.Batchno ?? scannerData?.Serialno)))
             {
                 try { batches = await GetBatches(product.Get("productno")); filteredBatches = FilterBatches(batches, scannerData); }
-                catch { } // catch any error here because we waant batch page to run it again and show error there
+                catch { batches = null; runSelectBatch = true; } // catch any error here because we waant batch page to run it again and show error there
                 if (filteredBatches != null)
                 {
                     // With exactly one match it is shown directly; with several the batch page
@@ -716,7 +716,7 @@ namespace PelleRix.ViewModels
             {
                 string key = kvp.Key.ToLower();
                 if (key == "factor") Product["unitfactor"] = unit.Get<double>("factor", true, true);
-                else if (key != "productno") Product[key] = unit[key];
+                else if (key != "productno") Product[key] = kvp.Value;
             }
         }
         #region Overrides
