@@ -277,10 +277,9 @@ namespace PelleRix.ViewModels
         {
             try
             {
-                // A typed or scanned GTIN wins. Only when it is null is the "division" value from
-                // the scanner extras used, so an empty GTIN string does not fall through to the
-                // extras.
-                var searchText = scannerData?.GTIN ?? scannerData?.Extra?.Get("division");
+                // A typed or scanned GTIN wins. Only when it is null or blank is the "division"
+                // value from the scanner extras used.
+                var searchText = string.IsNullOrWhiteSpace(scannerData?.GTIN) ? scannerData?.Extra?.Get("division") : scannerData.GTIN;
                 // Empty or blank input is refused rather than listing everything, so a search
                 // always needs some text.
                 if (string.IsNullOrWhiteSpace(searchText))

@@ -306,7 +306,7 @@ public class ProjectListPageViewModel : BxViewModel, INavigationAware, IConfirmN
 	public async Task Search(ScannerData scannerData, bool scanned) {
 		try {
 			// search for scanned item
-			var searchText = scannerData?.GTIN ?? scannerData?.Extra?.Get("project");
+			var searchText = string.IsNullOrWhiteSpace(scannerData?.GTIN) ? scannerData?.Extra?.Get("project") : scannerData.GTIN;
 			// A blank search throws, so an empty search never lists every project.
 			if(string.IsNullOrWhiteSpace(searchText)) throw new BxException("Browsing not available");
 			var projects = await GetProjects(searchText);

@@ -391,8 +391,8 @@ public class ProjectTaskListPageViewModel : BxViewModel, INavigationAware
         try
         {
             // The scanner's GTIN is preferred, and the "projectTask" extra value is used when GTIN
-            // is null. SearchCommand puts the typed text into GTIN.
-            string searchText = scannerData?.GTIN ?? scannerData?.Extra?.Get("projectTask");
+            // is null or blank. SearchCommand puts the typed text into GTIN.
+            string searchText = string.IsNullOrWhiteSpace(scannerData?.GTIN) ? scannerData?.Extra?.Get("projectTask") : scannerData.GTIN;
             if (string.IsNullOrWhiteSpace(searchText))
                 throw new BxException("Browsing not available");
             List<IDictionary<string, object>> projectTasks = await GetProjectTasks(searchText, scanned);

@@ -515,10 +515,10 @@ namespace PelleRix.ViewModels
         {
             try
             {
-                // The ?? operator falls back to the "employee" extra only when GTIN is null. An
-                // empty GTIN stays empty and fails the blank check below. The search command
-                // always passes SearchText as the GTIN, so an empty search box ends here.
-                var searchText = scannerData?.GTIN ?? scannerData?.Extra?.Get("employee");
+                // The "employee" extra is used when GTIN is null or blank. The search command
+                // always passes SearchText as the GTIN, so an empty search box fails the blank
+                // check below.
+                var searchText = String.IsNullOrWhiteSpace(scannerData?.GTIN) ? scannerData?.Extra?.Get("employee") : scannerData.GTIN;
                 // A blank search is rejected. The full list is loaded only through Refresh, which
                 // searches with "".
                 if (String.IsNullOrWhiteSpace(searchText))
