@@ -1179,7 +1179,7 @@ namespace PelleRix.ViewModels
 			{
 				KeyEventHandler.Instance.KeyDown = KeyDown;
 				ScannerService.Instance.Scanned = OnScanned;
-				BarcodeCommandHandler.Instance.GoBack = RunGoBack;
+				BarcodeCommandHandler.Instance.GoBack = () => { if (ShowBackButton) RunGoBack(); };
 			}
 			catch
 			{
