@@ -315,7 +315,7 @@ namespace PelleRix.ViewModels
                     {
                         dialogService.DisplayAlert(Text("Error", ""), Text("Cannot find order, searching for", "") + ": " + searchText + ".", Text("OK", ""), (configService.GetSetting("system", "sounds") != "false"));
                     });
-                    SearchFocused = true;
+                    deviceService.RunOnMainThread(() => SearchFocused = true);
                 }
                 else if (items.Count == 1)
                 {
@@ -323,14 +323,14 @@ namespace PelleRix.ViewModels
                 }
                 else if (CurrentSession.Instance.HardwareKeyboard)
                 {
-                    SearchFocused = true;
+                    deviceService.RunOnMainThread(() => SearchFocused = true);
                 }
 
                 // The search text is cleared only when something was found, so a failed search
                 // leaves it in place to edit.
                 if (items.Any())
                 {
-                    SearchText = "";
+                    deviceService.RunOnMainThread(() => SearchText = "");
                 }
             }
             catch (Exception ex)
