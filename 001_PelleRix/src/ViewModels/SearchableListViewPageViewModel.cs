@@ -380,7 +380,7 @@ namespace PelleRix.ViewModels
             {
                 // A scanned GTIN takes precedence over the "id" entry in Extra. Typed text arrives
                 // through GTIN too.
-                var searchText = scannerData?.GTIN ?? scannerData?.Extra?.Get("id");
+                var searchText = !string.IsNullOrWhiteSpace(scannerData?.GTIN) ? scannerData.GTIN : scannerData?.Extra?.Get("id");
                 if (string.IsNullOrWhiteSpace(searchText))
                 {
                     // An empty search is rejected here, unlike Refresh, which browses with empty
