@@ -424,8 +424,11 @@ namespace PelleRix.ViewModels
             {
                 // Alerts play a sound unless the system "sounds" setting is exactly "false". A
                 // missing setting keeps the sound on.
-                await dialogService.DisplayAlert(Text("Error"), Text(e.Message), Text("OK"),
+                deviceService.RunOnMainThread(() =>
+                {
+                    dialogService.DisplayAlert(Text("Error"), Text(e.Message), Text("OK"),
                     configService.GetSetting("system", "sounds") != "false");
+                });
             }
             finally
             {
