@@ -577,7 +577,7 @@ namespace PelleRix.ViewModels
                     // produce an empty item between them.
                     var locations = Product?.Get("location")?.Split(SmartLocationSeparator.ToCharArray()).ToList();
 
-                    if (locations != null && locations.Any())
+                    if (locations != null && locations.Any() && !string.IsNullOrEmpty(Product?.Get("location")))
                     {
                         if (Items == null)
                             Items = new ObservableCollection<ObservableDictionary<string, object>>();
