@@ -586,7 +586,8 @@ namespace PelleRix.ViewModels
                         { "pk", pk },
                     };
 
-                    tempRepository.Update(updAttributes, "StockCountLine", updPrimaryKeys);
+                    var tableName = Routine.EqualsIgnoreCase("stockcount") ? "StockCountLine" : Routine + "Line";
+                    tempRepository.Update(updAttributes, tableName, updPrimaryKeys);
                 }
                 catch
                 {
