@@ -468,8 +468,8 @@ namespace PelleRix.ViewModels
                 // this same table. The default routine gives "StockCountLine".
                 var fileName = Routine.EqualsIgnoreCase("StockCount") ? "StockCountLine" : Routine + "Line";
                 // Dropping, recreating and optionally filling the table happen in one transaction.
-                // Any failure rolls back to the previous table. The exception is swallowed, so the
-                // caller still navigates back.
+                // Any failure rolls back to the previous table. The exception is then passed on, so
+                // the caller does not navigate back.
                 tempRepository.BeginTransaction();
                 tempRepository.DropTable(fileName);
                 // The table is created from an empty dictionary, so its columns come from what is
@@ -482,6 +482,7 @@ namespace PelleRix.ViewModels
             catch (Exception)
             {
                 tempRepository.RollbackTransaction();
+                throw;
             }
         }
         public async Task CreateLinesForAllProducts()
