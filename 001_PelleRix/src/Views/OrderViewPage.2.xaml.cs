@@ -149,7 +149,7 @@ namespace PelleRix.Views
 			Grid.SetRow(OrderViewCollectionView, 5);
 			Grid.SetColumnSpan(OrderViewCollectionView, 2);
 			OrderViewCollectionView.SetBinding(ItemsView.ItemsSourceProperty, "Lines");
-			OrderViewCollectionView.SetBinding(SelectableItemsView.SelectedItemProperty, new Binding("SelectedLine", BindingMode.OneWay));
+			OrderViewCollectionView.SetBinding(SelectableItemsView.SelectedItemProperty, new Binding("SelectedLine", BindingMode.TwoWay));
 			OrderViewCollectionView.ItemTemplate = new DataTemplate(LoadDataTemplate);
 			GridMain.Children.Add(OrderViewCollectionView);
 
