@@ -51,9 +51,9 @@ namespace PelleRix.Views
 			Register(nameScope, "MainLayout", MainLayout);
 
 			Customerno = AddField(nameScope, 1, "Customerno", 10, out CustomernoHeader);
-			Customerno.SetBinding(BxEntry.SetFocusProperty, new Binding("CustomernoFocused", BindingMode.OneWayToSource));
+			Customerno.SetBinding(BxEntry.SetFocusProperty, new Binding("CustomernoFocused", BindingMode.TwoWay));
 			Customername = AddField(nameScope, 2, "Customername", 20, out CustomernameHeader);
-			Customername.SetBinding(BxEntry.SetFocusProperty, new Binding("CustomernameFocused", BindingMode.OneWayToSource));
+			Customername.SetBinding(BxEntry.SetFocusProperty, new Binding("CustomernameFocused", BindingMode.TwoWay));
 			Address = AddField(nameScope, 3, "Address", 30, out AddressHeader);
 			PostCode = AddField(nameScope, 4, "PostCode", 40, out PostCodeHeader);
 			City = AddField(nameScope, 5, "City", 50, out CityHeader);

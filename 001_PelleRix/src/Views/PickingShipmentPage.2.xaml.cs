@@ -293,9 +293,9 @@ namespace PelleRix.Views
             {
                 entry.SetValue(BxEntry.RepeatingFocusIndexProperty, true);
             }
-            // OneWayToSource so the entry reports its focus state back to the view model instead
-            // of reading it.
-            entry.SetBinding(BxEntry.SetFocusProperty, new Binding(focusedPath, BindingMode.OneWayToSource));
+            // TwoWay so the view model can move focus to the entry and the entry reports its
+            // focus state back.
+            entry.SetBinding(BxEntry.SetFocusProperty, new Binding(focusedPath, BindingMode.TwoWay));
             if (unfocusedCommandPath != null)
             {
                 entry.SetBinding(BxEntry.UnfocusedCommandProperty, unfocusedCommandPath);
