@@ -62,9 +62,24 @@ namespace PelleRix.Views
             // highlight a tab without selecting it.
             this.SetBinding(ColorItemActionProperty, new Binding(nameof(this.ColorItemAction), BindingMode.OneWayToSource, null, null, null, this.BindingContext));
 
-            // This runs right after the binding is set, so Items must already be non-null on the
-            // binding context or construction throws here.
-            this.Items.CollectionChanged += Items_CollectionChanged;
+            // Items may be null or replaced through the binding, so the collection handler is
+            // moved to each new list as it is set and the tabs are rebuilt for it.
+            this.PropertyChanging += (sender, e) =>
+            {
+                if (e.PropertyName == ItemsProperty.PropertyName && this.Items != null)
+                    this.Items.CollectionChanged -= Items_CollectionChanged;
+            };
+            this.PropertyChanged += (sender, e) =>
+            {
+                if (e.PropertyName == ItemsProperty.PropertyName)
+                {
+                    if (this.Items != null)
+                        this.Items.CollectionChanged += Items_CollectionChanged;
+                    ResetTabs();
+                }
+            };
+            if (this.Items != null)
+                this.Items.CollectionChanged += Items_CollectionChanged;
 
             lastTappedTime = DateTime.Now;
 
@@ -107,6 +122,12 @@ namespace PelleRix.Views
         {
             try
             {
+                if (e.Action == System.Collections.Specialized.NotifyCollectionChangedAction.Reset)
+                {
+                    ResetTabs();
+                    return;
+                }
+
                 // A Replace notification carries both old and new items, so it removes and then
                 // re-adds a tab at the same position.
                 if (e.OldItems != null)
@@ -116,6 +137,14 @@ namespace PelleRix.Views
                     AddTab(e.NewStartingIndex);
             }
             catch { }
+        }
+
+        private void ResetTabs()
+        {
+            TabLayout.Children.Clear();
+            if (Items != null)
+                for (int i = 0; i < Items.Count; i++)
+                    AddTab(i);
         }
 
         private void RemoveTab(int index)
@@ -145,12 +174,11 @@ namespace PelleRix.Views
                     VerticalOptions = LayoutOptions.FillAndExpand,
                 };
 
-                // The handler captures the index the tab had when it was added. Removing an
-                // earlier item shifts the children but not this value, so the tab may then select
-                // a different position than its label shows.
+                // The handler looks up the tab's current position when tapped, so removing an
+                // earlier item does not make it select a stale position.
                 newButton.Clicked += (sender, e) =>
                 {
-                    Button_Clicked(index);
+                    Button_Clicked(TabLayout.Children.IndexOf(newButton));
                 };
 
                 TabLayout.Children.Add(newButton);
