@@ -26,11 +26,12 @@ namespace PelleRix.Views
 
             try
             {
-                // Ignore taps within 300 ms of the last successful confirm.
+                // Ignore taps while a confirm is in progress or within 300 ms of the last successful confirm.
                 if ((DateTime.Now - lastTappedTime).TotalMilliseconds < 300)
                 {
                     return;
                 }
+                lastTappedTime = DateTime.MaxValue;
                 using (Stream stream = await SignatureView.GetImageStreamAsync(SignatureImageFormat.Jpeg,Color.Black,Color.White,true,true))
                 {
                     using (var memoryStream = new MemoryStream())
@@ -45,14 +46,14 @@ namespace PelleRix.Views
                     }
                 }
 
-                // Set only after a successful send, so a capture that throws leaves the window
-                // open and the next tap retries at once.
+                // The 300 ms window starts after a successful send; a capture that throws reopens
+                // the window so the next tap retries at once.
                 lastTappedTime = DateTime.Now;
 
             }
             catch
             {
-                
+                lastTappedTime = DateTime.Now.AddMilliseconds(-400);
             }
           
 
