@@ -34,9 +34,16 @@ namespace PelleRix.Droid
             {
                 base.OnElementChanged(e);
 
-                // Wiring happens only on the first attach. A later element swap keeps the first
-                // FormsElement and its handlers.
-                if (e.OldElement == null)
+                // Wiring happens whenever a new element is attached. A previous element is
+                // unhooked first.
+                if (e.OldElement is BxEntry oldElement)
+                {
+                    oldElement.PropertyChanged -= new PropertyChangedEventHandler(FormsElement_PropertyChanged);
+                    oldElement.InvokeUnfocused = null;
+                    oldElement.HasFocus = null;
+                }
+
+                if (e.NewElement != null)
                 {
                     FormsElement = e.NewElement as BxEntry;
                     FormsElement.PropertyChanged += new PropertyChangedEventHandler(FormsElement_PropertyChanged);
