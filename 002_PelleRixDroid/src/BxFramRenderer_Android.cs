@@ -54,9 +54,12 @@ namespace PelleRix.Droid
                 {
                     GenericMotion += HandleGenericMotion;
                     Touch += HandleTouch;
+                }
 
-                    listener.LongPress += () => LongPress((BxFrame)e.NewElement);
-                    listener.Tapped += () => Tapped((BxFrame)e.NewElement);
+                if (e.NewElement != null)
+                {
+                    listener.LongPress = () => LongPress((BxFrame)e.NewElement);
+                    listener.Tapped = () => Tapped((BxFrame)e.NewElement);
                 }
             }
             catch (Exception er)
