@@ -58,7 +58,17 @@ namespace PelleRix.Droid
                         SetTaskResult(tcs, false);
                     });
 
-                    MainThread.BeginInvokeOnMainThread(() => { ShowDialog(acceptButton, builder, sound); });
+                    MainThread.BeginInvokeOnMainThread(() =>
+                    {
+                        try
+                        {
+                            ShowDialog(acceptButton, builder, sound);
+                        }
+                        catch (Exception)
+                        {
+                            SetTaskResult(tcs, false);
+                        }
+                    });
                 }
                 else
                 {
@@ -131,10 +141,15 @@ namespace PelleRix.Droid
 
                     alertDialog.Show();
                 }
+                else
+                {
+                    throw new InvalidOperationException("The alert dialog could not be created.");
+                }
             }
             catch (Exception ex)
             {
                 ErrorReportService.ReportException(ex);
+                throw;
             }
         }
 
