@@ -143,6 +143,26 @@ namespace PelleRix.Tests
             Assert.Equal(("Pallet", 7d, 10d), (package.Get("name"), package.Get<double>("weight"), package.Get<double>("height")));
         }
 
+        /// <summary>
+        /// A line picked past its sublines sends the rest on the last subline that is sent, also
+        /// when a later subline is not sent.
+        /// </summary>
+        [Fact]
+        public void LastSentSubLineTakesWhatIsPickedBeyondTheSubLines()
+        {
+            var device = new FakeDevice();
+            var page = new PickingBatchPageViewModel(device, new TranslationService(), new TimeService(), device, new ConfigService(), device,
+                null, null, null, null, null, null);
+            var line = new ObservableDictionary<string, object>(StringComparer.OrdinalIgnoreCase) { { "quantity", 12d } };
+            var subLines = new List<IDictionary<string, object>>
+            {
+                new Dictionary<string, object>(StringComparer.OrdinalIgnoreCase) { { "pickingQuantity", 5d } },
+                new Dictionary<string, object>(StringComparer.OrdinalIgnoreCase) { { "pickingQuantity", 5d } },
+                new Dictionary<string, object>(StringComparer.OrdinalIgnoreCase) { { "pickingQuantity", 1d }, { "cfg_SendToServer", false } }
+            };
+            Assert.Equal(new[] { 5d, 7d }, page.SplitLineOnSubLines(line, subLines, "pickingQuantity").Select(l => l.Get<double>("quantity")));
+        }
+
         private static PickingBatchPageViewModel BatchPage(FakeDevice device, ObservableDictionary<string, object> line)
         {
             var page = new PickingBatchPageViewModel(device, new TranslationService(), new TimeService(), device, new ConfigService(), device,
