@@ -111,6 +111,23 @@ namespace PelleRix.Tests
         }
 
         /// <summary>
+        /// SEND (F1) without orders, like the greyed SEND button, neither asks for anything nor posts
+        /// an empty delivery.
+        /// </summary>
+        [Fact]
+        public void SendWithoutOrdersPostsNothing()
+        {
+            var app = new Fakes();
+            var page = app.DeliveryPage();
+            page.Delivery["signature"] = "data:image/jpeg;base64,AA";
+
+            page.KeyDown(KeyEventHandler.KeyCode.F1);
+
+            Assert.Empty(app.Posted);
+            Assert.Empty(app.Device.Alerts);
+        }
+
+        /// <summary>
         /// Each order is posted with its line total (or its own totalPrice without priced lines), the
         /// shipment's total and the delivery's head values, but the signature and images stay on the
         /// delivery; the saved delivery is removed once the backend takes it and kept when refused.
