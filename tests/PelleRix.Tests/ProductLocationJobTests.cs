@@ -3,8 +3,10 @@ using System.Collections.ObjectModel;
 using System.IO;
 using System.Linq;
 using System.Net.Http;
+using System.Threading;
 using Newtonsoft.Json.Linq;
 using PelleRix.ViewModels;
+using Prism.Navigation;
 using SQLite;
 using Xunit;
 
@@ -134,6 +136,13 @@ namespace PelleRix.Tests
             Assert.Equal("R-01 A-01-01", page.Items.Single().Get("location"));
             page.LocationChanged("R-01", false, null);
             Assert.Empty(page.Items);
+
+            // A product picked from the list opens SmartLocationPage and joins the list on its return.
+            page.OnNavigatingTo(new NavigationParameters { { "selectedProduct", new Dictionary<string, object> { ["productno"] = "P5", ["location"] = "B-01-01" } } });
+            SpinWait.SpinUntil(() => device.Navigated.Any(), 5000);
+            Thread.Sleep(300);
+            page.OnNavigatingTo(new NavigationParameters { { "changedLocation", "B-01-01 a-01-01" } });
+            Assert.Equal("B-01-01 a-01-01", page.Items.Single(i => i.Get("productno") == "P5").Get("location"));
         }
 
         /// <summary>
