@@ -38,6 +38,10 @@ namespace PelleRix.Tests
             Assert.Contains("Productno = P1001", launcher.Send("scan 7310000000010 EAN13"));
             Assert.Contains("Productno = P1005", launcher.Send("set SearchText P1005"));
             launcher.Send("set Quantity 100");
+            // The header of an order passed in hides BACK: a #BXGoBack scan leaves its draft alone.
+            launcher.Send("tap HeadInfoCommand");
+            Assert.StartsWith("page: PurchaseOrderInfoPage", launcher.Send("scan #BXGoBack"));
+            launcher.Send("tap ContinueCommand");
             Assert.Contains("Orders (1)", launcher.Send("tap GoBackCommand"));
             launcher.Send("tap SendAllCommand");
             Assert.Matches(@"dialog: Complete: Order \d+ sent", launcher.Send("answer YES"));
