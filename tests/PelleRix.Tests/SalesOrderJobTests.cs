@@ -74,6 +74,8 @@ namespace PelleRix.Tests
                 var batchLine = lines.Single(l => (string)l["productno"] == "P1002");
                 Assert.Equal(1.0, (double)batchLine["quantity"]);
                 Assert.Equal("B-2026-01", (string)batchLine["batches"].Single()["batchno"]);
+                // A batch scanned without a date gets no expiry date.
+                Assert.Null(batchLine["batches"].Single()["expirydate"]);
                 Assert.Empty(Directory.GetFiles(Path.Combine(data, "SalesOrders")));
             }
         }
