@@ -34,10 +34,15 @@ namespace PelleRix.Tests
             {
                 Assert.StartsWith("page: PrintQueuePage", launcher.Send("tap 0. Labels"));
                 Assert.Contains("Lines (1)", launcher.Send("scan 7310000000034"));
+                // A batch scanned alone goes onto the selected line and stays in the queue.
+                launcher.Send("scan (10)LOT77");
+                launcher.Send("tap BACK");
+                Assert.Contains("Lines (1)", launcher.Send("tap 0. Labels (1)"));
                 Assert.StartsWith("page: PrintLabelPage", launcher.Send("tap PRINT"));
                 Assert.Contains("toast: Printing 1 label(s)", launcher.Send("tap PRINT"));
                 var label = (await Printed()).Last()["labels"].Single();
                 Assert.Equal("P1002", (string)label["data"]["productno"]);
+                Assert.Equal("LOT77", (string)label["data"]["batchno"]);
                 Assert.Equal("1", (string)label["printer"]);
                 launcher.Send("tap BACK");
                 launcher.Send("back");
