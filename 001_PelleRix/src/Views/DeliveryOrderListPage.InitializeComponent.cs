@@ -95,7 +95,7 @@ namespace PelleRix.Views {
             this.DeliveryOrderCollectionView.SetBinding(ItemsView.ItemsSourceProperty, new Binding("Orders"));
             this.DeliveryOrderCollectionView.SetBinding(SelectableItemsView.SelectedItemProperty, new Binding("SelectedOrder", BindingMode.TwoWay));
             this.DeliveryOrderCollectionView.SelectionMode = SelectionMode.Single;
-            var templateLoader = new fz {
+            var templateLoader = new DeliveryOrderTemplateLoader {
                 parentValues = new object[] { orderTemplate, this.DeliveryOrderCollectionView, this.GridMain, this },
                 root = this,
             };

@@ -4,7 +4,7 @@ using PelleRix.Controls;
 
 namespace PelleRix.Views {
     public partial class DeliveryOrderListPage : BxContentPage {
-        private sealed partial class fz {
+        private sealed partial class DeliveryOrderTemplateLoader {
             internal object[] parentValues;
             internal DeliveryOrderListPage root;
 
