@@ -335,7 +335,7 @@ namespace PelleRix.Views
             Grid.SetColumnSpan(GoodsreceiptCollectionView, 4);
             GoodsreceiptCollectionView.SetBinding(ItemsView.ItemsSourceProperty, "Lines");
             GoodsreceiptCollectionView.SetBinding(SelectableItemsView.SelectedItemProperty, "SelectedLine", BindingMode.TwoWay);
-            var lineTemplateLoader = new gp { root = this };
+            var lineTemplateLoader = new GoodsreceiptLineTemplateLoader { root = this };
             var lineTemplate = new DataTemplate(lineTemplateLoader.LoadDataTemplate);
             lineTemplateLoader.parentValues = new object[] { lineTemplate, GoodsreceiptCollectionView, GridMain, this };
             GoodsreceiptCollectionView.ItemTemplate = lineTemplate;

@@ -4,7 +4,7 @@ using Xamarin.Forms;
 
 namespace PelleRix.Views {
     public partial class GoodsreceiptPage : BxContentPage {
-        private sealed partial class gp {
+        private sealed partial class GoodsreceiptLineTemplateLoader {
             internal GoodsreceiptPage root;
             internal object[] parentValues;
 
