@@ -8,7 +8,7 @@ namespace PelleRix.Views
 {
     public partial class LocationBatchListPage : BxContentPage
     {
-        private sealed partial class gx
+        private sealed partial class LocationBatchTemplateLoader
         {
             internal object[] parentValues;
 

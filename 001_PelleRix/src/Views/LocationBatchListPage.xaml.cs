@@ -13,7 +13,7 @@ namespace PelleRix.Views
         public LocationBatchListPage()
         {
             InitializeComponent();
-            LocationBatchCollectionView.ItemTemplate = new DataTemplate(new gx { parentValues = new object[] { this } }.LoadDataTemplate);
+            LocationBatchCollectionView.ItemTemplate = new DataTemplate(new LocationBatchTemplateLoader { parentValues = new object[] { this } }.LoadDataTemplate);
             LocationBatchCollectionView.SelectionChanged += LocationBatchCollectionView_SelectionChanged;
 
             // MainGrid is handed the page's root grid after InitializeComponent, which creates
