@@ -9,7 +9,7 @@ namespace PelleRix.Views {
     
     public partial class PickingOrderPage : global::PelleRix.BxContentPage {
         
-        private sealed partial class ij {
+        private sealed partial class PickingLineTemplateLoader {
             
             internal object[] parentValues;
             

@@ -12,7 +12,7 @@ namespace PelleRix.Views
         public PickingOrderPage()
         {
             InitializeComponent();
-            PickingCollectionView.ItemTemplate = new DataTemplate(new ij { parentValues = new object[] { this } }.LoadDataTemplate);
+            PickingCollectionView.ItemTemplate = new DataTemplate(new PickingLineTemplateLoader { parentValues = new object[] { this } }.LoadDataTemplate);
             
             // Every selection change scrolls the list to the chosen line.
             this.PickingCollectionView.SelectionChanged += PickingCollectionView_SelectionChanged;
