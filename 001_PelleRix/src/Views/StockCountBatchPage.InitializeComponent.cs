@@ -150,14 +150,14 @@ namespace PelleRix.Views
 			StockCountBatchCollectionView = new CollectionView
 			{
 				SelectionMode = SelectionMode.Single,
-				ItemTemplate = new DataTemplate (new jp { parentValues = new object[] { this } }.LoadDataTemplate)
+				ItemTemplate = new DataTemplate (new StockCountBatchTemplateLoader { parentValues = new object[] { this } }.LoadDataTemplate)
 			};
 			StockCountBatchCollectionView.SetBinding (ItemsView.ItemsSourceProperty, "Items");
 			// OneWay means a tap in the list does not write back to SelectedItem through this
 			// binding, so the selection must reach the view model some other way.
 			StockCountBatchCollectionView.SetBinding (SelectableItemsView.SelectedItemProperty, new Binding ("SelectedItem", BindingMode.OneWay));
 			GridMain.Children.Add (StockCountBatchCollectionView, 0, 2, 4, 5);
-			// The row template (jp) finds the list by this name, to bind its tap and widths to the view model.
+			// The row template (StockCountBatchTemplateLoader) finds the list by this name, to bind its tap and widths to the view model.
 			var nameScope = Xamarin.Forms.Internals.NameScope.GetNameScope (this) ?? new Xamarin.Forms.Internals.NameScope ();
 			Xamarin.Forms.Internals.NameScope.SetNameScope (this, nameScope);
 			nameScope.RegisterName ("StockCountBatchCollectionView", StockCountBatchCollectionView);

@@ -8,7 +8,7 @@ namespace PelleRix.Views
 {
 	public partial class StockCountBatchPage : BxContentPage
 	{
-		private sealed partial class jp
+		private sealed partial class StockCountBatchTemplateLoader
 		{
 			private const string CollectionViewName = "StockCountBatchCollectionView";
 			internal object[] parentValues;
