@@ -6,7 +6,7 @@ namespace PelleRix.Views
 {
     public partial class StockTransferBatchPage : BxContentPage
     {
-        private sealed partial class kd
+        private sealed partial class StockTransferBatchTemplateLoader
         {
             internal object[] parentValues;
 

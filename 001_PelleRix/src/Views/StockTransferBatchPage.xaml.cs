@@ -9,7 +9,7 @@ public partial class StockTransferBatchPage : BxContentPage
     public StockTransferBatchPage()
     {
         InitializeComponent();
-        StockTransferBatchCollectionView.ItemTemplate = new DataTemplate(new kd { parentValues = new object[] { this } }.LoadDataTemplate);
+        StockTransferBatchCollectionView.ItemTemplate = new DataTemplate(new StockTransferBatchTemplateLoader { parentValues = new object[] { this } }.LoadDataTemplate);
         StockTransferBatchCollectionView.SelectionChanged += StockTransferBatchCollectionView_SelectionChanged;
         // MainGrid is assigned only after InitializeComponent, because GridMain is null before
         // then.
