@@ -9,7 +9,7 @@ namespace PelleRix.Views
     {
         object LoadDataTemplate()
         {
-            var collectionView = new Controls.BxGrid
+            var grid = new Controls.BxGrid
             {
                 ColumnSpacing = 5,
                 Padding = new Thickness(5, 5, 5, 0),
@@ -17,36 +17,36 @@ namespace PelleRix.Views
             };
             // Each row binds to the collection view's page context rather than its own item, so
             // every row reads the same extra-column setting.
-            collectionView.SetBinding(Controls.BxGrid.ExtraColumnsProperty, new Binding("BindingContext.ExtraColumns", source: StockTransferCollectionView));
+            grid.SetBinding(Controls.BxGrid.ExtraColumnsProperty, new Binding("BindingContext.ExtraColumns", source: StockTransferCollectionView));
 
             var tapGestureRecognizer = new TapGestureRecognizer();
             // The command comes from the page context, while the parameter below is the row's own
             // item, so a tap passes the tapped item to the page command.
             tapGestureRecognizer.SetBinding(TapGestureRecognizer.CommandProperty, new Binding("BindingContext.ItemTappedCommand", source: StockTransferCollectionView));
             tapGestureRecognizer.SetBinding(TapGestureRecognizer.CommandParameterProperty, new Binding("."));
-            collectionView.GestureRecognizers.Add(tapGestureRecognizer);
+            grid.GestureRecognizers.Add(tapGestureRecognizer);
 
-            collectionView.RowDefinitions.Add(new RowDefinition { Height = GridLength.Auto });
+            grid.RowDefinitions.Add(new RowDefinition { Height = GridLength.Auto });
             // A fixed one-unit row holds the divider, keeping it outside the auto-sized content
             // row.
-            collectionView.RowDefinitions.Add(new RowDefinition { Height = new GridLength(1) });//for divider
+            grid.RowDefinitions.Add(new RowDefinition { Height = new GridLength(1) });//for divider
 
-            collectionView.ColumnDefinitions.Add(CreateColumn("LocationColumnWidth"));
-            collectionView.ColumnDefinitions.Add(CreateColumn("NewLocationColumnWidth"));
-            collectionView.ColumnDefinitions.Add(CreateColumn("ProductnoColumnWidth"));
-            collectionView.ColumnDefinitions.Add(CreateColumn("ProductnameColumnWidth"));
-            collectionView.ColumnDefinitions.Add(CreateColumn("BatchnoColumnWidth"));
-            collectionView.ColumnDefinitions.Add(CreateColumn("QuantityColumnWidth"));
-            collectionView.ColumnDefinitions.Add(CreateColumn("UnitColumnWidth"));
+            grid.ColumnDefinitions.Add(CreateColumn("LocationColumnWidth"));
+            grid.ColumnDefinitions.Add(CreateColumn("NewLocationColumnWidth"));
+            grid.ColumnDefinitions.Add(CreateColumn("ProductnoColumnWidth"));
+            grid.ColumnDefinitions.Add(CreateColumn("ProductnameColumnWidth"));
+            grid.ColumnDefinitions.Add(CreateColumn("BatchnoColumnWidth"));
+            grid.ColumnDefinitions.Add(CreateColumn("QuantityColumnWidth"));
+            grid.ColumnDefinitions.Add(CreateColumn("UnitColumnWidth"));
 
-            collectionView.Children.Add(CreateLabel("[location]", 0, "BindingContext.LocationColumnWidth"));
-            collectionView.Children.Add(CreateLabel("[newlocation]", 1, "BindingContext.NewLocationColumnWidth"));
-            collectionView.Children.Add(CreateLabel("[productno]", 2, "BindingContext.ProductnoColumnWidth"));
-            collectionView.Children.Add(CreateLabel("[productname]", 3, "BindingContext.ProductnameColumnWidth"));
-            collectionView.Children.Add(CreateLabel("[batchno]", 4, "BindingContext.BatchnoColumnWidth"));
-            collectionView.Children.Add(CreateLabel("[quantity]", 5, "BindingContext.QuantityColumnWidth",
+            grid.Children.Add(CreateLabel("[location]", 0, "BindingContext.LocationColumnWidth"));
+            grid.Children.Add(CreateLabel("[newlocation]", 1, "BindingContext.NewLocationColumnWidth"));
+            grid.Children.Add(CreateLabel("[productno]", 2, "BindingContext.ProductnoColumnWidth"));
+            grid.Children.Add(CreateLabel("[productname]", 3, "BindingContext.ProductnameColumnWidth"));
+            grid.Children.Add(CreateLabel("[batchno]", 4, "BindingContext.BatchnoColumnWidth"));
+            grid.Children.Add(CreateLabel("[quantity]", 5, "BindingContext.QuantityColumnWidth",
                 FindResource("DoubleToStringConverter") as IValueConverter, LayoutOptions.End));
-            collectionView.Children.Add(CreateLabel("[unitname]", 6, "BindingContext.UnitColumnWidth"));
+            grid.Children.Add(CreateLabel("[unitname]", 6, "BindingContext.UnitColumnWidth"));
 
             var divider = new BoxView
             {
@@ -57,9 +57,9 @@ namespace PelleRix.Views
             };
             Grid.SetRow(divider, 1);
             Grid.SetColumnSpan(divider, 7);
-            collectionView.Children.Add(divider);
+            grid.Children.Add(divider);
 
-            return collectionView;
+            return grid;
         }
 
         ColumnDefinition CreateColumn(string widthPath)
