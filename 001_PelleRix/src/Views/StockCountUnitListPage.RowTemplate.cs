@@ -6,7 +6,7 @@ namespace PelleRix.Views
 {
     public partial class StockCountUnitListPage : BxContentPage
     {
-        private View GetCollectionView()
+        private View LoadDataTemplate()
         {
             var grid = new BxGrid
             {

@@ -12,7 +12,7 @@ namespace PelleRix.Views
         public StockCountUnitListPage()
         {
             InitializeComponent();
-            UnitsCollectionView.ItemTemplate = new DataTemplate(GetCollectionView);
+            UnitsCollectionView.ItemTemplate = new DataTemplate(LoadDataTemplate);
             UnitsCollectionView.SelectionChanged += UnitsCollectionView_SelectionChanged;
             // MainGrid is a BxContentPage member; it is pointed at this page's root grid.
             MainGrid = GridMain;
