@@ -58,7 +58,7 @@ namespace PelleRix.Views
             mainStack.Children.Add(new BoxView
             {
                 HeightRequest = 1,
-                BackgroundColor = Color.FromHex("#BDBDBD"),
+                BackgroundColor = SeparatorColor,
                 HorizontalOptions = LayoutOptions.FillAndExpand
             });
 
