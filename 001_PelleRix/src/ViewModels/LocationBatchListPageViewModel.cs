@@ -811,12 +811,12 @@ namespace PelleRix.ViewModels
             // Throws on a null list after the collections have been created.
             foreach (var batch in batches)
             {
-                var go = batch.ToObservable();
+                var observableBatch = batch.ToObservable();
                 if (setItems == true)
-                    Items.Add(go);
+                    Items.Add(observableBatch);
 
                 if (setBatches == true)
-                    Batches.Add(go);
+                    Batches.Add(observableBatch);
             }
 
             if (setItems)

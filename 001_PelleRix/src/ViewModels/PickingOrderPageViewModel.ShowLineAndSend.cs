@@ -51,7 +51,7 @@ namespace PelleRix.ViewModels
 
         public string GetLocationToDisplay(IDictionary<string, object> line)
         {
-            var dl = new StringBuilder();
+            var locationsText = new StringBuilder();
             // Only "Lookup" locations are resolved from the locations list. Any other mode shows
             // the line's own location field.
             if (!GetUseLocationString(line, true).EqualsIgnoreCase("Lookup"))
@@ -66,15 +66,15 @@ namespace PelleRix.ViewModels
 
             if (locations.Count > 0)
             {
-                dl.Append(locations[0].Get("location"));
+                locationsText.Append(locations[0].Get("location"));
                 // "..." marks that there are more locations than the one shown.
                 if (locations.Count > 1)
-                    dl.Append("...");
+                    locationsText.Append("...");
             }
             else
-                dl.Append(line.Get("location"));
+                locationsText.Append(line.Get("location"));
 
-            return dl.ToString();
+            return locationsText.ToString();
         }
 
 

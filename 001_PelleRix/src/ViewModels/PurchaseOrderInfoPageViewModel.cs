@@ -1042,8 +1042,8 @@ namespace PelleRix.ViewModels
 
 			// Parsed with the invariant culture and only a decimal point allowed. "120.5" is
 			// accepted, while "1,200", "-5" or leading spaces fail and leave the default of 80.
-			if (double.TryParse(configService.GetSetting(Routine, "HeadHeaderWidth"), NumberStyles.AllowDecimalPoint, CultureInfo.InvariantCulture, out double iw))
-				HeadHeaderWidth = iw;
+			if (double.TryParse(configService.GetSetting(Routine, "HeadHeaderWidth"), NumberStyles.AllowDecimalPoint, CultureInfo.InvariantCulture, out double headHeaderWidth))
+				HeadHeaderWidth = headHeaderWidth;
 
 			// Stored raw; whitespace and case are dropped only when a search runs.
 			SupplierSearchMethod = configService.GetSetting(Routine, "SupplierSearchMethod");
