@@ -125,7 +125,7 @@ public class ProjectTaskListPageViewModel : BxViewModel, INavigationAware
             SetProperty(ref _items, value);
         }
     }
-    private GridLength _projectColumnWidth = ((double)0).GetGridLength();
+    private GridLength _projectColumnWidth = 0d.GetGridLength();
     public GridLength ProjectColumnWidth
     {
         get { return _projectColumnWidth; }
@@ -143,7 +143,7 @@ public class ProjectTaskListPageViewModel : BxViewModel, INavigationAware
             SetProperty(ref _projectColumnHeader, value);
         }
     }
-    private GridLength _projectNameColumnWidth = ((double)0).GetGridLength();
+    private GridLength _projectNameColumnWidth = 0d.GetGridLength();
     public GridLength ProjectNameColumnWidth
     {
         get { return _projectNameColumnWidth; }
@@ -161,7 +161,7 @@ public class ProjectTaskListPageViewModel : BxViewModel, INavigationAware
             SetProperty(ref _projectNameColumnHeader, value);
         }
     }
-    private GridLength _projectTaskColumnWidth = ((double)35).GetGridLength();
+    private GridLength _projectTaskColumnWidth = 35d.GetGridLength();
     public GridLength ProjectTaskColumnWidth
     {
         get { return _projectTaskColumnWidth; }
@@ -179,7 +179,7 @@ public class ProjectTaskListPageViewModel : BxViewModel, INavigationAware
             SetProperty(ref _projectTaskColumnHeader, value);
         }
     }
-    private GridLength _projectTaskNameColumnWidth = ((double)65).GetGridLength();
+    private GridLength _projectTaskNameColumnWidth = 65d.GetGridLength();
     public GridLength ProjectTaskNameColumnWidth
     {
         get { return _projectTaskNameColumnWidth; }
@@ -462,7 +462,7 @@ public class ProjectTaskListPageViewModel : BxViewModel, INavigationAware
                 // Once a project is fixed by the caller, its columns are hidden, since every row
                 // would show the same project.
                 if (!string.IsNullOrWhiteSpace(Project))
-                    ProjectColumnWidth = ProjectNameColumnWidth = ((double)0).GetGridLength();
+                    ProjectColumnWidth = ProjectNameColumnWidth = 0d.GetGridLength();
             }
             if (parameters.TryGetValue("projectName", out string projectName))
                 ProjectName = projectName;
@@ -548,10 +548,10 @@ public class ProjectTaskListPageViewModel : BxViewModel, INavigationAware
         ShowBackButton = true;
         ShowRefreshButton = true;
         DownloadProjectTasks = false;
-        ProjectColumnWidth = ((double)0).GetGridLength();
-        ProjectNameColumnWidth = ((double)0).GetGridLength();
-        ProjectTaskColumnWidth = ((double)35).GetGridLength();
-        ProjectTaskNameColumnWidth = ((double)65).GetGridLength();
+        ProjectColumnWidth = 0d.GetGridLength();
+        ProjectNameColumnWidth = 0d.GetGridLength();
+        ProjectTaskColumnWidth = 35d.GetGridLength();
+        ProjectTaskNameColumnWidth = 65d.GetGridLength();
         ProjectTaskLimit = 100;
     }
     public override void TranslateText()

@@ -273,7 +273,7 @@ namespace PelleRix.ViewModels
                     QuantityOnePressed();
                 }
 
-                if ((object)parameters != null && parameters.ContainsKey("showQuantityRemaining"))
+                if (parameters != null && parameters.ContainsKey("showQuantityRemaining"))
                 {
                     // This only changes whether the Remaining option is shown; it does not change
                     // which option is selected.
