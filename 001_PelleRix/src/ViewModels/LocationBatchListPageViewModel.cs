@@ -470,9 +470,9 @@ namespace PelleRix.ViewModels
             // nothing ends the search with an empty list.
             if (scannerData.Extra?.Count > 0)
             {
-                foreach (var po in scannerData.Extra)
+                foreach (var pair in scannerData.Extra)
                 {
-                    batches = FilterBatches(batches, po.Key, po.Value?.ToString());
+                    batches = FilterBatches(batches, pair.Key, pair.Value?.ToString());
                     if (batches.Any() == false)
                         return batches;
                 }
@@ -560,10 +560,10 @@ namespace PelleRix.ViewModels
 
             if (scannerData.Extra?.Count > 0)
             {
-                foreach (var po in scannerData.Extra)
+                foreach (var pair in scannerData.Extra)
                 {
-                    if (!string.IsNullOrWhiteSpace(po.Value?.ToString()))
-                        searchResultText.Append(" " + Text(po.Key) + ": " + po.Value?.ToString());
+                    if (!string.IsNullOrWhiteSpace(pair.Value?.ToString()))
+                        searchResultText.Append(" " + Text(pair.Key) + ": " + pair.Value?.ToString());
                 }
             }
 
