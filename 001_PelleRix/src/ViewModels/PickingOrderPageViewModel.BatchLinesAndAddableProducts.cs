@@ -24,9 +24,9 @@ namespace PelleRix.ViewModels
             // A line matches on its own batchno or on any entry in its batches list. Lines already
             // fully picked are skipped unless they are "new", because added lines have
             // pickingquantity 0 and would otherwise never match again.
-            var sortedLines = Lines.Where(l => ((string)l.Get("batchno") == searchText ||
-                                               l.GetDictList("batches").Exists(b => (string)b.Get("batchno") == searchText)) &&
-                                               (l.Get<double>("quantity") < l.Get<double>("pickingquantity") || (string)l.Get("bxstatus") == "new"));
+            var sortedLines = Lines.Where(l => (l.Get("batchno") == searchText ||
+                                               l.GetDictList("batches").Exists(b => b.Get("batchno") == searchText)) &&
+                                               (l.Get<double>("quantity") < l.Get<double>("pickingquantity") || l.Get("bxstatus") == "new"));
 
             //Select row with same batchno as scanned batchno
             if (sortedLines.Contains(SelectedLine))
@@ -47,7 +47,7 @@ namespace PelleRix.ViewModels
                         // a scanned batch code can still raise a plain product line.
                         var products = SearchLines(scannerData, scanned).Where(l =>
                                 GetUseBatchnoString(l) == "0" &&
-                                (l.Get<double>("quantity") < l.Get<double>("pickingquantity") || (string) l.Get("bxstatus") == "new")).ToList();
+                                (l.Get<double>("quantity") < l.Get<double>("pickingquantity") || l.Get("bxstatus") == "new")).ToList();
 
                         if (products.Contains(SelectedLine))
                             matchingLine = SelectedLine;
@@ -297,7 +297,7 @@ namespace PelleRix.ViewModels
             newLine["pickingquantity"] = 0;
             newLine["bxstatus"] = "new";
             newLine["orderline"] = 0;
-            newLine["bxduplicateid"] = string.IsNullOrWhiteSpace((string) line.Get("bxduplicateid")) ? line.Get("orderline") : line.Get("bxduplicateid");
+            newLine["bxduplicateid"] = string.IsNullOrWhiteSpace(line.Get("bxduplicateid")) ? line.Get("orderline") : line.Get("bxduplicateid");
             return newLine;
         }
 
