@@ -472,11 +472,11 @@ namespace PelleRix.ViewModels
 
             if (scannerData.Extra?.Count > 0)
             {
-                foreach (var tupla in scannerData.Extra)
+                foreach (var pair in scannerData.Extra)
                 {
                     // Each Extra entry narrows the list by the field named by its key. A null
                     // value is compared as null.
-                    lineBatches = FilterBatches(lineBatches, tupla.Key, tupla.Value?.ToString());
+                    lineBatches = FilterBatches(lineBatches, pair.Key, pair.Value?.ToString());
                     if (lineBatches.Count == 0) return lineBatches;
                 }
             }
@@ -505,10 +505,10 @@ namespace PelleRix.ViewModels
                     if (!string.IsNullOrWhiteSpace(scannerData.Serialno)) notFound.Append(" " + Text("Serialno") + ": " + scannerData.Serialno);
                     if (scannerData.Extra?.Count > 0)
                     {
-                        foreach (var tupla in scannerData.Extra)
+                        foreach (var pair in scannerData.Extra)
                         {
-                            if (!string.IsNullOrWhiteSpace(tupla.Value?.ToString()))
-                                notFound.Append(" " + Text(tupla.Key) + ": " + tupla.Value?.ToString());
+                            if (!string.IsNullOrWhiteSpace(pair.Value?.ToString()))
+                                notFound.Append(" " + Text(pair.Key) + ": " + pair.Value?.ToString());
                         }
                     }
 
