@@ -1239,7 +1239,7 @@ namespace PelleRix.ViewModels
                 };
 
                 // Int32.MaxValue acts as "no limit" for the blacklist query.
-                var blacklist = (bxRepository as IRepository).GetItems("BlacklistedBarcode", Int32.MaxValue, false, filter);
+                var blacklist = bxRepository.GetItems("BlacklistedBarcode", Int32.MaxValue, false, filter);
                 orderToSend["blacklistedbarcodes"] = blacklist;
             }
 

@@ -895,7 +895,7 @@ public class ProductBatchPageViewModel : BxViewModel, INavigationAware, IConfirm
 	{
         try
         {
-            var batches = ((IRepository)bxRepository).GetSearchItems("Batch", "productno", productno, true, true, BatchLimit, true, null);
+            var batches = bxRepository.GetSearchItems("Batch", "productno", productno, true, true, BatchLimit, true, null);
 
             // An empty or null result leaves any earlier list and the selection untouched.
             if (batches is not null && batches.Any())

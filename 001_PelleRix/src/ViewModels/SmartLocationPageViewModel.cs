@@ -301,7 +301,7 @@ namespace PelleRix.ViewModels
                 DialogPlaceholder = Text("Location");
                 deviceService.RunOnMainThread(() =>
                 {
-                    DialogInput = ((IDictionary<string, object>)SelectedItem).Get("location");
+                    DialogInput = SelectedItem.Get("location");
                     DialogVisible = true;
                     if (CurrentSession.Instance.HardwareKeyboard)
                         DialogEntryFocus = true;

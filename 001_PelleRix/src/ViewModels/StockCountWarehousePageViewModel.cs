@@ -313,7 +313,7 @@ namespace PelleRix.ViewModels
 				// swallowed, so the caller is never told that the reset failed.
 				tempRepository.BeginTransaction();
 				tempRepository.DropTable(tableName);
-				((IRepository)tempRepository).CreateTable(new Dictionary<string, object> { }, tableName, "");
+				tempRepository.CreateTable(new Dictionary<string, object> { }, tableName, "");
 				tempRepository.EndTransaction();
 
 			}
