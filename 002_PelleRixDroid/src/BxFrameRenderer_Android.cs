@@ -5,19 +5,19 @@ using PelleRix.Controls;
 using Xamarin.Forms;
 using Xamarin.Forms.Platform.Android;
 
-[assembly: Xamarin.Forms.ExportRenderer(typeof(PelleRix.Controls.BxFrame), typeof(PelleRix.Droid.BxFramRenderer_Android))]
+[assembly: Xamarin.Forms.ExportRenderer(typeof(PelleRix.Controls.BxFrame), typeof(PelleRix.Droid.BxFrameRenderer_Android))]
 namespace PelleRix.Droid
 {
     /// <summary>
     /// Feeds touch and generic motion to a GestureDetector. Taps and long presses run the BxFrame
     /// commands.
     /// </summary>
-    public class BxFramRenderer_Android : FrameRenderer
+    public class BxFrameRenderer_Android : FrameRenderer
     {
         private readonly AndroidGestureListener listener;
         private readonly GestureDetector detector;
 
-        public BxFramRenderer_Android(Context context) : base(context)
+        public BxFrameRenderer_Android(Context context) : base(context)
         {
             listener = new AndroidGestureListener();
             // One listener and detector per renderer, reused across element changes.

@@ -4,7 +4,7 @@ using Xamarin.Forms;
 namespace PelleRix.Controls
 {
     /// <summary>
-    /// Frame whose tap and long press run commands; BxFramRenderer_Android detects both gestures.
+    /// Frame whose tap and long press run commands; BxFrameRenderer_Android detects both gestures.
     /// </summary>
     public class BxFrame : Frame
     {
