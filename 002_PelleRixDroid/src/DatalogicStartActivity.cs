@@ -28,7 +28,7 @@ namespace PelleRix.Droid
 
             // Only from API 29 is the serial read through the Datalogic SDK; below that
             // DeviceInfo_Android falls back to Build.Serial or Build.GetSerial.
-            if ((int)Android.OS.Build.VERSION.SdkInt >= 29)
+            if (Android.OS.Build.VERSION.SdkInt >= BuildVersionCodes.Q)
             {
                 SetSerialNo();
             }

@@ -87,7 +87,7 @@ namespace PelleRix.Droid
                 {
                     // From API 29 on there is no fallback here, so the result stays null unless
                     // SetDeviceSerial provided a value.
-                    if ((int)Android.OS.Build.VERSION.SdkInt < 29) // 29 = Android 10
+                    if (Android.OS.Build.VERSION.SdkInt < BuildVersionCodes.Q)
                     {
                         // prior to API level 23 serial number is available from Build.Serial without permission. 
                         // if API level is 23 or above the READ_PHONE_STATE permission is required.

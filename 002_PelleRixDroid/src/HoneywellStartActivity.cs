@@ -36,7 +36,7 @@ namespace PelleRix.Droid
             {
                 base.OnCreate(bundle);
                 // The serial is read only on API level 29 and later.
-                if ((int)Build.VERSION.SdkInt >= 29)
+                if (Build.VERSION.SdkInt >= BuildVersionCodes.Q)
                 {
                     this.SetSerialno();
                 }
