@@ -127,8 +127,8 @@ namespace PelleRix.Droid
 
                 // Results must go out as broadcasts for ScanResultReceiver to see them; Release
                 // switches back to keyboard output.
-                scanManager.ADecodeSetResultType(0); // use broadcast output    // 브로드캐스트 타입 = intent, 키보드 = key
-                scanManager.ADecodeSetTerminator(0); // NONE_ENTER_DEFAULT
+                scanManager.ADecodeSetResultType(ScanConst.ResultType.DcdResultUsermsg); // use broadcast output    // 브로드캐스트 타입 = intent, 키보드 = key
+                scanManager.ADecodeSetTerminator(ScanConst.Terminator.DcdTerminatorNone); // NONE_ENTER_DEFAULT
                 scanManager.ADecodeSetDecodeEnable(1); // enable decode if it’s disabled 
 
                 // Enables the hardware trigger only if scannerActive is false, so repeated Init
