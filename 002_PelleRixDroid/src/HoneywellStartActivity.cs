@@ -192,7 +192,7 @@ namespace PelleRix.Droid
                 {
                     if (barcodeReader.IsReaderOpened)
                     {
-                        var result = await barcodeReader.SetAsync(settings);
+                        await barcodeReader.SetAsync(settings);
                     }
                 }
             }
