@@ -99,11 +99,11 @@ namespace PelleRix.Droid
             try
             {
                 Information info = new Information();
-                var info_arg = info.SerialNumber;
+                var serial = info.SerialNumber;
                 // An empty or blank serial leaves the stored device serial unchanged.
-                if (!string.IsNullOrWhiteSpace(info_arg))
+                if (!string.IsNullOrWhiteSpace(serial))
                 {
-                    DeviceInfo_Android.SetDeviceSerial(info_arg);
+                    DeviceInfo_Android.SetDeviceSerial(serial);
                 }
             }
             catch (Exception ex)
