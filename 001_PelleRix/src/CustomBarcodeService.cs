@@ -48,9 +48,7 @@ namespace PelleRix
 
                         Match match = Regex.Match(barcode, regexMatch);
                         
-                        if (enabled &&
-                            !string.IsNullOrWhiteSpace(regexMatch) && 
-                            match != null && match.Groups.Count > 0 && match.Success)
+                        if (match != null && match.Groups.Count > 0 && match.Success)
                         {
                             // Output field names come as a comma list. The Nth name receives
                             // capture group N+1, since group 0 is the whole match.
