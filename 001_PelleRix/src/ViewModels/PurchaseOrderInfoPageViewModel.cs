@@ -662,6 +662,10 @@ namespace PelleRix.ViewModels
 
 		public void RunGoBack()
 		{
+			// BACK, the Back key and a #BXGoBack scan leave the page only while BACK is shown.
+			if (!ShowBackButton)
+				return;
+
 			IsBusy = true;
 
 			Task.Run(() =>
@@ -1152,8 +1156,7 @@ namespace PelleRix.ViewModels
 					case KeyCode.Back:
 						if ((DateTime.Now - LastKeyDown).TotalMilliseconds > 300)
 						{
-							if (ShowBackButton)
-								RunGoBack();
+							RunGoBack();
 
 							LastKeyDown = DateTime.Now;
 						}
@@ -1179,7 +1182,7 @@ namespace PelleRix.ViewModels
 			{
 				KeyEventHandler.Instance.KeyDown = KeyDown;
 				ScannerService.Instance.Scanned = OnScanned;
-				BarcodeCommandHandler.Instance.GoBack = () => { if (ShowBackButton) RunGoBack(); };
+				BarcodeCommandHandler.Instance.GoBack = RunGoBack;
 			}
 			catch
 			{
