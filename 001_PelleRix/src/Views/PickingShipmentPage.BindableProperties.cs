@@ -17,7 +17,7 @@ namespace PelleRix.Views
         /// </summary>
         public static readonly BindableProperty ItemsProperty =
             BindableProperty.Create(nameof(Items), typeof(ObservableCollection<ObservableDictionary<string, object>>),
-                typeof(PickingShipmentPage), null, BindingMode.TwoWay);
+                typeof(PickingShipmentPage), null, BindingMode.TwoWay, propertyChanged: OnItemsChanged);
 
         /// <summary>
         /// Starts at zero, the first tab.

@@ -62,25 +62,6 @@ namespace PelleRix.Views
             // highlight a tab without selecting it.
             this.SetBinding(ColorItemActionProperty, new Binding(nameof(this.ColorItemAction), BindingMode.OneWayToSource, null, null, null, this.BindingContext));
 
-            // Items may be null or replaced through the binding, so the collection handler is
-            // moved to each new list as it is set and the tabs are rebuilt for it.
-            this.PropertyChanging += (sender, e) =>
-            {
-                if (e.PropertyName == ItemsProperty.PropertyName && this.Items != null)
-                    this.Items.CollectionChanged -= Items_CollectionChanged;
-            };
-            this.PropertyChanged += (sender, e) =>
-            {
-                if (e.PropertyName == ItemsProperty.PropertyName)
-                {
-                    if (this.Items != null)
-                        this.Items.CollectionChanged += Items_CollectionChanged;
-                    ResetTabs();
-                }
-            };
-            if (this.Items != null)
-                this.Items.CollectionChanged += Items_CollectionChanged;
-
             lastTappedTime = DateTime.Now;
 
             LastEntryCompletedAction = LastEntryCompleted;
@@ -137,6 +118,20 @@ namespace PelleRix.Views
                     AddTab(e.NewStartingIndex);
             }
             catch { }
+        }
+
+        /// <summary>
+        /// Items may be null or replaced through the binding, so the collection handler is moved
+        /// to each new list as it is set and the tabs are rebuilt for it.
+        /// </summary>
+        private static void OnItemsChanged(BindableObject bindable, object oldValue, object newValue)
+        {
+            var page = (PickingShipmentPage)bindable;
+            if (oldValue is System.Collections.Specialized.INotifyCollectionChanged oldItems)
+                oldItems.CollectionChanged -= page.Items_CollectionChanged;
+            if (newValue is System.Collections.Specialized.INotifyCollectionChanged newItems)
+                newItems.CollectionChanged += page.Items_CollectionChanged;
+            page.ResetTabs();
         }
 
         private void ResetTabs()
