@@ -304,7 +304,10 @@ namespace PelleRix.ViewModels
                 // Disabling the button before the await blocks a second send while this one is in
                 // flight. The finally block turns it on again through EnableSendButton, which goes
                 // by the field contents, so a send that fails can be retried.
-                SendButtonEnabled = false;
+                deviceService.RunOnMainThread(() =>
+                {
+                    SendButtonEnabled = false;
+                });
                 // The action is written on every send. OnNavigatingTo stores the untranslated
                 // action name, and this line writes that same untranslated name again, while the
                 // Action property holds the translated label once an action has been picked.
@@ -322,19 +325,25 @@ namespace PelleRix.ViewModels
                     IDictionary<string, object> kvid = dictionaryList?.FirstOrDefault();
                     // Only the first row of the response data is read. When there is no data or no
                     // message, the fallback below shows "OK".
-                    Status = kvid?.Get("verificationResultMessage");
-                    if (string.IsNullOrWhiteSpace(Status))
+                    deviceService.RunOnMainThread(() =>
                     {
-                        Status = "OK";
-                    }
-                    // A successful call resets the colour to black, because a previous failure may
-                    // have left it red.
-                    StatusColor = Color.FromHex("000000");
+                        Status = kvid?.Get("verificationResultMessage");
+                        if (string.IsNullOrWhiteSpace(Status))
+                        {
+                            Status = "OK";
+                        }
+                        // A successful call resets the colour to black, because a previous failure
+                        // may have left it red.
+                        StatusColor = Color.FromHex("000000");
+                    });
                 }
                 else
                 {
-                    Status = response.Error;
-                    StatusColor = Color.FromHex("FF0000");
+                    deviceService.RunOnMainThread(() =>
+                    {
+                        Status = response.Error;
+                        StatusColor = Color.FromHex("FF0000");
+                    });
                     dialogService.PlayNotificationSound();
                 }
             }
@@ -353,10 +362,10 @@ namespace PelleRix.ViewModels
                 deviceService.RunOnMainThread(() =>
                 {
                     IsBusy = false;
+                    // This runs after IsBusy is reset, and for success, failure and exceptions
+                    // alike, so the button state always follows the current field contents.
+                    EnableSendButton();
                 });
-                // This runs after IsBusy is reset, and for success, failure and exceptions alike,
-                // so the button state always follows the current field contents.
-                EnableSendButton();
             }
         }
 
