@@ -1464,16 +1464,14 @@ namespace Device.Common
 
 			// Metadata.xml XPath class reference: path="/api/package[@name='device.common']/class[@name='ScanConst.Terminator']/field[@name='DCD_TERMINATOR_TAB_CRLF']"
 			[global::Android.Runtime.Register ("DCD_TERMINATOR_TAB_CRLF")]
-			public const int DcdTerminatorTabCrlf = 6;
+			public const int DcdTerminatorTabCrlf = 7;
 
 			/// <summary>
 			/// This field caches the JNI handle for ScanConst$Terminator.
 			/// </summary>
 			internal static new nint java_class_handle;
 			/// <summary>
-			/// The terminator values run from 0 to 6, and two names share the value 6. A received 6
-			/// cannot be mapped back to a single name, so a switch over these values can have only
-			/// one case for 6.
+			/// The terminator values run from 0 to 7, one for each name.
 			/// </summary>
 			internal static nint class_ref {
 				get {
