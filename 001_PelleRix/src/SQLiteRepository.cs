@@ -290,14 +290,14 @@ namespace PelleRix
                     {
                         if (searchFromBeginning)
                         {
-                            // Each parameter is named word plus key index, e.g. "ab0" and "ab1"
-                            // for two keys, and must line up with the names the query factory
-                            // generates.
-                            sqlParams.Add(new KeyValuePair<string, object>(string.Format("{0}{1}", s, i), s + "%"));
+                            // Parameters bind by position, one a word and key in the query's
+                            // order; the name only picks the bound type, so each is "searchText"
+                            // and binds as text.
+                            sqlParams.Add(new KeyValuePair<string, object>("searchText", s + "%"));
                         }
                         else
                         {
-                            sqlParams.Add(new KeyValuePair<string, object>(string.Format("{0}{1}", s, i), "%" + s + "%"));
+                            sqlParams.Add(new KeyValuePair<string, object>("searchText", "%" + s + "%"));
                         }
                     }
                 }

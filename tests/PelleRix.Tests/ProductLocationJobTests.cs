@@ -22,7 +22,8 @@ namespace PelleRix.Tests
         /// <summary>
         /// From MainActivity on a keyboard handheld: log in, receive data, tile 8 (product lookup);
         /// P1002 found by part of its name shows its stock, batches and locations; P1005 found by its
-        /// GTIN gets a new location (an unknown one refused first) and a new GTIN.
+        /// GTIN gets a new location (an unknown one refused first) and a new GTIN. A word of a name
+        /// finds it whatever the word, "discount" as well, though discount1 is a column of numbers.
         /// </summary>
         [Fact]
         public void FindsAProductAndChangesItsLocationAndGtin()
@@ -32,8 +33,11 @@ namespace PelleRix.Tests
             launcher.Send("tap DataCommand");
             Assert.Contains("Download complete", launcher.Send("answer YES"));
             launcher.Send("answer OK");
+            using (var db = new SQLiteConnection(Path.Combine(data, "bxdb.db3")))
+                db.Execute("update Product set productname = 'Discount bolt M8' where productno = 'P1004'");
 
             Assert.Contains("page: ProductPage", launcher.Send("key 15"));
+            Assert.Contains("Productno = P1004", launcher.Send("set SearchText discount"));
             var screen = launcher.Send("set SearchText gadget");
             Assert.Contains("Productno = P1002", screen);
             Assert.Contains("StockQuantity = 40", screen);
