@@ -113,15 +113,17 @@ namespace PelleRix
         }
 
         /// <summary>
-        /// The result of Step is not checked, and the value returned is the connection's last
-        /// insert rowid cast to int.
+        /// A Step that does not finish throws with SQLite's message; else the value returned is the
+        /// connection's last insert rowid cast to int.
         /// </summary>
         public static int ExecuteInsert(this SQLiteConnection connection, string cmdText, List<KeyValuePair<string, object>> sqlparams)
         {
             var stmt = Prepare(connection, cmdText, sqlparams);
             try
             {
-                SQLite3.Step(stmt);
+                var result = SQLite3.Step(stmt);
+                if (result != SQLite3.Result.Done)
+                    throw SQLiteException.New(result, SQLite3.GetErrmsg(connection.Handle));
                 SQLite3.Reset(stmt);
                 return (int)SQLite3.LastInsertRowid(connection.Handle);
             }
