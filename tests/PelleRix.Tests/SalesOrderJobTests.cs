@@ -1,3 +1,4 @@
+using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using System.Net.Http;
@@ -108,6 +109,36 @@ namespace PelleRix.Tests
             Assert.Equal("deleted", (string)lines["P1003"]["bxstatus"]);
             using var http = new HttpClient();
             Assert.DoesNotContain("SO5002", http.GetStringAsync(server.BaseUrl + "_admin/tables/locks").Result);
+        }
+
+        /// <summary>
+        /// A lookup combobox on the order lists the locations of the order's warehouse (W1) from the
+        /// backend; a search there keeps to that warehouse.
+        /// </summary>
+        [Fact]
+        public void ALookupSearchFindsOnlyTheLocationsOfTheOrdersWarehouse()
+        {
+            using var launcher = server.StartLoggedIn("EDA51K");
+            var lookup = new Dictionary<string, object> { ["screen"] = "Order", ["componentType"] = "LookupComboBox", ["name"] = "location", ["text"] = "Location",
+                ["sourceObject"] = "locations.warehouse", ["sourceField"] = "location", ["filterSource"] = "warehouse", ["x"] = 1, ["y"] = 0, ["width"] = 1, ["height"] = 1 };
+            GlobalContext.Instance.ClientUIComponents.Add(lookup);
+            GlobalContext.Instance.Config["products"]["DownloadLocations"] = "false";
+            try
+            {
+                launcher.Send("key 10");
+                launcher.Send("tap FindOrderCommand");
+                Expect(launcher, "set SearchText SO5002", "page: OrderPage");
+                Expect(launcher, "tap Location", "rows of Items (5)");
+                // "shelf 1" names A-01-01 and B-01-01 in W1 and C-01-01 in W2.
+                var screen = Expect(launcher, "set SearchText shelf 1", "rows of Items (2)");
+                Assert.DoesNotContain("C-01-01", screen);
+                Expect(launcher, "set SearchText B-02-03", "No items found for search: B-02-03");
+            }
+            finally
+            {
+                GlobalContext.Instance.ClientUIComponents.Remove(lookup);
+                GlobalContext.Instance.Config["products"]["DownloadLocations"] = "true";
+            }
         }
 
         /// <summary>

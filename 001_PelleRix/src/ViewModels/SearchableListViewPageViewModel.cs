@@ -258,6 +258,10 @@ namespace PelleRix.ViewModels
             // column. With no search text no operator is sent.
             var parameters = string.IsNullOrWhiteSpace(searchText) ? null : new Dictionary<string, object> { { "filterOperator", "Or" } };
             var itemsFromServer = await apiCallManager.GetItems(TableName, "2.0", filters, parameters, ListLimit);
+            // "Or" would also let in every row that matches only the extra filter, so with search
+            // text that filter is not sent and the rows found are narrowed to it here.
+            if (parameters != null && !string.IsNullOrWhiteSpace(FilterKey) && FilterValue != null)
+                itemsFromServer = itemsFromServer?.Where(i => i.Get(FilterKey).EqualsIgnoreCase(Convert.ToString(FilterValue, CultureInfo.InvariantCulture))).ToList();
             // Rows are reshaped only when both key names are known. Otherwise the server rows,
             // which may be null, are returned as they came.
             if (!string.IsNullOrWhiteSpace(idKey) && !string.IsNullOrWhiteSpace(nameKey) && itemsFromServer?.Count > 0)
@@ -292,12 +296,9 @@ namespace PelleRix.ViewModels
                 filters.Add(new UrlFilter(idKeyName, true, searchText));
                 filters.Add(new UrlFilter(nameKeyName, searchText) { Operator = "Contains" });
             }
-
-            if (!string.IsNullOrWhiteSpace(FilterKey) && FilterValue != null)
+            else if (!string.IsNullOrWhiteSpace(FilterKey) && FilterValue != null)
             {
-                if (filters == null)
-                    filters = new List<UrlFilter>();
-                filters.Add(new UrlFilter(FilterKey, true, FilterValue));
+                filters = new List<UrlFilter> { new UrlFilter(FilterKey, true, FilterValue) };
             }
 
             return filters;
