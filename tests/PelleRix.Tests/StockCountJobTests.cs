@@ -76,6 +76,51 @@ namespace PelleRix.Tests
         }
 
         /// <summary>
+        /// The add dialog of a line's location list, with locations checked: a failed check is an
+        /// alert, not a crash, and once a location is refused a scan searches the list again, so
+        /// a valid new location is asked for before it is added.
+        /// </summary>
+        [Fact]
+        public void AFailedNewLocationIsAnAlertAndScansSearchTheListAgain()
+        {
+            using var launcher = server.StartLoggedIn("EDA51K");
+            var stockcount = GlobalContext.Instance.Config["stockcount"];
+            stockcount["ForceLocationSelection"] = "true";
+            stockcount["ValidateLocation"] = "true";
+            try
+            {
+                launcher.Send("key 8");
+                launcher.Send("set Warehouse W2");
+                launcher.Send("tap ConfirmCommand");
+                launcher.Send("answer YES");
+                launcher.Send("answer OK");
+                launcher.Send("scan 7310000000010");
+                launcher.Send("tap SelectLocationCommand");
+                launcher.Send("tap fas-plus-circle");
+                Assert.Contains("dialog: Error: Could not get items from local database. no such table: Location", launcher.Send("set DialogInput X-99"));
+                launcher.Send("answer OK");
+                Assert.Contains("page: StockCountPage", launcher.Send("scan B-02-03"));
+
+                launcher.Send("tap BACK");
+                launcher.Send("tap DataCommand");
+                launcher.Send("answer YES");
+                launcher.Send("answer OK");
+                launcher.Send("key 8");
+                launcher.Send("tap SelectLocationCommand");
+                launcher.Send("tap fas-plus-circle");
+                Assert.Contains("dialog: Error: Location X-99 not valid", launcher.Send("set DialogInput X-99"));
+                launcher.Send("answer OK");
+                Assert.Contains("dialog: Add location?: Add location: C-01-01?", launcher.Send("scan C-01-01"));
+                Assert.Contains("Location = C-01-01", launcher.Send("answer YES"));
+            }
+            finally
+            {
+                stockcount.Remove("ForceLocationSelection");
+                stockcount.Remove("ValidateLocation");
+            }
+        }
+
+        /// <summary>
         /// The batch list answers the count page: a scan must match a batch whole and goes back at
         /// once, typed text narrows the list, no match leaves the page with an alert; browsing a
         /// location (no product) answers with the other key.

@@ -277,29 +277,37 @@ namespace PelleRix.ViewModels
         {
             try
             {
-                // The dialog is hidden and the keyboard dismissed before validation starts.
-                // DialogInput is read only after that.
+                // The dialog is hidden, scans go back to OnScanned and the keyboard is dismissed
+                // before validation starts. DialogInput is read only after that.
                 deviceService.RunOnMainThread(async () =>
                 {
-                    DialogVisible = false;
-                    UnfocusDialogEntry = true;
-                    keyboardService.HideKeyboard();
-
-                    var (location, locationId, success) = await ValidateNewLocation(DialogInput);
-                    if (!success)
+                    try
                     {
-                        return;
+                        DialogVisible = false;
+                        ScannerService.Instance.Scanned = OnScanned;
+                        UnfocusDialogEntry = true;
+                        keyboardService.HideKeyboard();
+
+                        var (location, locationId, success) = await ValidateNewLocation(DialogInput);
+                        if (!success)
+                        {
+                            return;
+                        }
+
+                        // A new location is returned together with its "locationId", under
+                        // AddReturnParameterName rather than ReturnParameterName.
+                        var parameters = new NavigationParameters
+                        {
+                            { AddReturnParameterName, location },
+                            { "locationId", locationId }
+                        };
+
+                        GoBack(parameters);
                     }
-
-                    // A new location is returned together with its "locationId", under
-                    // AddReturnParameterName rather than ReturnParameterName.
-                    var parameters = new NavigationParameters
+                    catch (Exception e)
                     {
-                        { AddReturnParameterName, location },
-                        { "locationId", locationId }
-                    };
-
-                    GoBack(parameters);
+                        await dialogService.DisplayAlert(Text("Error"), Text(e.Message), Text("OK"), configService.GetSetting("system", "sounds") != "false");
+                    }
                 });
             }
             catch (Exception e)
@@ -353,7 +361,7 @@ namespace PelleRix.ViewModels
                 });
 
                 // While the dialog is open, scans go to ScannedInDialog, which fills the input and
-                // submits it at once. DialogCancel restores OnScanned.
+                // submits it at once. DialogCancel and DialogOk restore OnScanned.
                 ScannerService.Instance.Scanned = (ScannerData scannerData) => ScannedInDialog(scannerData);
             }
             catch (Exception e)
